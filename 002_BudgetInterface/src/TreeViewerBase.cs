@@ -134,6 +134,8 @@ namespace BudgetInterface {
         Add,
         Delete,
         Edit
+        ,CarryOver = Cash
+        ,Cross = CashCrossed
     }
 
     public enum EPaymentStatus {
