@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
-using BudgetInterface.AddInPrinting;
 using BudgetBusiness;
 namespace BudgetInterface
 {

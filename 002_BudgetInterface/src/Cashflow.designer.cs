@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
-using BudgetInterface.AddInPrinting;
 using BudgetBusiness;
 using BudgetInterface.Properties;
 

@@ -69,7 +69,7 @@ namespace BudgetInterface {
       /// <summary>
       /// Re-order the list according to current options, and maintain the existing sort option
       /// </summary>
-      public void Resort(bool AllowReverse)
+      public void Resort(bool AllowReverse = false)
       {
          if (!Properties.Settings.Default.CategoryOutlineBudget)
          {

@@ -524,7 +524,7 @@ namespace BudgetInterface
             dlg.Filter = gstrPattern;
             dlg.Title = "Template for new Budget files";
             // Template browsing starts in the application folder.
-            dlg.InitialDirectory = BudgetBusiness.Utils.AppFolder() ;
+            dlg.InitialDirectory = Utils.AppFolder() ;
             dlg.FileName = Settings.Default.NewBudgetTemplate;
             // Any result other than Cancel is taken as a choice; only the file name is shown,
             // while the full path is stored.

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using BudgetBusiness;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace BudgetInterface
 {

@@ -7,6 +7,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using BudgetBusiness;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using BudgetInterface.Properties;
 
 namespace BudgetInterface

@@ -33,7 +33,7 @@ namespace BudgetInterface
             txtRegularSeasonal.Text = BudDS.SplitText(CurrentDetail.CategoryRow.CategoryType.ToString());
             if (currentDetail.IsSeasonal) txtRegularSeasonal.Text += " Seasonal";
         }
-        private void UpdateAmount(BudDS.ScheduleDetailRow sdSplit)
+        private void UpdateAmount(BudDS.ScheduleDetailRow sdSplit = null)
         {
             if (CurrentDS == null) return;
             if (currentDetail == null) return;
@@ -187,7 +187,7 @@ namespace BudgetInterface
 
         private void OnDetailUpdated() { if (cg != null) cg.Invoke(this, currentDetail); }
       
-        private void MoveNextAfterUpdate(Control ControlDataUpdated, bool TabNext)
+        private void MoveNextAfterUpdate(Control ControlDataUpdated, bool TabNext = true)
         {
             if (currentDetail == null) return; try {
             // The binding source is taken from the control's first data binding. A control without

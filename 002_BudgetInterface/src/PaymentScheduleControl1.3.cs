@@ -45,7 +45,7 @@ namespace BudgetInterface
         {
             if (txtAmountOut.Text == "")
             { return; }
-            if (BudgetBusiness.Utils.CheckCalc(txtAmountOut))
+            if (Utils.CheckCalc(txtAmountOut))
             { return; }
             float lfTemp;
             if (!float.TryParse(txtAmountOut.Text, out lfTemp))
@@ -93,7 +93,7 @@ namespace BudgetInterface
         {
             if (txtAmountTransfer.Text == "")
             { return; }
-            if (BudgetBusiness.Utils.CheckCalc(txtAmountTransfer))
+            if (Utils.CheckCalc(txtAmountTransfer))
             { return; }
             float lfTemp;
             if (!float.TryParse(txtAmountTransfer.Text, out lfTemp))
@@ -819,7 +819,7 @@ namespace BudgetInterface
                 return;
             try
             {
-                BudgetBusiness.Utils.CheckCalc(grdPayment, e);
+                Utils.CheckCalc(grdPayment, e);
             }
             catch
             {

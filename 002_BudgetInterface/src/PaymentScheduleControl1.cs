@@ -6,6 +6,7 @@ using System.Windows.Forms.Design;
 using System.Runtime.CompilerServices;
 using System.Timers;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using BudgetBusiness;
 
 namespace BudgetInterface {

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using ZedGraph;
 using BudgetBusiness;
-using DALTATRO.Support;
-using DALTATRO.Utils;
 
 namespace BudgetInterface
 {
@@ -96,7 +94,7 @@ namespace BudgetInterface
         {
             // Column layout is saved before ConnectData(false) and before the dataset reference is
             // cleared, so the grid still has its columns when it is serialised.
-            BudgetInterface.Properties.Settings.Default.BudgetGridColumns = DALTATRO.Utils.Utils.SaveColumns(grdSchedule);
+            BudgetInterface.Properties.Settings.Default.BudgetGridColumns = Utils.SaveColumns(grdSchedule);
             BudgetInterface.Properties.Settings.Default.Save();
             // Event handlers are unhooked from the dataset first, so that a dataset outliving this
             // control does not keep calling into a disposed grid.
@@ -172,7 +170,7 @@ namespace BudgetInterface
             this.nPeriods = new DataGridViewTextBoxColumn();
             this.colPeriodicity = new DataGridViewComboBoxColumn();
             this.AmountPerPeriod = new DataGridViewTextBoxColumn();
-            this.NextDate = new DALTATRO.Utils.CalendarColumn();
+            this.NextDate = new CalendarColumn();
             this.FreqDescription = new DataGridViewTextBoxColumn();
             this.Reference = new DataGridViewTextBoxColumn();
             this.Party = new DataGridViewTextBoxColumn();
@@ -777,7 +775,7 @@ namespace BudgetInterface
         #endregion
 
         #region Events
-        public event DALTATRO.Utils.CategorySelectEventHandler vsHistory;
+        public event CategorySelectEventHandler vsHistory;
         public event EventHandler SortChanged;
         public event EventHandler CurrentChanged;
         public event DetailEventHandler EditSeasons;
@@ -785,7 +783,7 @@ namespace BudgetInterface
         public event EventHandler UpdateEnable;
         public event EventHandler UpdateDisable;
         public event EventHandler Preview;
-        public event DALTATRO.Utils.CategorySelectEventHandler CategorySelect;
+        public event CategorySelectEventHandler CategorySelect;
         #endregion
         private bool showVsHistory = true;
 
@@ -797,7 +795,7 @@ namespace BudgetInterface
             // SetupGridColumns may rewrite the saved layout, for example for a changed set of
             // columns, so the value is read, passed by reference and then stored back.
             var val = BudgetInterface.Properties.Settings.Default.BudgetGridColumns;
-            DALTATRO.Utils.Utils.SetupGridColumns(this.grdSchedule, ref val);
+            Utils.SetupGridColumns(this.grdSchedule, ref val);
             BudgetInterface.Properties.Settings.Default.BudgetGridColumns = val; 
             
             styHighlight = new DataGridViewCellStyle();

@@ -5,7 +5,7 @@ using BudgetBusiness;
 
 namespace BudgetInterface
 {
-    class Reporting
+    partial class Reporting
     {
         /// <summary>
         /// Each transaction or forecast is counted once as actual or as remaining. Actual means

@@ -5,7 +5,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using BudgetBusiness;
-using BudgetBusiness.BudDS;
+using static BudgetBusiness.BudDS;
 
 
 namespace BudgetInterface {

@@ -39,11 +39,11 @@ namespace BudgetInterface.Controls
             this.colAction = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colNoAction = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.pnlData = new System.Windows.Forms.Panel();
-            this.grdForecast = new BudgetInterface.Controls.PaymentForecastGrid();
-            this.grdPayment = new BudgetInterface.Controls.PaymentActualGrid();
+            this.grdForecast = new BudgetInterface.PaymentForecastGrid();
+            this.grdPayment = new BudgetInterface.PaymentActualGrid();
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.pnlTop = new System.Windows.Forms.Panel();
-            this.acc = new BudgetInterface.Controls.AccountBalances();
+            this.acc = new BudgetInterface.AccountBalances();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.pnlHeading = new System.Windows.Forms.Panel();
             this.lblHeading = new System.Windows.Forms.Label();
