@@ -115,7 +115,11 @@ namespace System.Data.OleDb
         internal const string DateFormat = "yyyy-MM-dd HH:mm:ss";
         private object value;
 
-        public OleDbParameter() { SourceVersion = DataRowVersion.Current; }
+        public OleDbParameter()
+        {
+            Direction = ParameterDirection.Input;
+            SourceVersion = DataRowVersion.Current;
+        }
 
         public OleDbParameter(string name, object value) : this()
         {

@@ -1,0 +1,221 @@
+namespace BudgetBusiness {
+
+    /// <summary>
+    /// Periodicity of a payment. A member's value is the letter stored in the Periodicity columns
+    /// ('M' for monthly), and its name starts with that letter, since the letter is also taken
+    /// from the name (BudDS.3.Designer.cs UpdateCategoryPeriodicity).
+    /// </summary>
+    public enum EPeriodicity {
+        NoTotal = 0,
+        ForEach = 1,
+        day = 'D',
+        Weekly = 'W',
+        Fortnightly = 'F',
+        Monthly = 'M',
+        Quarterly = 'Q',
+        Yearly = 'Y',
+        OneOff = 'O',
+        month = Monthly,
+        quarter = Quarterly,
+        year = Yearly,
+        Annual = Yearly,
+        Annually = Yearly,
+        one_off = OneOff,
+        Once = OneOff,
+    }
+
+    /// <summary>
+    /// Payment type of a heading, category or payment: 0 income ('A'), 1 expense ('E'), 2 cash
+    /// out ('S'), 3 transfer ('T'), in the order the views and reports use as numbers.
+    /// </summary>
+    public enum EPaymentType {
+        None = -1,
+        Income = 0,
+        Expense = 1,
+        CashOut = 2,
+        Transfer = 3,
+        TransferNeg = 4,
+        INCOME = Income,
+        In = Income,
+        Standard = Income,
+        Adjustment = Income,
+        Source1 = Income,
+        Expenses = Expense,
+        EXPENDITURE = Expense,
+        Out = Expense,
+        Card = Expense,
+        Source2 = Expense,
+        Cash_Out = CashOut,
+        OutInvisible = CashOut,
+        Both = CashOut,
+        Debt = CashOut,
+        Source3 = CashOut,
+        Transfers = Transfer,
+        TransferIn = Transfer,
+        Investment = Transfer,
+        Source4 = Transfer,
+        TransferOut = TransferNeg,
+    }
+
+    /// <summary>
+    /// Account types: a member's value is the letter stored in AccountTypeID; the three groups
+    /// carry the AccountGroup numbers (0 accounts, -1 debts, 1 assets).
+    /// </summary>
+    public enum EAccountType {
+        AccountsGroup = 0,
+        DebtsGroup = -1,
+        AssetsGroup = 1,
+        Both = 2,
+        Savings = 3,
+        CreditLine = 4,
+        CreditorOrMortgage = 5,
+        Cash = 'S',
+        Journal = 'J',
+        BANK = 'B',
+        CC = 'C',
+        AcDebitBalance = 'O',
+        Loan = 'L',
+        INVEST = 'V',
+        Cheque = BANK,
+        CreditCard = CC,
+        Loans = Loan,
+        Debt = Loan,
+        _3InvestmentAccount = INVEST,
+    }
+
+    public enum EAccountGroup {
+        Activity = 0,
+    }
+
+    /// <summary>
+    /// Debt setting of a category: None (0, stored 'N') or the letter stored in CategoryDebtID.
+    /// </summary>
+    public enum ECategoryDebt {
+        None = 0,
+        Account_ODInterest = 'I',
+        Account_InterestIncome = 'C',
+        DebtInterestOnly = 'O',
+        Debt = 'D',
+        Asset = 'V',
+        Borrowing = 1,
+        CalcInterestAndAddToDebt = 2,
+        DebtInterestInOut = 3,
+        FixedRate = 4,
+        VariableRate = 5,
+        Loan = 6,
+        Mortgage = 7,
+        ReverseMortgage = 8,
+        Other = 9,
+        OtherSpecify = 10,
+        Repayment = 11,
+        NoDebt = None,
+        _0NotSpecified = None,
+        InterestOnly = DebtInterestOnly,
+        DebtRegular = Debt,
+        Liability = Debt,
+        Investment = Asset,
+        _5Loan = Loan,
+    }
+
+    /// <summary>
+    /// Category type: a member's value is the letter stored in CategoryTypeID.
+    /// </summary>
+    public enum ECategoryType {
+        Budget = 1,
+        Dated = 2,
+        Expense = 3,
+        Spending = 4,
+        Irregular = 'I',
+        LongCarryOver = 'C',
+        ShortCarryOver = 'P',
+        LongTerm = LongCarryOver,
+        CarryOnShortfall = ShortCarryOver,
+    }
+
+    /// <summary>
+    /// Status of a transaction: a member's value is the letter stored in TranStatusID.
+    /// </summary>
+    public enum ETranStatus {
+        Processed = 1,
+        Confirmed = 'C',
+        Adjusted = 'T',
+        Edited = 'E',
+    }
+
+    /// <summary>
+    /// Source of a transaction: a member's value is the letter stored in TranSourceID.
+    /// </summary>
+    public enum ETranSource {
+        CarryOver = 'C',
+    }
+
+    public enum EComment {
+        Indicator = 0,
+    }
+
+    public enum EDataType {
+        Actual,
+        AvgBudgetted,
+        Budget,
+        BudgetAverage,
+        BudgetByPeriod,
+        BudgetCurrent,
+        Budgetted,
+        BudgetHistory,
+        BudgettedY1,
+        BudgetVariance,
+        CashForecast,
+        Confirmed,
+        DataTypeDollar,
+        DifferenceBudgetActual,
+        Expenditure,
+        ExpenditureAndSavings,
+        ExpenditureAndSavings_OneOffByPeriod,
+        Forecast,
+        History,
+        OneOff,
+        Payment,
+        Recorded,
+        Saving,
+        ScheduledForecast,
+        Spending,
+        StartAmount,
+        Total,
+        Transaction,
+        Budgeted = Budgetted,
+        Savings = Saving,
+        Transactions = Transaction,
+    }
+
+    /// <summary>
+    /// What the bank import does with a payment. The import screen names the same action in two
+    /// ways (iaMatch on the detail panel, Match_Payment when it is applied).
+    /// </summary>
+    public enum EImportAction {
+        Select,
+        SelectMatch,
+        Match_Payment,
+        Add_to_Transactions,
+        Delay_Payment,
+        Delete_From_Bank,
+        Combine,
+        SubtractCarryOver,
+        Always_Match,
+        Update_Description,
+        ImportLedgerOnly,
+        iaEdit,
+        iaExisting,
+        Matched,
+        Match_with,
+        Budget_reduced,
+        Region,
+        Match = Match_Payment,
+        iaMatch = Match_Payment,
+        iaAdd = Add_to_Transactions,
+        Delay = Delay_Payment,
+        iaPartAdd = Delay_Payment,
+        iaDelete = Delete_From_Bank,
+        iaCombine = Combine,
+        iaPartOnly = SubtractCarryOver,
+    }
+}
