@@ -684,7 +684,7 @@ namespace BudgetInterface
                 // category selected.
                 BudDS.CategoryRow crow = (BudDS.CategoryRow)t;
 
-                crow.AnnualBudget(BudgetDate, ref total);
+                crow.AnnualBudget(BudgetDate, out total);
 
                 if (crow.HeadingRow.PaymentType == EPaymentType.Expense)
                     total = -total;

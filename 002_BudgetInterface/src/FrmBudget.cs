@@ -1094,7 +1094,7 @@ namespace BudgetInterface {
          CurrentDS.Account.ReCalcBalances();
          DateTime toDate = DateTime.Today;
          UpdateEnabled = false;
-         string sMsg = sd.SetStopDate(true, out toDate);
+         string sMsg = sd.SetStopDate(true, ref toDate);
          UI.DebtCalculated(sMsg, toDate, sd, "Calculate Stop Date");
          UpdateEnabled = true;
       }
@@ -1105,7 +1105,7 @@ namespace BudgetInterface {
          CurrentDS.Account.ReCalcBalances();
          DateTime toDate = DateTime.Today;
          UpdateEnabled = false;
-         string sMsg = sd.SetInterestRate(out toDate);
+         string sMsg = sd.SetInterestRate(ref toDate);
          UI.DebtCalculated(sMsg, toDate, sd, "Calculate Interest Rate");
          UpdateEnabled = true;
       }
@@ -1116,7 +1116,7 @@ namespace BudgetInterface {
          CurrentDS.Account.ReCalcBalances();
          DateTime toDate = DateTime.Today;
          UpdateEnabled = false;
-         string sMsg = sd.SetAmount(out toDate);
+         string sMsg = sd.SetAmount(ref toDate);
          UI.DebtCalculated(sMsg, toDate, sd, "Calculate Payment Amount");
          UpdateEnabled = true;
       }
@@ -1516,7 +1516,7 @@ namespace BudgetInterface {
          if (sd == null) { return; }
          DateTime toDate = DateTime.Today;
          UpdateEnabled = false;
-         string sMsg = sd.SetInterestRate(out toDate);
+         string sMsg = sd.SetInterestRate(ref toDate);
          UI.DebtCalculated(sMsg, toDate, sd, "Calculate Interest Rate");
          UpdateEnabled = true;
       }

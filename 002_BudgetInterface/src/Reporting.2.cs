@@ -360,7 +360,7 @@ namespace BudgetInterface
         public static EPeriodicity CalcCategoryPeriod(BudDS.CategoryRow ct, DateRange dr, ref EPeriodicity CatPer)
         {
             byte nPeriods = 0;
-            ct.GetPeriodicity(ref nPeriods, ref CatPer);
+            ct.GetPeriodicity(out nPeriods, out CatPer);
             List<short> CategoryIDs = new List<short>(); 
             CategoryIDs.Add(ct.CategoryID);
             Dictionary<EPeriodicity, double> Std4Periods = new Dictionary<EPeriodicity, double>();
@@ -428,7 +428,7 @@ namespace BudgetInterface
             if (Periodicity == EPeriodicity.NoTotal)
             {
                 dr1 = ct.GetPeriodsInRange(dr); // check for banded periods
-                ct.GetPeriodicity(ref nPeriodsA, ref Periodicity);
+                ct.GetPeriodicity(out nPeriodsA, out Periodicity);
             }
             List<short> CategoryIDs = new List<short>();
             CategoryIDs.Add(ct.CategoryID);
@@ -473,7 +473,7 @@ namespace BudgetInterface
             if (Periodicity == EPeriodicity.NoTotal)
             {
                 dr1 = ct.GetPeriodsInRange(dr); // check for banded periods
-                ct.GetPeriodicity(ref nPeriodsA, ref Periodicity);
+                ct.GetPeriodicity(out nPeriodsA, out Periodicity);
             }
 
             // The array holds nDates slots, but only the first nDates - 1 are filled, one per

@@ -543,7 +543,7 @@ namespace BudgetInterface
             {
                 EPeriodicity Periodicity = EPeriodicity.ForEach;
                 byte nPeriods = 0;
-                ct.GetPeriodicity(ref nPeriods, ref Periodicity);
+                ct.GetPeriodicity(out nPeriods, out Periodicity);
                 PrevDays = (DateTime.Today - BudDS.GetDateOnorAfterDate(DateTime.Today, DateTime.Today, nPeriods, Periodicity)).Days;
 
             }

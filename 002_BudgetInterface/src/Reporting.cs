@@ -370,7 +370,7 @@ namespace BudgetInterface
                         {
                             case EDataType.BudgetCurrent:
                                 double budget1 = 0;
-                                if (cr.AnnualBudget(ds.CurrentSettings.BudgetDate, ref budget1))
+                                if (cr.AnnualBudget(ds.CurrentSettings.BudgetDate, out budget1))
                                 {
                                     // The annual budget is scaled to one of the data set's own
                                     // periods; for a monthly setting this would be one twelfth.
@@ -400,7 +400,7 @@ namespace BudgetInterface
                             {
                                 case EDataType.BudgetCurrent:
                                     double budget1 = 0;
-                                    if (cr.AnnualBudget(ds.CurrentSettings.BudgetDate, ref budget1))
+                                    if (cr.AnnualBudget(ds.CurrentSettings.BudgetDate, out budget1))
                                     {
                                         double Factor = BudDS.GetFactor(EPeriodicity.Annual, 1, ds.Periodicity, 1);
                                         Result += (float)(budget1 * Factor);

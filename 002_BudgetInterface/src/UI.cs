@@ -866,7 +866,7 @@ namespace BudgetInterface
                             if (ct != null)
                             {
                                 var d = 0D;
-                                ct.AnnualBudget(ThisDate, ref d);
+                                ct.AnnualBudget(ThisDate, out d);
                                 if (d >= 0)
                                     Inc += d;
                                 else
@@ -940,7 +940,7 @@ namespace BudgetInterface
         {
             Dictionary<BudDS.AccountRow, Dictionary<BudDS.AccountRow, float>> xfers = null;
 
-            var values = ds.Transaction.Total(FromDate, ToDate, SelectedAccountList, Datatype, GetOneOff, out xfers);
+            var values = ds.Transaction.Total(FromDate, ToDate, SelectedAccountList, Datatype, GetOneOff, ref xfers);
 
             double net = 0;
             // Scheduled savings are subtracted from the net only when all accounts are shown.
@@ -949,7 +949,7 @@ namespace BudgetInterface
             // Forecast totals are added only when the range goes past the planning date.
             if (ToDate > ds.PlanningDate)
             {
-                var forecastIE = ds.Forecast.Total(FromDate, ToDate, SelectedAccountList, GetOneOff, out xfers);
+                var forecastIE = ds.Forecast.Total(FromDate, ToDate, SelectedAccountList, GetOneOff, ref xfers);
                 values[0] += forecastIE[0];
                 values[1] += forecastIE[1];
                 values[2] += forecastIE[2];
