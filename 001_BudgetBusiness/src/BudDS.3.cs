@@ -645,7 +645,7 @@ namespace BudgetBusiness {
             /// </summary>
             public string PeriodDescription() {
                 if (this.TransactionRow.IsPeriodicityNull()==false) {
-                    if (BudDS.PeriodicitiesDataTable.Periodicity(this.TransactionRow.Periodicity) == EPeriodicity.one_off) {
+                    if (BudDS.PeriodicitiesDataTable.Periodicity(this.TransactionRow.Periodicity) == EPeriodicity.OneOff) {
                         return "one-off";
                     }
                 }

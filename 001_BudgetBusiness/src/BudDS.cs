@@ -258,7 +258,7 @@ namespace BudgetBusiness {
         ///</summary>
         public static DateTime GetDateOnorAfterDate(DateTime ThisDate, DateTime CurrentDate, byte nPeriods, 
                     EPeriodicity Periodicity) {
-            if ((Periodicity == BudgetBusiness.EPeriodicity.one_off)) {
+            if ((Periodicity == BudgetBusiness.EPeriodicity.OneOff)) {
                 return CurrentDate;
             }
             // A zero count would make every period the same date and the search loops could not
@@ -281,7 +281,7 @@ namespace BudgetBusiness {
             ThisDate = ThisDate.Date;
             CurrentDate = CurrentDate.Date;
             EPeriodicity PeriodicitynPeriods = BudDS.PeriodicitiesDataTable.Periodicity(Periodicity);
-            if ((PeriodicitynPeriods == BudgetBusiness.EPeriodicity.one_off)) {
+            if ((PeriodicitynPeriods == BudgetBusiness.EPeriodicity.OneOff)) {
                 return CurrentDate;
             }
             // Unlike the enum overload, this one does not replace a zero nPeriods with 1.
@@ -291,7 +291,7 @@ namespace BudgetBusiness {
         public static int GetPDOnorAfterDate(DateTime ThisDate, DateTime CurrentDate, byte nPeriods, EPeriodicity Periodicity) {
             ThisDate = ThisDate.Date;
             CurrentDate = CurrentDate.Date;
-            if ((Periodicity == BudgetBusiness.EPeriodicity.one_off)) {
+            if ((Periodicity == BudgetBusiness.EPeriodicity.OneOff)) {
                 return 0;
             }
             // First guess at the period number: the day gap divided by the nominal days per
@@ -317,7 +317,7 @@ namespace BudgetBusiness {
         ///</summary>
         public static DateTime GetDateOnorBeforeDate(DateTime ThisDate, DateTime CurrentDate, byte nPeriods, 
                     EPeriodicity Periodicity) {
-            if ((Periodicity == BudgetBusiness.EPeriodicity.one_off)) {
+            if ((Periodicity == BudgetBusiness.EPeriodicity.OneOff)) {
                 return CurrentDate;
             }
             return GetDate(CurrentDate, GetPdOnorBeforeDate(ThisDate, CurrentDate, nPeriods, Periodicity)
@@ -331,7 +331,7 @@ namespace BudgetBusiness {
         public static DateTime GetDateOnorBeforeDate(DateTime ThisDate, DateTime CurrentDate, byte nPeriods, 
                     string Periodicity) {
             EPeriodicity PeriodicityValue = BudDS.PeriodicitiesDataTable.Periodicity(Periodicity);
-            if ((PeriodicityValue == BudgetBusiness.EPeriodicity.one_off)) {
+            if ((PeriodicityValue == BudgetBusiness.EPeriodicity.OneOff)) {
                 return CurrentDate;
             }
             return GetDate(CurrentDate, GetPdOnorBeforeDate(ThisDate, CurrentDate, nPeriods, PeriodicityValue), ((short)(nPeriods)), 
@@ -339,7 +339,7 @@ namespace BudgetBusiness {
         }
         
         public static int GetPdOnorBeforeDate(DateTime ThisDate, DateTime CurrentDate, byte nPeriods, EPeriodicity Periodicity) {
-            if ((Periodicity == BudgetBusiness.EPeriodicity.one_off)) {
+            if ((Periodicity == BudgetBusiness.EPeriodicity.OneOff)) {
                 return 0;
             }
             // The division here is integer division on whole days, done before the cast to double,
@@ -645,12 +645,12 @@ namespace BudgetBusiness {
             DateTime BudgetDate = GetDateOnorAfterDate(BudgetDate_tmp.AddDays(1), PeriodOneStartDate, ((byte)(nPeriods)), Periodicity);
             if (OnBoundary) {
                 switch (Periodicity) {
-                    case EPeriodicity.month:
+                    case EPeriodicity.Monthly:
                         if ((BudgetDate.Day != 1)) {
                             BudgetDate = BudgetDate.AddDays((1 - BudgetDate.Day)).AddMonths(1);
                         }
                         break;
-                    case EPeriodicity.quarter:
+                    case EPeriodicity.Quarterly:
                         if ((BudgetDate.Day != 1)) {
                             BudgetDate = BudgetDate.AddDays((1 - BudgetDate.Day)).AddMonths(1);
                         }
@@ -664,7 +664,7 @@ namespace BudgetBusiness {
                             BudgetDate = BudgetDate.AddMonths(q);
                         }
                         break;
-                    case EPeriodicity.year:
+                    case EPeriodicity.Yearly:
                         // round up to day one of the month
                         if ((BudgetDate.Day != 1)) {
                             BudgetDate = BudgetDate.AddDays((1 - BudgetDate.Day)).AddMonths(1);

@@ -3,7 +3,8 @@ namespace BudgetBusiness {
     /// <summary>
     /// Periodicity of a payment. A member's value is the letter stored in the Periodicity columns
     /// ('M' for monthly), and its name starts with that letter, since the letter is also taken
-    /// from the name (BudDS.3.Designer.cs UpdateCategoryPeriodicity).
+    /// from the name (BudDS.3.Designer.cs UpdateCategoryPeriodicity). Yearly is declared between
+    /// its two other names so that the name Mono gives the value is Yearly.
     /// </summary>
     public enum EPeriodicity {
         NoTotal = 0,
@@ -13,14 +14,10 @@ namespace BudgetBusiness {
         Fortnightly = 'F',
         Monthly = 'M',
         Quarterly = 'Q',
-        Yearly = 'Y',
-        OneOff = 'O',
-        month = Monthly,
-        quarter = Quarterly,
-        year = Yearly,
         Annual = Yearly,
+        Yearly = 'Y',
         Annually = Yearly,
-        one_off = OneOff,
+        OneOff = 'O',
         Once = OneOff,
     }
 

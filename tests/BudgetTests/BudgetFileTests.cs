@@ -129,6 +129,14 @@ namespace BudgetTests
             }
         }
 
+        // A category's periodicity letter is stored from the enum name (UpdateCategoryPeriodicity).
+        [Fact]
+        public void PeriodicityNamesStartWithTheirStoredLetter()
+        {
+            foreach (char letter in "WFMQYO")
+                Assert.Equal(letter, ((EPeriodicity)letter).ToString()[0]);
+        }
+
         [Fact]
         public void ViewColumnsFollowTheirRelations()
         {
