@@ -33,10 +33,6 @@ namespace BudgetBusiness {
 
             private global::System.Data.DataColumn columnUserText;
 
-            private global::System.Data.DataColumn columnDescription;
-
-            private global::System.Data.DataColumn columnImportText;
-
             private global::System.Data.DataColumn columnIsSplit;
 
             private global::System.Data.DataColumn columnNoImport;
@@ -118,22 +114,6 @@ namespace BudgetBusiness {
             public global::System.Data.DataColumn UserTextColumn {
                 get {
                     return this.columnUserText;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn DescriptionColumn {
-                get {
-                    return this.columnDescription;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ImportTextColumn {
-                get {
-                    return this.columnImportText;
                 }
             }
 
@@ -221,8 +201,6 @@ namespace BudgetBusiness {
                 this.columnMemo = base.Columns["Memo"];
                 this.columnReference = base.Columns["Reference"];
                 this.columnUserText = base.Columns["UserText"];
-                this.columnDescription = base.Columns["Description"];
-                this.columnImportText = base.Columns["ImportText"];
                 this.columnIsSplit = base.Columns["IsSplit"];
                 this.columnNoImport = base.Columns["NoImport"];
             }
@@ -250,17 +228,13 @@ namespace BudgetBusiness {
                 base.Columns.Add(this.columnReference);
                 this.columnUserText = new global::System.Data.DataColumn("UserText", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUserText);
-                this.columnDescription = new global::System.Data.DataColumn("Description", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDescription);
-                this.columnImportText = new global::System.Data.DataColumn("ImportText", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnImportText);
                 this.columnIsSplit = new global::System.Data.DataColumn("IsSplit", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsSplit);
                 this.columnNoImport = new global::System.Data.DataColumn("NoImport", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNoImport);
                 this.columnText.DefaultValue = ((string)(""));
                 this.columnReference.DefaultValue = ((string)(""));
-                this.columnImportText.DefaultValue = ((string)(""));
+                this.columnMemo.DefaultValue = ((string)(""));
                 this.columnNoImport.DefaultValue = ((bool)(false));
             }
 
@@ -501,38 +475,6 @@ namespace BudgetBusiness {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Description {
-                get {
-                    try {
-                        return ((string)(this[this.tableBankPayment.DescriptionColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Description\' in table \'BankPayment\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableBankPayment.DescriptionColumn] = value;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string ImportText {
-                get {
-                    try {
-                        return ((string)(this[this.tableBankPayment.ImportTextColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'ImportText\' in table \'BankPayment\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableBankPayment.ImportTextColumn] = value;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsSplit {
                 get {
                     try {
@@ -681,30 +623,6 @@ namespace BudgetBusiness {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetUserTextNull() {
                 this[this.tableBankPayment.UserTextColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsDescriptionNull() {
-                return this.IsNull(this.tableBankPayment.DescriptionColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetDescriptionNull() {
-                this[this.tableBankPayment.DescriptionColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsImportTextNull() {
-                return this.IsNull(this.tableBankPayment.ImportTextColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetImportTextNull() {
-                this[this.tableBankPayment.ImportTextColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

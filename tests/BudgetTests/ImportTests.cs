@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using BudgetBusiness;
+using Xunit;
+
+namespace BudgetTests
+{
+    // Reading a bank statement and matching it, as FrmImportNew drives BudgetBusiness. The import
+    // state is static (PaymentMatch, BankPaymentDataTable), so these tests share one class.
+    public class ImportTests : IDisposable
+    {
+        private const string Qif = "!Type:Bank\nD01/03/2024\nT-45.50\nPPOWER CO\nMAcct 1234\n^\nD03/03/2024\nT1200.00\nPEMPLOYER LTD\n^\n";
+
+        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        private readonly BudDS ds = new BudDS();
+        private readonly BudDS.AccountRow account;
+        private readonly BudDS.CategoryRow power;
+
+        public ImportTests()
+        {
+            Directory.CreateDirectory(folder);
+            BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
+            hr.Heading = "Household";
+            hr.PaymentTypeID = "E";
+            ds.Heading.AddHeadingRow(hr);
+            power = ds.Category.NewCategoryRow();
+            power.CategoryID = 1;
+            power.Category = "Power";
+            power.HeadingID = hr.HeadingID;
+            power.CategoryTypeID = "R";
+            ds.Category.AddCategoryRow(power);
+            account = ds.Account.NewAccountRow();
+            account.Account = "Cheque";
+            account.AccountTypeID = "B";
+            account.ImportDateFormat = "dd/mm/yyyy";
+            ds.Account.AddAccountRow(account);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        private Dictionary<short, List<BudDS.PaymentMatch>> Read(string name, string content)
+        {
+            string file = Path.Combine(folder, name);
+            File.WriteAllText(file, content);
+            string importType = "";
+            return ds.BankPayment.ReadBankStatement(file, account, ref importType);
+        }
+
+        private void AddRule(string text, BudDS.CategoryRow cr)
+        {
+            BudDS.ImportMatchRow rule = ds.ImportMatch.NewImportMatchRow();
+            rule.MatchText = text;
+            rule.CategoryID = cr.CategoryID;
+            ds.ImportMatch.AddImportMatchRow(rule);
+        }
+
+        private BudDS.BankPaymentRow Bank(string importText)
+        {
+            foreach (BudDS.BankPaymentRow bp in ds.BankPayment.Rows)
+                if (bp.ImportText == importText) return bp;
+            return null;
+        }
+
+        [Fact]
+        public void QifStatementIsReadIntoBankPayments()
+        {
+            string file = Path.Combine(folder, "statement.qif");
+            File.WriteAllText(file, Qif);
+            string importType = "";
+            ds.BankPayment.ReadBankStatement(file, account, ref importType);
+
+            Assert.Equal("TYPE:BANK", importType);
+            Assert.Equal(2, ds.BankPayment.Count);
+            BudDS.BankPaymentRow power = Bank("POWER CO Acct 1234");
+            Assert.Equal(new DateTime(2024, 3, 1), power.TranDate);
+            Assert.Equal(-45.5f, power.Amount);
+            Assert.Equal("POWER CO", power.Text);
+            Assert.Equal("Acct 1234", power.Memo);
+            Assert.Equal(account.AccountID, power.AccountID);
+            Assert.Equal(1200f, Bank("EMPLOYER LTD").Amount);
+            Assert.Equal(new DateTime(2024, 3, 1), BudDS.PaymentMatch.StartDate);
+            Assert.Equal(new DateTime(2024, 3, 3), BudDS.PaymentMatch.EndDateUser);
+        }
+
+        [Fact]
+        public void CsvStatementIsReadWithTheColumnNamesGiven()
+        {
+            BudDS.BankPaymentDataTable.ColDate = "Date";
+            BudDS.BankPaymentDataTable.ColAmount = "Amount";
+            BudDS.BankPaymentDataTable.ColCategory = "Description";
+            BudDS.BankPaymentDataTable.ColExclude = "";
+            BudDS.BankPaymentDataTable.ColAccount = "Account";
+            Read("statement.csv", "Date,Amount,Description\n2024-03-01,-45.50,POWER CO\n2024-03-04,-12.00,\"CAFE, MAIN ST\"\n");
+
+            Assert.Equal(2, ds.BankPayment.Count);
+            Assert.Equal(new DateTime(2024, 3, 1), Bank("POWER CO").TranDate);
+            Assert.Equal(-45.5f, Bank("POWER CO").Amount);
+            Assert.Equal(new DateTime(2024, 3, 4), Bank("CAFE, MAIN ST").TranDate);
+            Assert.Equal(-12f, Bank("CAFE, MAIN ST").Amount);
+        }
+
+        [Fact]
+        public void BankLineMatchingARuleGetsTheRulesCategory()
+        {
+            AddRule("power*", power);
+            Dictionary<short, List<BudDS.PaymentMatch>> matches = Read("statement.qif", Qif);
+
+            BudDS.BankPaymentRow bp = Bank("POWER CO Acct 1234");
+            Assert.Equal(power.CategoryID, bp.CategoryID);
+            BudDS.PaymentMatch pm = Assert.Single(matches[power.CategoryID]);
+            Assert.Same(bp, pm.BankPayment);
+            Assert.Equal("power*", pm.ImportMatchRow.MatchText);
+            Assert.Equal(EImportAction.Add_to_Transactions, pm.PaymentAction);
+            Assert.True(Bank("EMPLOYER LTD").IsCategoryIDNull());
+        }
+
+        [Fact]
+        public void BankLineEqualToAScheduledPaymentIsMatchedToIt()
+        {
+            AddRule("power", power);
+            BudDS.TranDetailRow scheduled = AddTransaction(new DateTime(2024, 3, 2), -45.5f, "G", "S");
+            Dictionary<short, List<BudDS.PaymentMatch>> matches = Read("statement.qif", Qif);
+            BudDS.PaymentMatch.IncludeActualPayments(matches);
+
+            BudDS.PaymentMatch pm = Assert.Single(matches[power.CategoryID]);
+            Assert.Same(scheduled, pm.TranDetail);
+            Assert.Same(Bank("POWER CO Acct 1234"), pm.BankPayment);
+            Assert.Equal(EImportAction.Match_Payment, pm.PaymentAction);
+        }
+
+        [Fact(Skip = "needs issue 5 (Transaction.AddTransaction, TranDetailRow.CalcAmounts) and issue 6 (PaymentTypeDataTable.PaymentType)")]
+        public void FileAlreadyImportedIsNotImportedAgain()
+        {
+            AddRule("power", power);
+            BudDS.CategoryRow salary = ds.Category.NewCategoryRow();
+            salary.CategoryID = 2;
+            salary.Category = "EMPLOYER LTD";
+            salary.HeadingID = power.HeadingID;
+            salary.CategoryTypeID = "R";
+            ds.Category.AddCategoryRow(salary);
+            AddTransaction(new DateTime(2024, 3, 2), -45.5f, "G", "S");
+            Dictionary<short, List<BudDS.PaymentMatch>> matches = Read("statement.qif", Qif);
+            BudDS.PaymentMatch.IncludeActualPayments(matches);
+            // What DoImport does with the default actions.
+            foreach (List<BudDS.PaymentMatch> list in matches.Values)
+                foreach (BudDS.PaymentMatch pm in list)
+                    if (pm.PaymentAction == EImportAction.Add_to_Transactions)
+                        pm.BankPayment.AddTransaction();
+                    else if (pm.PaymentAction == EImportAction.Match_Payment)
+                        pm.BankPayment.CopyFromBank(pm.TranDetail, account, matches);
+            int transactions = ds.Transaction.Rows.Count;
+            ds.BankPayment.Clear();
+
+            matches = Read("again.qif", Qif);
+            List<int> matched = new List<int>();
+            for (int nDays = 0; nDays <= 4; nDays++)
+                BudDS.PaymentMatch.MatchAlreadyImported(matches, nDays, ref matched, nDays > 2);
+            BudDS.PaymentMatch.IncludeActualPayments(matches);
+
+            Assert.Equal(2, matched.Count);
+            foreach (List<BudDS.PaymentMatch> list in matches.Values)
+                foreach (BudDS.PaymentMatch pm in list)
+                    if (pm.HasBank)
+                        Assert.Equal(EImportAction.iaExisting, pm.PaymentAction);
+            Assert.Equal(transactions, ds.Transaction.Rows.Count);
+        }
+
+        private BudDS.TranDetailRow AddTransaction(DateTime date, float amount, string status, string source)
+        {
+            BudDS.TransactionRow tr = ds.Transaction.NewTransactionRow();
+            tr.TranDate = date;
+            tr.TranStatusID = status;
+            tr.TranSourceID = source;
+            ds.Transaction.AddTransactionRow(tr);
+            BudDS.TranDetailRow td = ds.TranDetail.NewTranDetailRow();
+            td.TranID = tr.TranID;
+            td.DetailID = ds.TranDetail.Rows.Count + 1;
+            td.AccountID = account.AccountID;
+            td.CategoryID = power.CategoryID;
+            td.PaymentTypeID = "E";
+            td.TranDate = date;
+            td.Amount = amount;
+            ds.TranDetail.AddTranDetailRow(td);
+            return td;
+        }
+    }
+}
