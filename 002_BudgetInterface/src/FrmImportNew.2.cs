@@ -491,7 +491,7 @@ namespace BudgetInterface
                 foreach (BudDS.CategoryRow ct in cats)
                 {
 
-                    if (ct.PaymentType == payT && Matches.ContainsKey(ct.CategoryID))
+                    if (ct.PaymentType == (EPaymentType)payT && Matches.ContainsKey(ct.CategoryID))
                     {
                         Boolean FirstRowInCat = true;
                         foreach (BudDS.PaymentMatch Match in Matches[ct.CategoryID])

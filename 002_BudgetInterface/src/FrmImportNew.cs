@@ -26,6 +26,11 @@ namespace BudgetInterface
         private EImportAction MatchAction;
         private int GroupSort;
         private int CategoryIndex;
+        /// <summary>
+        /// The bank file's type as ReadBankStatement reports it; set in the static ReadFile and read
+        /// by the constructor it calls.
+        /// </summary>
+        private static string ImportType = "";
         private FrmMain MainForm;
         private System.ComponentModel.IContainer components;
         protected BudDS CurrentDS;

@@ -280,7 +280,7 @@ namespace BudgetInterface {
                     if (AccountIDs == null || AccountIDs.Contains(ar.AccountID)) {
                         // Accounts outside the Activity group that are not active debts or
                         // investments are left out of the group totals as well as the detail rows.
-                        if (ar.AccountGroup != EAccountGroup.Activity && !ar.IsActiveDebtOrInvest()) {
+                        if (ar.AccountGroup != (short)EAccountGroup.Activity && !ar.IsActiveDebtOrInvest()) {
                             // skip
                         } else {
                             startBalances[accTypeId] += ar.GetOpenBalance(dr.StartDate);

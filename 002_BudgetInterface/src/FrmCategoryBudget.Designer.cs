@@ -1,0 +1,58 @@
+namespace BudgetInterface
+{
+    partial class FrmCategoryBudget
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.cbxRegenerate = new System.Windows.Forms.CheckBox();
+            this.SuspendLayout();
+            // 
+            // cbxRegenerate
+            // 
+            this.cbxRegenerate.Name = "cbxRegenerate";
+            this.cbxRegenerate.TabIndex = 0;
+            this.cbxRegenerate.Text = "Regenerate";
+            // 
+            // FrmCategoryBudget
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.Controls.Add(this.cbxRegenerate);
+            this.Name = "FrmCategoryBudget";
+            this.Text = "FrmCategoryBudget";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        public System.Windows.Forms.CheckBox cbxRegenerate;
+    }
+}

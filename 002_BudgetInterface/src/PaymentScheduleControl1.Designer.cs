@@ -1,0 +1,15 @@
+namespace BudgetInterface {
+   partial class PaymentScheduleControl1 {
+      #region Component Designer generated code
+
+      /// <summary>
+      /// Required method for Designer support - do not modify
+      /// the contents of this method with the code editor.
+      /// </summary>
+      private void InitializeComponent() {
+         throw new System.NotImplementedException("issue 8");
+      }
+
+      #endregion
+   }
+}
