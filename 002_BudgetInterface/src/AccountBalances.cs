@@ -320,7 +320,6 @@ namespace BudgetInterface
             // 
             this.bscAccount.DataMember = "Account";
             this.bscAccount.DataSource = this.CurrentDS;
-            this.bscAccount.Sort = "Account";
             this.bscAccount.CurrentChanged += new System.EventHandler(this.bscAccount_CurrentChanged);
             // 
             // navAccount
@@ -472,6 +471,7 @@ namespace BudgetInterface
             this.navAccount.ResumeLayout(false);
             this.navAccount.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.navTotal)).EndInit();
+            this.bscAccount.Sort = "Account";
             this.navTotal.ResumeLayout(false);
             this.navTotal.PerformLayout();
             this.ResumeLayout(false);
