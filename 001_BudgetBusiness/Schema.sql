@@ -23,7 +23,7 @@ CREATE TABLE [Heading] (
     [Heading] TEXT,
     [Seq] TINYINT,
     [PaymentTypeID] VARCHAR(1),
-    [HeadingColor] INT,
+    [HeadingColor] TEXT,
     PRIMARY KEY ([HeadingID])
 );
 CREATE TABLE [Party] (

@@ -156,7 +156,7 @@ namespace BudgetBusiness {
                 base.Columns.Add(this.columnSeq);
                 this.columnPaymentTypeID = new global::System.Data.DataColumn("PaymentTypeID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPaymentTypeID);
-                this.columnHeadingColor = new global::System.Data.DataColumn("HeadingColor", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnHeadingColor = new global::System.Data.DataColumn("HeadingColor", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHeadingColor);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnHeadingID}, true));
@@ -303,10 +303,10 @@ namespace BudgetBusiness {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int HeadingColor {
+            public string HeadingColor {
                 get {
                     try {
-                        return ((int)(this[this.tableHeading.HeadingColorColumn]));
+                        return ((string)(this[this.tableHeading.HeadingColorColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'HeadingColor\' in table \'Heading\' is DBNull.", e);

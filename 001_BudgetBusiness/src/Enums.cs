@@ -22,35 +22,19 @@ namespace BudgetBusiness {
     }
 
     /// <summary>
-    /// Payment type of a heading, category or payment: 0 income ('A'), 1 expense ('E'), 2 cash
-    /// out ('S'), 3 transfer ('T'), in the order the views and reports use as numbers.
+    /// Payment type of a heading, category or payment: 0 income ('A'), 1 expenses ('E'), 2 cash
+    /// out ('S'), 3 transfers ('T'), in the order the views and reports use as numbers. Reports
+    /// head each section with Enum.GetNames(typeof(EPaymentType))[n].ToUpper(), so 0 to 3 carry
+    /// one name each (INCOME, EXPENSES, CASH_OUT, TRANSFERS, as the category tree and grids
+    /// label them); None sorts last and TransferNeg (transfers out of an account) comes after 3.
     /// </summary>
     public enum EPaymentType {
         None = -1,
         Income = 0,
-        Expense = 1,
-        CashOut = 2,
-        Transfer = 3,
+        Expenses = 1,
+        Cash_Out = 2,
+        Transfers = 3,
         TransferNeg = 4,
-        INCOME = Income,
-        In = Income,
-        Standard = Income,
-        Adjustment = Income,
-        Source1 = Income,
-        Expenses = Expense,
-        EXPENDITURE = Expense,
-        Out = Expense,
-        Card = Expense,
-        Source2 = Expense,
-        Cash_Out = CashOut,
-        OutInvisible = CashOut,
-        Both = CashOut,
-        Debt = CashOut,
-        Source3 = CashOut,
-        Transfers = Transfer,
-        TransferIn = Transfer,
-        Investment = Transfer,
-        Source4 = Transfer,
         TransferOut = TransferNeg,
     }
 

@@ -173,7 +173,7 @@ namespace BudgetInterface
             n.ToolTipText = tn.ToolTipText;
 
             n = tn.Nodes.Add("EXPENSES");
-            n.Tag = EPaymentType.Expense;
+            n.Tag = EPaymentType.Expenses;
             n.ForeColor = UI.ExpenseColor;
             if (CurrentNode.Text == n.Text)
                 ThisNode = n;
@@ -182,14 +182,14 @@ namespace BudgetInterface
             if (Settings.Default.AllowMultipleAccounts)
             {
                 n = tn.Nodes.Add("CASH OUT");
-                n.Tag = EPaymentType.CashOut;
+                n.Tag = EPaymentType.Cash_Out;
                 if (CurrentNode.Text == n.Text)
                     ThisNode = n;
                 n.ForeColor = UI.TransferColor;
                 n.ToolTipText = tn.ToolTipText;
 
                 n = tn.Nodes.Add("TRANSFERS");
-                n.Tag = EPaymentType.Transfer;
+                n.Tag = EPaymentType.Transfers;
                 if (CurrentNode.Text == n.Text)
                     ThisNode = n;
                 n.ForeColor = UI.TransferColor;
@@ -386,7 +386,7 @@ namespace BudgetInterface
             List<string> CategoryIDList = new List<string>();
             List<BudDS.CategoryRow> SelectedCategoryList = new List<BudDS.CategoryRow>();
             string Filter = "";
-            EPaymentType PaymentType = EPaymentType.Expense;
+            EPaymentType PaymentType = EPaymentType.Expenses;
 
             if (allowSelect)
             {
@@ -416,7 +416,7 @@ namespace BudgetInterface
             else
             {
                 if (Node == null)
-                    return new CategorySelectedEventArgs("", EPaymentType.Expense, Node, DefaultCategory, SelectedCategoryList, false);
+                    return new CategorySelectedEventArgs("", EPaymentType.Expenses, Node, DefaultCategory, SelectedCategoryList, false);
 
                 if (DefaultCategory != null)
                     if (DefaultCategory.RowState == DataRowState.Detached)
@@ -655,12 +655,12 @@ namespace BudgetInterface
                 // payment type selected
                 pType = (EPaymentType)t;
 
-                if (pType == EPaymentType.Transfer)
+                if (pType == EPaymentType.Transfers)
                     return "";
 
                 total = CurrentDS.Heading.AnnualBudget(BudgetDate, pType, 0) / CurrentDS.nPeriodsPerYear;
 
-                if (pType == EPaymentType.Expense)
+                if (pType == EPaymentType.Expenses)
                     total = -total;
 
                 return total.ToString(this.CurrentDS.CurrentSettings.Currency + "#,##0");
@@ -673,7 +673,7 @@ namespace BudgetInterface
 
                 total = hrow.AnnualBudget(BudgetDate, 0) / CurrentDS.nPeriodsPerYear;
 
-                if (hrow.PaymentType == EPaymentType.Expense)
+                if (hrow.PaymentType == EPaymentType.Expenses)
                     total = -total;
 
                 return total.ToString(this.CurrentDS.CurrentSettings.Currency + "#,##0");
@@ -686,7 +686,7 @@ namespace BudgetInterface
 
                 crow.AnnualBudget(BudgetDate, out total);
 
-                if (crow.HeadingRow.PaymentType == EPaymentType.Expense)
+                if (crow.HeadingRow.PaymentType == EPaymentType.Expenses)
                     total = -total;
 
                 total = total / CurrentDS.nPeriodsPerYear;
@@ -788,7 +788,7 @@ namespace BudgetInterface
                 if (NodeTag != null && NodeTag.GetType() == typeof(BudDS.CategoryRow))
                     cr = (BudDS.CategoryRow)NodeTag;
 
-                CategorySelected(this, new CategorySelectedEventArgs(Filter, EPaymentType.Expense, OrigNode, cr, null, r == DialogResult.Yes));
+                CategorySelected(this, new CategorySelectedEventArgs(Filter, EPaymentType.Expenses, OrigNode, cr, null, r == DialogResult.Yes));
             }
             else
             {
@@ -805,7 +805,7 @@ namespace BudgetInterface
                 {
                     BudDS.CategoryRow crow = (BudDS.CategoryRow)NodeTag;
                     if (FindCategory != null)
-                        FindCategory(this, new CategorySelectedEventArgs("", EPaymentType.Expense, MenuNode, crow, null, blnFound));
+                        FindCategory(this, new CategorySelectedEventArgs("", EPaymentType.Expenses, MenuNode, crow, null, blnFound));
                 }
             }
         }
@@ -888,7 +888,7 @@ namespace BudgetInterface
                 try
                 {
                     if (blnFound && FindCategory != null)
-                        FindCategory(this, new CategorySelectedEventArgs("", EPaymentType.Expense, MenuNode, (BudDS.CategoryRow)nodetag, null, blnFound));
+                        FindCategory(this, new CategorySelectedEventArgs("", EPaymentType.Expenses, MenuNode, (BudDS.CategoryRow)nodetag, null, blnFound));
                 }
                 catch
                 {
@@ -1078,9 +1078,9 @@ namespace BudgetInterface
                     BudDS.CategoryRow crow = (BudDS.CategoryRow)nodetag;
 
                     if (this.EditBudget != null)
-                        this.EditBudget(this, new CategorySelectedEventArgs("", EPaymentType.Expense, MenuNode, crow, null, false));
+                        this.EditBudget(this, new CategorySelectedEventArgs("", EPaymentType.Expenses, MenuNode, crow, null, false));
                     else if (FindCategory != null)
-                        FindCategory(this, new CategorySelectedEventArgs("", EPaymentType.Expense, MenuNode, crow, null, false));
+                        FindCategory(this, new CategorySelectedEventArgs("", EPaymentType.Expenses, MenuNode, crow, null, false));
                 }
 
                 if (nodetag != null && nodetag.GetType() == typeof(BudDS.HeadingRow))
@@ -1089,7 +1089,7 @@ namespace BudgetInterface
                     BudDS.CategoryRow crow = hrow.GetCategoryRows()[0];
 
                     if (FindCategory != null)
-                        FindCategory(this, new CategorySelectedEventArgs("", EPaymentType.Expense, MenuNode, crow, null, true));
+                        FindCategory(this, new CategorySelectedEventArgs("", EPaymentType.Expenses, MenuNode, crow, null, true));
                 }
 
                 if (nodetag != null && nodetag.GetType() == typeof(EPaymentType))
@@ -1103,7 +1103,7 @@ namespace BudgetInterface
                             {
                                 if (FindCategory == null)
                                     break;
-                                FindCategory(this, new CategorySelectedEventArgs("", EPaymentType.Expense, MenuNode, crow, null, true));
+                                FindCategory(this, new CategorySelectedEventArgs("", EPaymentType.Expenses, MenuNode, crow, null, true));
 
 
                                 break;

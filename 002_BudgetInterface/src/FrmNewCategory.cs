@@ -182,7 +182,7 @@ namespace BudgetInterface
             cbxEditItem.Checked = ct.IsDebtOrInvest && Settings.Default.AllowDebts;
             // The group can be changed only to headings of the same payment family. HeadingID>0
             // excludes negative placeholder rows.
-            if (ct.PaymentType == EPaymentType.Expense || ct.PaymentType == EPaymentType.Adjustment)
+            if (ct.PaymentType == EPaymentType.Expenses || ct.PaymentType == EPaymentType.Income)
                 HeadingFilter = "PaymentTypeID IN ('E','A')";
             else
                 HeadingFilter = "PaymentTypeID IN ('S','T')";

@@ -87,7 +87,7 @@ namespace BudgetInterface
             ctlpaymentBudgettedGrid.ContextMenuStrip = MainForm.contextMenuGrids;
             ctlHistory.ContextMenuStrip = MainForm.contextMenuGrids;
             ConnectData(true);
-            ctlCategoryTree.SelectPaymentTypeNode(EPaymentType.Expense);
+            ctlCategoryTree.SelectPaymentTypeNode(EPaymentType.Expenses);
             ctlCategoryTree.Focus();
             pnlNextGraph.SetImage(true, CurrentDS, pnlGraphTrack);
             tabControl.ImageList = UI.imageList;

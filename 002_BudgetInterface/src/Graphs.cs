@@ -1974,11 +1974,11 @@ namespace BudgetInterface
                 
                 BalanceExpense.Add(new PointPair(0, n*2));
                 BalanceExpense.Add(new PointPair(0, n * 2));
-                BalanceExpense.Add(new PointPair(values[acc][EPaymentType.Expense], n * 2 + 0.5));
+                BalanceExpense.Add(new PointPair(values[acc][EPaymentType.Expenses], n * 2 + 0.5));
                 BalanceExpense.Add(new PointPair(0, n * 2));
                 BalanceExpense.Add(new PointPair(0, n * 2));
                 
-                BalanceIncomeTransferIn.Add(new PointPair(values[acc][EPaymentType.TransferIn], n*2));
+                BalanceIncomeTransferIn.Add(new PointPair(values[acc][EPaymentType.Transfers], n*2));
                 BalanceIncomeTransferIn.Add(new PointPair(0, n * 2 + 0.5));
                 BalanceIncomeTransferIn.Add(new PointPair(0, n * 2 + 0.5));
                 BalanceIncomeTransferIn.Add(new PointPair(0, n * 2 + 0.5));

@@ -268,7 +268,7 @@ namespace BudgetInterface
             colCategoryID.ValueMember = "CategoryID";
             colCategoryID.DisplayMember = "Text";
             if ((this.currentCategory == null) || (this.currentCategory.RowState == DataRowState.Deleted))
-                this.CurrentCategory = this.CurrentDS.Category.GetCategoryOfPaymentType(EPaymentType.Expense);
+                this.CurrentCategory = this.CurrentDS.Category.GetCategoryOfPaymentType(EPaymentType.Expenses);
             this.CategoryChanged = false;
         }
 
@@ -862,7 +862,7 @@ namespace BudgetInterface
                     CurrentDS.Transaction.TranDateColumn.DefaultValue = currentDetail.TranDate;
             }
 
-            EPaymentType pt = EPaymentType.Expense;
+            EPaymentType pt = EPaymentType.Expenses;
             short cc = -1;
             // The category's default account is only applied when a category or account filter
             // pins an exact CategoryID.
@@ -872,7 +872,7 @@ namespace BudgetInterface
                 if (this.DefaultFromCategory || CarryOver)
                 {
                     if (currentCategory == null)
-                        currentCategory = this.CurrentDS.Category.GetCategoryOfPaymentType(EPaymentType.Expense);
+                        currentCategory = this.CurrentDS.Category.GetCategoryOfPaymentType(EPaymentType.Expenses);
                     pt = this.CurrentCategory.PaymentType;
                     cc = currentCategory.CategoryID;
                 }
@@ -1406,7 +1406,7 @@ namespace BudgetInterface
                     BudDS.TranDetailRow tBudget = tdToCarry[t];
                     if (t.CategoryID == tBudget.CategoryID)
                         s += t.CategoryRow.Category + " ";
-                    if (t.PaymentType == EPaymentType.Expense)
+                    if (t.PaymentType == EPaymentType.Expenses)
                     {
                         s += "expense " + (-1 * (float)t.Amount).ToString(CurrentDS.CurrentSettings.Currency + "#,##0.00");
                     }
@@ -1435,18 +1435,18 @@ namespace BudgetInterface
                     // Budget_reduced.
                     if ((tBudget.IsCarryOver) && ((float)tBudget.Amount == 0)
                         && (!tBudget.IsAmountDueNull())
-                        && (tBudget.PaymentType == EPaymentType.Expense))
+                        && (tBudget.PaymentType == EPaymentType.Expenses))
                     {
                         s = s.Replace("from carry-over", "from zero carry-over")
                             + " (overspent by " + tBudget.AmountDue.ToString(CurrentDS.CurrentSettings.Currency + "#,##0.00)");
                     }
                     else if ((tBudget.TranSourceID == "L")
                             && ((float)tBudget.Amount > 0)
-                            && (tBudget.PaymentType == EPaymentType.Expense))
+                            && (tBudget.PaymentType == EPaymentType.Expenses))
                     {
                         s = s.Replace("from carry-over", "from overspent carry-over");
                     }
-                    else if (t.PaymentType == EPaymentType.Expense)
+                    else if (t.PaymentType == EPaymentType.Expenses)
                     {
                         s += (-1 * (float)tBudget.Amount).ToString(CurrentDS.CurrentSettings.Currency + "#,##0.00");
                     }

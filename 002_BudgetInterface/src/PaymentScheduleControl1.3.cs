@@ -116,7 +116,7 @@ namespace BudgetInterface
             if (!CurrentDetail.IsCategoryIDNull())
             {
                 hdrImportant = CurrentDetail.CategoryRow.HeadingRow;
-                if (currentDetail.PaymentType == EPaymentType.Both)
+                if (currentDetail.PaymentType == EPaymentType.Transfers)
                     hdrFilter += "or PaymentTypeID='T'";
             }
             CheckIfNewCategory(cboCategoryTransfer, hdrImportant, hdrFilter);

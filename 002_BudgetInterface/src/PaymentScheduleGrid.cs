@@ -924,7 +924,7 @@ namespace BudgetInterface
             colCategory.DisplayMember = "Text";
             if (currentCategory == null || currentCategory.RowState == DataRowState.Deleted)
             {
-                CurrentCategory = CurrentDS.Category.GetCategoryOfPaymentType(EPaymentType.Expense);
+                CurrentCategory = CurrentDS.Category.GetCategoryOfPaymentType(EPaymentType.Expenses);
             }
             // This clears the flag set by Categories_OnChanged while updates were suspended.
             CategoryChanged = false;
@@ -2452,7 +2452,7 @@ namespace BudgetInterface
 
                         // The cursor is sent to the amount column that matches the item's type;
                         // transfers go to AmountIn.
-                        if (currentDetail.PaymentType == EPaymentType.Expense)
+                        if (currentDetail.PaymentType == EPaymentType.Expenses)
                         {
                             grdSchedule.CurrentCell = grdSchedule.Rows[grdSchedule.CurrentCell.RowIndex].Cells["AmountOut"];
                         }

@@ -74,10 +74,10 @@ namespace BudgetInterface
 
             // Payment types with no category in CategoryIDs are dropped, so they get no heading or
             // total rows.
-            if (!ExistsCategory[(short)EPaymentType.Out]) { HeadingDictionary.Remove((short)EPaymentType.Out); }
-            if (!ExistsCategory[(short)EPaymentType.In]) { HeadingDictionary.Remove((short)EPaymentType.In); }
-            if (!ExistsCategory[(short)EPaymentType.OutInvisible]) { HeadingDictionary.Remove((short)EPaymentType.OutInvisible); }
-            if (!ExistsCategory[(short)EPaymentType.Transfer]) { HeadingDictionary.Remove((short)EPaymentType.Transfer); }
+            if (!ExistsCategory[(short)EPaymentType.Expenses]) { HeadingDictionary.Remove((short)EPaymentType.Expenses); }
+            if (!ExistsCategory[(short)EPaymentType.Income]) { HeadingDictionary.Remove((short)EPaymentType.Income); }
+            if (!ExistsCategory[(short)EPaymentType.Cash_Out]) { HeadingDictionary.Remove((short)EPaymentType.Cash_Out); }
+            if (!ExistsCategory[(short)EPaymentType.Transfers]) { HeadingDictionary.Remove((short)EPaymentType.Transfers); }
 
             // Summary rows are inserted after this row index. InsertRow advances SummaryRow each
             // time, which keeps the summary block above the detail rows added with AddRow.
@@ -102,7 +102,7 @@ namespace BudgetInterface
                         {
                             // A category missing from Values had nothing calculated for this range
                             // or filter and is left out of all totals.
-                            if (Values.ContainsKey(ct) && ct.PaymentType != EPaymentType.Transfer)
+                            if (Values.ContainsKey(ct) && ct.PaymentType != EPaymentType.Transfers)
                             {
                                 double[] CatValues = new double[DataTypes.Count];
                                 for (int j = 0; j < DataTypes.Count; j++)

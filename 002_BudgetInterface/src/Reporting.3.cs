@@ -43,10 +43,10 @@ namespace BudgetInterface
             // Payment types with no matching category are dropped from Headings. This skips them
             // in the column loop and keeps them out of the Headings.Count tests that decide
             // whether totals are shown.
-            if (!IsSource[(int)EPaymentType.Source1]) Headings.Remove((short)EPaymentType.Source1);
-            if (!IsSource[(int)EPaymentType.Source2]) Headings.Remove((short)EPaymentType.Source2);
-            if (!IsSource[(int)EPaymentType.Source3]) Headings.Remove((short)EPaymentType.Source3);
-            if (!IsSource[(int)EPaymentType.Source4]) Headings.Remove((short)EPaymentType.Source4);
+            if (!IsSource[(int)EPaymentType.Income]) Headings.Remove((short)EPaymentType.Income);
+            if (!IsSource[(int)EPaymentType.Expenses]) Headings.Remove((short)EPaymentType.Expenses);
+            if (!IsSource[(int)EPaymentType.Cash_Out]) Headings.Remove((short)EPaymentType.Cash_Out);
+            if (!IsSource[(int)EPaymentType.Transfers]) Headings.Remove((short)EPaymentType.Transfers);
 
 
             // The caller's filter is joined to the date filter with AND. An empty caller filter

@@ -75,7 +75,7 @@ namespace BudgetInterface {
                                     row = AddRow(ret, ESummaryColumn.Heading, hr.Heading, 3);
                                     first = true;
                                 }
-                                if (cr.PaymentType == EPaymentType.Expense) {
+                                if (cr.PaymentType == EPaymentType.Expenses) {
                                     accPayTotal += currAccPay;
                                     accDatedTotal += currAccDated;
                                 }

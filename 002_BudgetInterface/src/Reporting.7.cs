@@ -181,12 +181,12 @@ namespace BudgetInterface
             // more than one type to compare.
             if (!GotCat[(short)EPaymentType.Income])
                 hes.Remove((short)EPaymentType.Income);
-            if (!GotCat[(short)EPaymentType.Expense])
-                hes.Remove((short)EPaymentType.Expense);
-            if (!GotCat[(short)EPaymentType.Debt])
-                hes.Remove((short)EPaymentType.Debt);
-            if (!GotCat[(short)EPaymentType.Investment])
-                hes.Remove((short)EPaymentType.Investment);
+            if (!GotCat[(short)EPaymentType.Expenses])
+                hes.Remove((short)EPaymentType.Expenses);
+            if (!GotCat[(short)EPaymentType.Cash_Out])
+                hes.Remove((short)EPaymentType.Cash_Out);
+            if (!GotCat[(short)EPaymentType.Transfers])
+                hes.Remove((short)EPaymentType.Transfers);
 
             // One-off items are excluded (0) for budget and difference reports.
             sbyte oneoff = UI.GetOneOff;

@@ -68,7 +68,7 @@ namespace BudgetInterface
             var PaymentTypeActs = new List<float>();
             // This loop assumes EPaymentType runs from 0 up to EXPENDITURE, and that HeadingList
             // can be indexed by those same values.
-            for (Int16 ptype = 0; ptype <= (Int16)EPaymentType.EXPENDITURE; ptype++)
+            for (Int16 ptype = 0; ptype <= (Int16)EPaymentType.Expenses; ptype++)
             {
                 PaymentType.Add(0F);
                 PaymentTypeActs.Add(0F);
@@ -204,19 +204,19 @@ namespace BudgetInterface
             } // for ptyype
               // Now calc bottom line.
             rowno = AddRow(rd, ESummaryColumn.Heading, "NET ", 2);
-            AddRowValue(rd, rowno, ESummaryColumn.Amount2, PaymentTypeActs[(int)EPaymentType.INCOME] - PaymentTypeActs[(int)EPaymentType.EXPENDITURE]);
+            AddRowValue(rd, rowno, ESummaryColumn.Amount2, PaymentTypeActs[(int)EPaymentType.Income] - PaymentTypeActs[(int)EPaymentType.Expenses]);
             // This copies the same figure into the placeholder NET row at the top.
-            AddRowValue(rd, 0, ESummaryColumn.Amount2, PaymentTypeActs[(int)EPaymentType.INCOME] - PaymentTypeActs[(int)EPaymentType.EXPENDITURE]);
+            AddRowValue(rd, 0, ESummaryColumn.Amount2, PaymentTypeActs[(int)EPaymentType.Income] - PaymentTypeActs[(int)EPaymentType.Expenses]);
 
-            AddRowValue(rd, rowno, ESummaryColumn.Amount3, PaymentType[(int)EPaymentType.INCOME] - PaymentType[(int)EPaymentType.EXPENDITURE]);
-            AddRowValue(rd, 0, ESummaryColumn.Amount3, PaymentType[(int)EPaymentType.INCOME] - PaymentType[(int)EPaymentType.EXPENDITURE]);
+            AddRowValue(rd, rowno, ESummaryColumn.Amount3, PaymentType[(int)EPaymentType.Income] - PaymentType[(int)EPaymentType.Expenses]);
+            AddRowValue(rd, 0, ESummaryColumn.Amount3, PaymentType[(int)EPaymentType.Income] - PaymentType[(int)EPaymentType.Expenses]);
 
             // The formula is (income actual + remaining) − (expenditure actual + remaining). For
             // example, 1000 + 200 − 700 − 300 = 200.
-            AddRowValue(rd, rowno, ESummaryColumn.Amount4, PaymentTypeActs[(int)EPaymentType.INCOME] +
-                PaymentType[(int)EPaymentType.INCOME] - PaymentTypeActs[(int)EPaymentType.EXPENDITURE] - PaymentType[(int)EPaymentType.EXPENDITURE]);
-            AddRowValue(rd, 0, ESummaryColumn.Amount4, PaymentTypeActs[(int)EPaymentType.INCOME] +
-                PaymentType[(int)EPaymentType.INCOME] - PaymentTypeActs[(int)EPaymentType.EXPENDITURE] - PaymentType[(int)EPaymentType.EXPENDITURE]);
+            AddRowValue(rd, rowno, ESummaryColumn.Amount4, PaymentTypeActs[(int)EPaymentType.Income] +
+                PaymentType[(int)EPaymentType.Income] - PaymentTypeActs[(int)EPaymentType.Expenses] - PaymentType[(int)EPaymentType.Expenses]);
+            AddRowValue(rd, 0, ESummaryColumn.Amount4, PaymentTypeActs[(int)EPaymentType.Income] +
+                PaymentType[(int)EPaymentType.Income] - PaymentTypeActs[(int)EPaymentType.Expenses] - PaymentType[(int)EPaymentType.Expenses]);
 
             // Footnotes are added only for markers that appeared somewhere in the report.
             if (GotSCOWarning)

@@ -338,15 +338,15 @@ namespace BudgetInterface
 
                             Result.Add(ar, new Dictionary<EPaymentType, float>());
                             Result[ar].Add(EPaymentType.Income, (float)((values[0] + values2[0]) * factor));
-                            Result[ar].Add(EPaymentType.Expense, (float)((values[1] + values2[1]) * factor));
-                            Result[ar].Add(EPaymentType.Transfer, 0);
+                            Result[ar].Add(EPaymentType.Expenses, (float)((values[1] + values2[1]) * factor));
+                            Result[ar].Add(EPaymentType.Transfers, 0);
                             Result[ar].Add(EPaymentType.TransferNeg, 0);
 
                             /* Now deal with transfers */
                             if (rsum.ContainsKey(ar))
                                 foreach (BudDS.AccountRow ar2 in rsum[ar].Keys)
                                     if (rsum[ar][ar2] > 0)
-                                        Result[ar][EPaymentType.Transfer] += (float)(rsum[ar][ar2] * factor);
+                                        Result[ar][EPaymentType.Transfers] += (float)(rsum[ar][ar2] * factor);
                                     else
                                         Result[ar][EPaymentType.TransferNeg] -= (float)(rsum[ar][ar2] * factor);
 

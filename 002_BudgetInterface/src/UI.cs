@@ -793,7 +793,7 @@ namespace BudgetInterface
         {
             sbyte OneOff = GetOneOff;
             List<short> Cats = ds.Category.CategoriesOfPaymentType(EPaymentType.Income);
-            List<short> Exps = ds.Category.CategoriesOfPaymentType(EPaymentType.Expense);
+            List<short> Exps = ds.Category.CategoriesOfPaymentType(EPaymentType.Expenses);
             ActualAverageIncome = Reporting.CalcValue(ds, DataType, dr, UseAverage, ds.Periodicity, 1, Cats, ds.ShowSpread, 0, OneOff);
             float budIncome = Reporting.CalcValue(ds, EDataType.BudgetHistory, dr, UseAverage, ds.Periodicity, 1, Cats, ds.ShowSpread, 0, OneOff);
             EDataType savingsType = EDataType.Forecast;

@@ -459,7 +459,7 @@ namespace BudgetInterface
                     EDataType ExpenditureType = EDataType.ExpenditureAndSavings;
                     if (ds.CurrentSettings.AverageBudget) { ExpenditureType = EDataType.ExpenditureAndSavings_OneOffByPeriod; }
                     DateRange dr1 = new DateRange(dr.StartDate, ds.EndDateExcl);
-                    float Budget = Reporting.CalcBudget(ds, ExpenditureType, dr1.Dates, EPeriodicity.Monthly, EPaymentType.Standard);
+                    float Budget = Reporting.CalcBudget(ds, ExpenditureType, dr1.Dates, EPeriodicity.Monthly, EPaymentType.Income);
                     Description[0] = CurrentAccountBal.ToString(format);
                     Description[0] += " + " + CurrentLOanBal.ToString(format);
                     Description[0] += " - " + (-CurrentCreditBal).ToString(format);
@@ -543,11 +543,11 @@ namespace BudgetInterface
             Saving = 0;
 
              
-                Income = Reporting.CalcValue(ds, EDataType.Expenditure, dr, BudgetInterface.Properties.Settings.Default.ReportPerBudgetPeriod, ds.Periodicity, 1, ds.Category.CategoriesOfPaymentType(EPaymentType.Standard), 0, 0, UI.GetOneOff);
+                Income = Reporting.CalcValue(ds, EDataType.Expenditure, dr, BudgetInterface.Properties.Settings.Default.ReportPerBudgetPeriod, ds.Periodicity, 1, ds.Category.CategoriesOfPaymentType(EPaymentType.Income), 0, 0, UI.GetOneOff);
                     
-                Expense = -Reporting.CalcValue(ds, EDataType.Expenditure, dr, BudgetInterface.Properties.Settings.Default.ReportPerBudgetPeriod, ds.Periodicity, 1, ds.Category.CategoriesOfPaymentType(EPaymentType.Card), 0, 0, UI.GetOneOff);
+                Expense = -Reporting.CalcValue(ds, EDataType.Expenditure, dr, BudgetInterface.Properties.Settings.Default.ReportPerBudgetPeriod, ds.Periodicity, 1, ds.Category.CategoriesOfPaymentType(EPaymentType.Expenses), 0, 0, UI.GetOneOff);
 
-                Saving = -Reporting.CalcValue(ds, EDataType.Saving, dr, BudgetInterface.Properties.Settings.Default.ReportPerBudgetPeriod, ds.Periodicity, 1, ds.Category.CategoriesOfPaymentType(EPaymentType.Card), 0, 1, -1);
+                Saving = -Reporting.CalcValue(ds, EDataType.Saving, dr, BudgetInterface.Properties.Settings.Default.ReportPerBudgetPeriod, ds.Periodicity, 1, ds.Category.CategoriesOfPaymentType(EPaymentType.Expenses), 0, 1, -1);
         
         }
 
@@ -578,11 +578,11 @@ namespace BudgetInterface
             }
 
             Income = Reporting.CalcValue(ds, ExpenditureType, dr, true, ds.Periodicity, 1
-                ,ds.Category.CategoriesOfPaymentType( EPaymentType.Standard), 0, -1,-1);
+                ,ds.Category.CategoriesOfPaymentType( EPaymentType.Income), 0, -1,-1);
             Expense = -Reporting.CalcValue(ds, ExpenditureType, dr, true, ds.Periodicity, 1
-                , ds.Category.CategoriesOfPaymentType(EPaymentType.Card), 0, 0, -1);
+                , ds.Category.CategoriesOfPaymentType(EPaymentType.Expenses), 0, 0, -1);
             Saving = -Reporting.CalcValue(ds, ExpenditureType, dr, true, ds.Periodicity, 1
-                , ds.Category.CategoriesOfPaymentType( EPaymentType.Card), 0, 1, -1);
+                , ds.Category.CategoriesOfPaymentType( EPaymentType.Expenses), 0, 1, -1);
         }
 
         public static  void GetTracking(BudDS ds, ref string[] Description, ref Color[] InExColors
