@@ -334,12 +334,13 @@ namespace BudgetBusiness {
                 if (MetaData == null || MetaData.Length < Dates.Count) { MetaData = new float[Dates.Count]; }
                 float Total = 0;
                 bool SavingRow;
+                bool SavingCategory = (dt == EDataType.Saving || dt == EDataType.Expenditure) && !IsIsSavingNull() && IsSaving;
                 foreach (DataRow dr in SelectRows(((BudDS)Table.DataSet).TranDetail, Filter)) {
                     TranDetailRow td = (TranDetailRow)dr;
                     if (td.IsTranDateNull() || !PassesFlag(OneOff, td.OneOff)) { continue; }
                     if (!td.IsLongCOStatusNull() && td.LongCOStatus == 1) { continue; }
                     if (dt == EDataType.Confirmed && (td.IsTranStatusIDNull() || td.TranStatusID != "C")) { continue; }
-                    SavingRow = this.IsSaving && td.OneOff != 1;
+                    SavingRow = SavingCategory && td.OneOff != 1;
                     if ((dt == EDataType.Saving && !SavingRow) || (dt == EDataType.Expenditure && SavingRow)) { continue; }
                     DateTime Date = td.TranDate, EndDate = td.TranDate;
                     SpreadDates(DoSpread, td.TranDate, td.IsTranOrDueDateNull() ? td.TranDate : td.TranOrDueDate, td.OneOff, ref Date, ref EndDate,
@@ -496,9 +497,9 @@ namespace BudgetBusiness {
             }
 
             /// <summary>
-            /// Keeps the period and account usable: a periodicity gets a count, and a carry-over
-            /// category, whose carry-overs are made per period in an account, gets a periodicity
-            /// and the budget's default account when it has none.
+            /// Keeps the period and accounts usable: a periodicity gets a count, a carry-over
+            /// category (its carry-overs are made per period) gets a periodicity, and a transfer
+            /// cannot have the same account at both ends.
             /// </summary>
             public void CheckPeriodAccount() {
                 if (!IsPeriodicityNull() && IsnPeriodsNull()) { nPeriods = 1; }
@@ -509,9 +510,8 @@ namespace BudgetBusiness {
                     Periodicity = ((char)p).ToString();
                     nPeriods = n;
                 }
-                BudDS ds = (BudDS)Table.DataSet;
-                if (IsCarryOver && IsDefaultAccountIDNull() && ds.Settings.Count > 0 && !ds.CurrentSettings.IsDefaultAccountIDNull()) {
-                    DefaultAccountID = ds.CurrentSettings.DefaultAccountID;
+                if (!IsPaymentTypeIDNull() && PaymentTypeID == "T" && !IsDefaultAccountIDNull() && !IsOtherAccountIDNull() && DefaultAccountID == OtherAccountID) {
+                    SetOtherAccountIDNull();
                 }
             }
 
