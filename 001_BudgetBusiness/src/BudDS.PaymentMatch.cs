@@ -469,17 +469,24 @@ namespace BudgetBusiness {
             /// </summary>
             public static string MatchAlreadyImported(Dictionary<short, List<PaymentMatch>> Matches, int nDays, ref List<int> MatchedTranIDs, bool Remove) {
                 string Message = "";
+                Dictionary<string, List<TransactionRow>> imported = new Dictionary<string, List<TransactionRow>>();
+                foreach (TransactionRow tr in CurrentDS.Transaction.Rows) {
+                    if (IsLive(tr) && tr.IsImported) {
+                        if (!imported.ContainsKey(tr.ImportText)) {
+                            imported.Add(tr.ImportText, new List<TransactionRow>());
+                        }
+                        imported[tr.ImportText].Add(tr);
+                    }
+                }
                 foreach (BankPaymentRow bp in CurrentDS.BankPayment.Select("", "TranDate")) {
                     PaymentMatch pm = FindBankInMatches(bp, Matches);
-                    if (pm != null && pm.HasRecorded) {
+                    if ((pm != null && pm.HasRecorded) || !imported.ContainsKey(bp.ImportText)) {
                         continue;
                     }
-                    string text = bp.ImportText;
                     bool reported = false;
                     List<TransactionRow> found = new List<TransactionRow>();
-                    foreach (TransactionRow tr in CurrentDS.Transaction.Rows) {
-                        if (!IsLive(tr) || !tr.IsImported || tr.ImportText != text || MatchedTranIDs.Contains(tr.TranID) ||
-                                Math.Abs((tr.TranDate.Date - bp.TranDate.Date).TotalDays) > nDays) {
+                    foreach (TransactionRow tr in imported[bp.ImportText]) {
+                        if (MatchedTranIDs.Contains(tr.TranID) || Math.Abs((tr.TranDate.Date - bp.TranDate.Date).TotalDays) > nDays) {
                             continue;
                         }
                         bool inAccount = false;

@@ -2,12 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using BudgetBusiness;
+using BudgetInterface;
 using Xunit;
 
 namespace BudgetTests
 {
-    // Reading a bank statement and matching it, as FrmImportNew drives BudgetBusiness. The import
-    // state is static (PaymentMatch, BankPaymentDataTable), so these tests share one class.
+    // Reading a bank statement and matching it, as FrmImportNew drives BudgetBusiness. Importing is
+    // a full-version job, so each test runs with the purchase flag set. The import state is static
+    // (PaymentMatch, BankPaymentDataTable), so these tests share one class.
     public class ImportTests : IDisposable
     {
         private const string Qif = "!Type:Bank\nD01/03/2024\nT-45.50\nPPOWER CO\nMAcct 1234\n^\nD03/03/2024\nT1200.00\nPEMPLOYER LTD\n^\n";
@@ -16,9 +18,11 @@ namespace BudgetTests
         private readonly BudDS ds = new BudDS();
         private readonly BudDS.AccountRow account;
         private readonly BudDS.CategoryRow power;
+        private readonly bool fullVersion = FrmMain.FullVersion;
 
         public ImportTests()
         {
+            FrmMain.FullVersion = true;
             Directory.CreateDirectory(folder);
             BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
             hr.Heading = "Household";
@@ -40,6 +44,7 @@ namespace BudgetTests
         public void Dispose()
         {
             Directory.Delete(folder, true);
+            FrmMain.FullVersion = fullVersion;
         }
 
         private Dictionary<short, List<BudDS.PaymentMatch>> Read(string name, string content)
@@ -132,7 +137,7 @@ namespace BudgetTests
             Assert.Equal(EImportAction.Match_Payment, pm.PaymentAction);
         }
 
-        [Fact(Skip = "needs issue 5 (Transaction.AddTransaction, TranDetailRow.CalcAmounts) and issue 6 (PaymentTypeDataTable.PaymentType)")]
+        [Fact(Skip = "needs issue 5 (Transaction.AddTransaction, TranDetailRow.CalcAmounts)")]
         public void FileAlreadyImportedIsNotImportedAgain()
         {
             AddRule("power", power);
