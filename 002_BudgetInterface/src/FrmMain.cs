@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Windows.Forms;
 using BudgetBusiness;
+using BudgetInterface.Properties;
 
 namespace BudgetInterface
 {
@@ -43,17 +45,124 @@ namespace BudgetInterface
         public FrmTracking TrackingForm;
         public FrmSpreadsheet SpreadsheetForm;
 
+        private FrmScenario ScenarioForm;
+        private bool ShowEdit;
+        // Set while the tabs or toolbar are being brought in line with the data, so their change
+        // handlers do not act on it.
+        private bool Syncing;
+        private bool SituationPending;
+        // The view whose figures the status bar shows.
+        private EView StatusView = EView.None;
+        // The steps group that AddStep files new steps under; "" for steps added by other forms.
+        private string StepGroup = "";
+
         #endregion
 
         public FrmMain()
         {
             InitializeComponent();
             MainForm = this;
+            FillImageList();
+            // The status images are taken from the image list, so it is filled first.
+            if (UI.GraphColors.Count == 0)
+            {
+                UI.Initialise();
+            }
+            copyToolStripMenuItem.Image = UI.imageList.Images[(int)EImages.Copy];
+            cmnuCopy.Image = copyToolStripMenuItem.Image;
+            printPreviewToolStripButton.Image = UI.imageList.Images[(int)EImages.Printer];
+            printPreviewToolStripMenuItem.Image = printPreviewToolStripButton.Image;
+            cmnuPreview.Image = printPreviewToolStripButton.Image;
+            tpgBudget.Tag = EView.Budget;
+            tpgAccounting.Tag = EView.Accounting;
+            tpgTracking.Tag = EView.Tracking;
+            tpgSpending.Tag = EView.Spending;
+            tpgCashFlow.Tag = EView.CashFlow;
+            foreach (TabPage tp in new TabPage[] { tpgBudget, tpgAccounting, tpgTracking, tpgSpending, tpgCashFlow })
+            {
+                tp.ToolTipText = tp.Text + ": " + UI.GetViewDescription((EView)tp.Tag);
+            }
+        }
+
+        /// <summary>
+        /// The fixed images in EImages order (indexes 0 to 24); a resource bitmap where one has
+        /// the image's name, otherwise a blank placeholder. Heading colour swatches are added
+        /// after them by the category outline.
+        /// </summary>
+        private static void FillImageList()
+        {
+            if (UI.imageList.Images.Count > 0)
+            {
+                return;
+            }
+            UI.imageList.ColorDepth = ColorDepth.Depth32Bit;
+            UI.imageList.ImageSize = new Size(16, 16);
+            for (EImages image = EImages.FolderClosed; image <= EImages.Edit; image++)
+            {
+                Image bitmap;
+                switch (image)
+                {
+                    case EImages.PieChart: bitmap = Resources.pie; break;
+                    case EImages.LineGraph: bitmap = Resources.line1; break;
+                    case EImages.Asset: bitmap = Resources.Asset; break;
+                    default: bitmap = new Bitmap(16, 16); break;
+                }
+                UI.imageList.Images.Add(image.ToString(), bitmap);
+            }
         }
 
         private void FrmMain_Load(object sender, EventArgs e)
         {
-            throw new NotImplementedException("issue 7");
+            BudDS.DateFormat = Settings.Default.DateFormat;
+            HideShowTabs();
+            if (Settings.Default.OpenPreviousBudget && Settings.Default.LastBudgetFile != ""
+                && File.Exists(Settings.Default.LastBudgetFile))
+            {
+                OpenBudget(Settings.Default.LastBudgetFile, null);
+            }
+            UpdateUI();
+            RefreshAllSteps();
+        }
+
+        private void FrmMain_Shown(object sender, EventArgs e)
+        {
+            using (FrmNewFeatures features = new FrmNewFeatures(false))
+            {
+                if (features.HasFeatures)
+                {
+                    features.ShowDialog(this);
+                }
+            }
+            if (SituationPending)
+            {
+                ShowSituation();
+            }
+        }
+
+        private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!AskToSave())
+            {
+                e.Cancel = true;
+                return;
+            }
+            IsClosing = true;
+            if (BudgetForm != null) BudgetForm.ProgramClosing();
+            if (AccountingForm != null) AccountingForm.ProgramClosing();
+            if (TrackingForm != null) TrackingForm.ProgramClosing();
+            if (SpendingForm != null) SpendingForm.ProgramClosing();
+            if (SpreadsheetForm != null) SpreadsheetForm.ProgramClosing();
+            Program.AlreadyClosing = true;
+            if (CurrentDS != null)
+            {
+                CurrentDS.Disconnect();
+            }
+            CurrentDS = null;
+            try
+            {
+                Settings.Default.Save();
+            }
+            catch { }
         }
 
         /// <summary>
@@ -61,44 +170,731 @@ namespace BudgetInterface
         /// </summary>
         public static void Unavailable()
         {
-            throw new NotImplementedException("issue 7");
+            Unavailable(false);
         }
 
         public static void Unavailable(bool Import)
         {
-            throw new NotImplementedException("issue 7");
+            string feature = Import ? "Importing bank statements" : "This function";
+            MessageBox.Show(feature + " is only available in the Full version.", "Full version");
         }
+
+        #region budget file
+
+        /// <summary>
+        /// Asks whether to save changes to the open budget. False when the user cancels.
+        /// </summary>
+        private bool AskToSave()
+        {
+            if (CurrentDS == null || !CurrentDS.HasChanges())
+            {
+                return true;
+            }
+            switch (MessageBox.Show("Save the changes to " + CurrentDS.Name + "?", Text, MessageBoxButtons.YesNoCancel))
+            {
+                case DialogResult.Cancel:
+                    return false;
+                case DialogResult.Yes:
+                    CurrentDS.SaveDSAll();
+                    break;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Closes the views and the open budget. False when the user cancels saving.
+        /// </summary>
+        public bool CloseBudget(bool Prompt)
+        {
+            if (CurrentDS == null)
+            {
+                return true;
+            }
+            if (Prompt && !AskToSave())
+            {
+                return false;
+            }
+            if (ScenarioForm != null)
+            {
+                ScenarioForm.Close();
+            }
+            RevertMenus();
+            foreach (Form view in OpenViews())
+            {
+                view.Close();
+            }
+            CurrentDS.Disconnect();
+            CurrentDS = null;
+            ClearStatus();
+            ShowCurrentStatus("");
+            ShowContextStatus("");
+            UpdateUI();
+            RefreshAllSteps();
+            return true;
+        }
+
+        /// <summary>
+        /// Makes a budget file, from the template when one is set, and opens it.
+        /// </summary>
+        public bool NewBudget(string Filename)
+        {
+            if (!CloseBudget(true))
+            {
+                return false;
+            }
+            try
+            {
+                if (File.Exists(Filename))
+                {
+                    File.Delete(Filename);
+                }
+                if (Settings.Default.NewBudgetTemplate != "" && File.Exists(Settings.Default.NewBudgetTemplate))
+                {
+                    File.Copy(Settings.Default.NewBudgetTemplate, Filename);
+                }
+                else
+                {
+                    BudDS.CreateBudgetFile(Filename);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowOpeningError("The budget file cannot be created", ex);
+                return false;
+            }
+            return OpenBudget(Filename, null);
+        }
+
+        /// <summary>
+        /// Opens a budget file. A file with a password is opened with the given one, or with a
+        /// null Password the user is asked for it. False when it is not opened.
+        /// </summary>
+        public bool OpenBudget(string Filename, string Password)
+        {
+            if (!CloseBudget(true))
+            {
+                return false;
+            }
+            Cursor = Cursors.WaitCursor;
+            BudDS ds = null;
+            try
+            {
+                ShowCurrentStatus("Opening " + Path.GetFileName(Filename) + "...");
+                ds = new BudDS(Filename, true);
+                if (ds.HasPassword)
+                {
+                    string Prompt = "Password for " + Path.GetFileName(Filename) + ":";
+                    while (true)
+                    {
+                        string Try = Password ?? AskPassword(Prompt);
+                        if (Try == null)
+                        {
+                            return false;
+                        }
+                        try
+                        {
+                            ds.SetPassword(Try, true);
+                            break;
+                        }
+                        catch (Exception ex)
+                        {
+                            // A wrong password is asked for again, unless it was given.
+                            if (!ex.Message.Contains("password"))
+                            {
+                                ShowOpeningError("Budget View cannot be opened", ex);
+                                return false;
+                            }
+                            if (Password != null)
+                            {
+                                return false;
+                            }
+                            Prompt = "The password is not correct. Password for " + Path.GetFileName(Filename) + ":";
+                        }
+                    }
+                }
+                else if (BudDS.CreationError != null)
+                {
+                    ShowOpeningError("Budget View cannot be opened", BudDS.CreationError);
+                    return false;
+                }
+            }
+            catch (Exception ex)
+            {
+                if (ds != null)
+                {
+                    ds.Disconnect();
+                }
+                ShowOpeningError("Budget View cannot be opened", ex);
+                return false;
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+                ShowCurrentStatus("");
+            }
+            CurrentDS = ds;
+            Settings.Default.LastBudgetFile = Filename;
+            try
+            {
+                Settings.Default.Save();
+            }
+            catch { }
+            HideShowTabs();
+            ShowView(EView.Budget);
+            UpdateUI();
+            RefreshAllSteps();
+            if (Settings.Default.ShowSituationAtstart)
+            {
+                if (Visible)
+                {
+                    ShowSituation();
+                }
+                else
+                {
+                    SituationPending = true;
+                }
+            }
+            return true;
+        }
+
+        private void ShowOpeningError(string Title, Exception ex)
+        {
+            using (FrmError fe = new FrmError())
+            {
+                fe.SettError(Title, ex, false, false);
+                if (fe.ShowDialog(this) == DialogResult.Abort)
+                {
+                    Application.Exit();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Asks for a password; null when cancelled.
+        /// </summary>
+        private string AskPassword(string Prompt)
+        {
+            using (Form frm = new Form())
+            {
+                Label lbl = new Label();
+                TextBox txt = new TextBox();
+                Button btnOK = new Button();
+                Button btnCancel = new Button();
+                lbl.SetBounds(12, 12, 300, 30);
+                lbl.Text = Prompt;
+                txt.SetBounds(12, 46, 300, 20);
+                txt.UseSystemPasswordChar = true;
+                btnOK.SetBounds(156, 78, 75, 23);
+                btnOK.Text = "OK";
+                btnOK.DialogResult = DialogResult.OK;
+                btnCancel.SetBounds(237, 78, 75, 23);
+                btnCancel.Text = "Cancel";
+                btnCancel.DialogResult = DialogResult.Cancel;
+                frm.ClientSize = new Size(324, 113);
+                frm.Controls.AddRange(new Control[] { lbl, txt, btnOK, btnCancel });
+                frm.FormBorderStyle = FormBorderStyle.FixedDialog;
+                frm.StartPosition = FormStartPosition.CenterParent;
+                frm.MinimizeBox = false;
+                frm.MaximizeBox = false;
+                frm.ShowInTaskbar = false;
+                frm.AcceptButton = btnOK;
+                frm.CancelButton = btnCancel;
+                frm.Text = "Password";
+                if (frm.ShowDialog(this) != DialogResult.OK)
+                {
+                    return null;
+                }
+                return txt.Text;
+            }
+        }
+
+        public void SaveBudget()
+        {
+            if (CurrentDS == null)
+            {
+                return;
+            }
+            Cursor = Cursors.WaitCursor;
+            CurrentDS.SaveDSAll();
+            Cursor = Cursors.Default;
+            ShowCurrentStatus(CurrentDS.Name + " saved");
+        }
+
+        /// <summary>
+        /// Copies the budget file to a new name, switches to it and saves the changes there.
+        /// </summary>
+        public bool SaveBudgetAs(string Filename)
+        {
+            if (CurrentDS == null)
+            {
+                return false;
+            }
+            string OldFilename = CurrentDS.Filename;
+            if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(Filename))))
+            {
+                MessageBox.Show("The folder of " + Filename + " does not exist.", "Save As");
+                return false;
+            }
+            CurrentDS.SaveAs(Filename, true, true);
+            if (CurrentDS.Filename != Filename)
+            {
+                // SaveAs leaves the data set without a file when copying or saving fails, so the
+                // budget is opened again from its own file.
+                MessageBox.Show("The budget could not be saved as " + Filename + ". Changes since it was last saved are lost.", "Save As");
+                CloseBudget(false);
+                OpenBudget(OldFilename, null);
+                return false;
+            }
+            Settings.Default.LastBudgetFile = Filename;
+            UpdateUI();
+            ShowCurrentStatus(CurrentDS.Name + " saved");
+            return true;
+        }
+
+        /// <summary>
+        /// Copies the budget file, as last saved, to its backup.
+        /// </summary>
+        public void BackupBudget()
+        {
+            if (CurrentDS == null)
+            {
+                return;
+            }
+            CurrentDS.Backup();
+            UpdateUI();
+            ShowCurrentStatus("Backup of " + CurrentDS.Name + " made " + CurrentDS.BackupDateTime);
+        }
+
+        /// <summary>
+        /// Puts the backup in place of the budget file and opens it again; changes since the
+        /// backup are lost.
+        /// </summary>
+        public bool RestoreBackup()
+        {
+            if (CurrentDS == null || !CurrentDS.BackupExists)
+            {
+                return false;
+            }
+            string Filename = CurrentDS.Filename;
+            if (!CloseBudget(false))
+            {
+                return false;
+            }
+            BudDS.RenameBackup(Filename + ".bak", Filename);
+            return OpenBudget(Filename, null);
+        }
+
+        /// <summary>
+        /// Sets, changes or (with "") removes the budget file's password.
+        /// </summary>
+        public bool SetBudgetPassword(string Password)
+        {
+            if (CurrentDS == null)
+            {
+                return false;
+            }
+            if (Password.Contains("]"))
+            {
+                MessageBox.Show("A password cannot contain the character ].", "Password");
+                return false;
+            }
+            if (!CurrentDS.AddPassword(Password))
+            {
+                MessageBox.Show("The password could not be changed.", "Password");
+                return false;
+            }
+            ShowCurrentStatus(Password == "" ? "Password removed" : "Password set");
+            return true;
+        }
+
+        /// <summary>
+        /// Saves the changes, then compacts the budget file.
+        /// </summary>
+        public bool CompactBudget()
+        {
+            if (CurrentDS == null)
+            {
+                return false;
+            }
+            Cursor = Cursors.WaitCursor;
+            CurrentDS.SaveDSAll();
+            CurrentDS.Disconnect();
+            bool Done = CurrentDS.Compact();
+            Cursor = Cursors.Default;
+            if (!Done)
+            {
+                MessageBox.Show("The budget file could not be compacted.", "Compact");
+                return false;
+            }
+            ShowCurrentStatus(CurrentDS.Name + " compacted");
+            return true;
+        }
+
+        private string AskFile(FileDialog dlg, string Title)
+        {
+            dlg.Title = Title;
+            dlg.Filter = "Budget files (*.wmb)|*.wmb";
+            dlg.DefaultExt = "wmb";
+            if (CurrentDS != null)
+            {
+                dlg.InitialDirectory = Path.GetDirectoryName(CurrentDS.Filename);
+            }
+            if (dlg.ShowDialog(this) != DialogResult.OK)
+            {
+                return null;
+            }
+            return dlg.FileName;
+        }
+
+        private void newToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                string Filename = AskFile(dlg, "New Budget");
+                if (Filename != null)
+                {
+                    NewBudget(Filename);
+                }
+            }
+        }
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                string Filename = AskFile(dlg, "Open Budget");
+                if (Filename != null)
+                {
+                    OpenBudget(Filename, null);
+                }
+            }
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveBudget();
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                string Filename = AskFile(dlg, "Save Budget As");
+                if (Filename != null)
+                {
+                    SaveBudgetAs(Filename);
+                }
+            }
+        }
+
+        private void backupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            BackupBudget();
+        }
+
+        private void restoreToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Restore " + CurrentDS.Name + " from the backup made " + CurrentDS.BackupDateTime
+                + "?\nAll changes since then are lost.", "Restore from Backup", MessageBoxButtons.OKCancel) == DialogResult.OK)
+            {
+                RestoreBackup();
+            }
+        }
+
+        private void passwordToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string Password = AskPassword("New password for " + CurrentDS.Name + " (leave blank for none):");
+            if (Password != null)
+            {
+                SetBudgetPassword(Password);
+            }
+        }
+
+        private void compactToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CompactBudget();
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        #endregion
 
         #region views and child forms
 
+        private Form GetView(EView View)
+        {
+            switch (View)
+            {
+                case EView.Budget: return BudgetForm;
+                case EView.Accounting: return AccountingForm;
+                case EView.Tracking: return TrackingForm;
+                case EView.Spending: return SpendingForm;
+                case EView.CashFlow: return SpreadsheetForm;
+            }
+            return null;
+        }
+
+        private List<Form> OpenViews()
+        {
+            List<Form> views = new List<Form>();
+            foreach (Form view in new Form[] { BudgetForm, AccountingForm, TrackingForm, SpendingForm, SpreadsheetForm })
+            {
+                if (view != null && !view.IsDisposed)
+                {
+                    views.Add(view);
+                }
+            }
+            return views;
+        }
+
+        private EView ActiveView
+        {
+            get
+            {
+                Form active = ActiveMdiChild;
+                if (active == null) return EView.None;
+                if (active == BudgetForm) return EView.Budget;
+                if (active == AccountingForm) return EView.Accounting;
+                if (active == TrackingForm) return EView.Tracking;
+                if (active == SpendingForm) return EView.Spending;
+                if (active == SpreadsheetForm) return EView.CashFlow;
+                return EView.None;
+            }
+        }
+
+        /// <summary>
+        /// Brings a view to the front, creating it for the open budget the first time.
+        /// </summary>
+        private Form ShowView(EView View)
+        {
+            if (CurrentDS == null)
+            {
+                return null;
+            }
+            Form view = GetView(View);
+            if (view == null || view.IsDisposed)
+            {
+                Cursor = Cursors.WaitCursor;
+                switch (View)
+                {
+                    case EView.Budget: view = BudgetForm = new FrmBudget(CurrentDS, this); break;
+                    case EView.Accounting: view = AccountingForm = new frmAccounting(CurrentDS, this); break;
+                    case EView.Tracking: view = TrackingForm = new FrmTracking(CurrentDS, this); break;
+                    case EView.Spending: view = SpendingForm = new FrmSpending(CurrentDS, this); break;
+                    case EView.CashFlow: view = SpreadsheetForm = new FrmSpreadsheet(CurrentDS, this, null); break;
+                    default: return null;
+                }
+                view.FormClosed += new FormClosedEventHandler(View_FormClosed);
+                view.MdiParent = this;
+                view.WindowState = FormWindowState.Maximized;
+                view.Show();
+                Cursor = Cursors.Default;
+            }
+            view.Activate();
+            return view;
+        }
+
+        private void View_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (sender == MergedChild)
+            {
+                RevertMenus();
+            }
+        }
+
+        private void tabViews_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (Syncing || tabViews.SelectedTab == null)
+            {
+                return;
+            }
+            ShowView((EView)tabViews.SelectedTab.Tag);
+        }
+
+        /// <summary>
+        /// The newly active view switches itself on from its Activated event; the others are
+        /// switched off, so they bring themselves up to date when shown again. The view's hidden
+        /// menus are merged into the main menu.
+        /// </summary>
+        private void FrmMain_MdiChildActivate(object sender, EventArgs e)
+        {
+            Form active = ActiveMdiChild;
+            foreach (Form view in OpenViews())
+            {
+                if (view != active)
+                {
+                    SetUpdateEnabled(view, false);
+                }
+            }
+            Syncing = true;
+            foreach (TabPage tp in tabViews.TabPages)
+            {
+                if (active != null && GetView((EView)tp.Tag) == active)
+                {
+                    tabViews.SelectedTab = tp;
+                }
+            }
+            Syncing = false;
+            MergeMenus(active);
+            if (ActiveView != StatusView)
+            {
+                ClearStatus();
+                ShowContextStatus("");
+                StatusView = ActiveView;
+            }
+            UpdateUI();
+        }
+
         public void Redisplay()
         {
-            throw new NotImplementedException("issue 7");
+            Form active = ActiveMdiChild;
+            if (active == null || CurrentDS == null || GetView(ActiveView) != active)
+            {
+                return;
+            }
+            SetUpdateEnabled(active, false);
+            SetUpdateEnabled(active, true);
         }
 
+        /// <summary>
+        /// Switches the views off (while data is being rebuilt) and the shown view back on.
+        /// </summary>
         public void EnableChildForms(bool Enable)
         {
-            throw new NotImplementedException("issue 7");
+            Form active = ActiveMdiChild;
+            foreach (Form view in OpenViews())
+            {
+                if (!Enable || view == active)
+                {
+                    SetUpdateEnabled(view, Enable);
+                }
+            }
         }
 
+        private void SetUpdateEnabled(Form View, bool Enable)
+        {
+            if (View == BudgetForm) BudgetForm.UpdateEnabled = Enable;
+            else if (View == AccountingForm) AccountingForm.UpdateEnabled = Enable;
+            else if (View == TrackingForm) TrackingForm.UpdateEnabled = Enable;
+            else if (View == SpendingForm) SpendingForm.UpdateEnabled = Enable;
+            else if (View == SpreadsheetForm) SpreadsheetForm.UpdateEnabled = Enable;
+        }
+
+        /// <summary>
+        /// Shows the tab of each view the settings and the budget allow: Accounting View with
+        /// multiple accounts, Tracking View with tracking, Pay Period View (optional) with
+        /// tracking or a planning date, Cash Flow View (optional). A view whose tab goes is closed.
+        /// </summary>
         public void HideShowTabs()
         {
-            throw new NotImplementedException("issue 7");
+            bool Tracking = CurrentDS == null || CurrentDS.HistoryMode;
+            List<TabPage> Shown = new List<TabPage>();
+            Shown.Add(tpgBudget);
+            if (Settings.Default.AllowMultipleAccounts)
+                Shown.Add(tpgAccounting);
+            if (Tracking)
+                Shown.Add(tpgTracking);
+            if (Settings.Default.ShowPayPeriodView && (Tracking || CurrentDS.PlanningDate > DateTime.Today))
+                Shown.Add(tpgSpending);
+            if (Settings.Default.ShowCashFlowView)
+                Shown.Add(tpgCashFlow);
+
+            Syncing = true;
+            TabPage Selected = tabViews.SelectedTab;
+            foreach (TabPage tp in new TabPage[] { tpgBudget, tpgAccounting, tpgTracking, tpgSpending, tpgCashFlow })
+            {
+                if (Shown.Contains(tp))
+                {
+                    if (!tabViews.TabPages.Contains(tp))
+                    {
+                        tabViews.TabPages.Insert(Math.Min(Shown.IndexOf(tp), tabViews.TabPages.Count), tp);
+                    }
+                }
+                else if (tabViews.TabPages.Contains(tp))
+                {
+                    tabViews.TabPages.Remove(tp);
+                    Form view = GetView((EView)tp.Tag);
+                    if (view != null && !view.IsDisposed)
+                    {
+                        view.Close();
+                    }
+                }
+            }
+            if (Selected != null && tabViews.TabPages.Contains(Selected))
+            {
+                tabViews.SelectedTab = Selected;
+            }
+            Syncing = false;
+            if (CurrentDS != null && ActiveMdiChild == null)
+            {
+                ShowView(EView.Budget);
+            }
         }
 
+        /// <summary>
+        /// Brings the menus, toolbar and title in line with the open budget and the settings.
+        /// </summary>
         public void UpdateUI()
         {
-            throw new NotImplementedException("issue 7");
+            bool Open = CurrentDS != null;
+            Text = Open ? CurrentDS.Name + " - Budget" : "Budget";
+            foreach (ToolStripItem item in new ToolStripItem[] { saveToolStripMenuItem, saveAsToolStripMenuItem,
+                backupToolStripMenuItem, passwordToolStripMenuItem, compactToolStripMenuItem, copyToolStripMenuItem,
+                printPreviewToolStripMenuItem, printPreviewToolStripButton, customiseToolStripMenuItem, situationToolStripMenuItem,
+                findToolStripMenuItem, upToDateToolStripMenuItem, regenerateToolStripMenuItem, syncShortToolStripMenuItem,
+                editCategoriesToolStripMenuItem, editAccountsToolStripMenuItem, importToolStripMenuItem,
+                tbbSummaryOnly, tbbPerBudgetPeriod, tbbGrid, tbbInactive, tbbSnapshot, tbbAcBalances })
+            {
+                item.Enabled = Open;
+            }
+            customiseToolStripMenuItem.Enabled = true;
+            restoreToolStripMenuItem.Enabled = Open && CurrentDS.BackupExists;
+            scenariosToolStripMenuItem.Visible = Settings.Default.AllowScenarios;
+            scenariosToolStripMenuItem.Enabled = Open;
+            upToDateToolStripMenuItem.Visible = !Open || CurrentDS.HistoryMode;
+            importToolStripMenuItem.Visible = !Open || CurrentDS.HistoryMode;
+            editAccountsToolStripMenuItem.Visible = Settings.Default.AllowMultipleAccounts;
+
+            Syncing = true;
+            tbbSummaryOnly.Checked = Settings.Default.SummaryOnly;
+            tbbPerBudgetPeriod.Checked = Settings.Default.ReportPerBudgetPeriod;
+            tbbGrid.Checked = Settings.Default.ShowGridLines;
+            tbbInactive.Checked = Settings.Default.ReportInactives;
+            tbbAcBalances.Checked = Settings.Default.CashFlowGraphIndex == 0;
+            tbbSnapshot.Checked = Open && !CurrentDS.CurrentSettings.AverageBudget;
+            Syncing = false;
+            tbbSnapshot.Visible = ActiveView == EView.Budget;
+            tbbAcBalances.Visible = ActiveView == EView.CashFlow;
+            SHowHideSmooth();
+            UpdatePlanningDate();
         }
 
+        /// <summary>
+        /// Shows the planning date, the end of the generated payments.
+        /// </summary>
         public void UpdatePlanningDate()
         {
-            throw new NotImplementedException("issue 7");
+            if (CurrentDS == null)
+            {
+                lblPlanningDate.Text = "";
+                return;
+            }
+            lblPlanningDate.Text = "Planning to " + CurrentDS.PlanningDate.ToString(BudDS.DateFormat);
         }
 
+        /// <summary>
+        /// After accounts, debts or assets are switched on or off, the views rebuild their
+        /// account outlines when next shown.
+        /// </summary>
         public void UpdateAccounts()
         {
-            throw new NotImplementedException("issue 7");
+            if (BudgetForm != null) BudgetForm.AccountsChanged = true;
+            if (AccountingForm != null) AccountingForm.AccountsChanged = true;
+            if (SpreadsheetForm != null) SpreadsheetForm.AccountsChanged = true;
+            UpdateUI();
         }
 
         /// <summary>
@@ -107,40 +903,133 @@ namespace BudgetInterface
         /// </summary>
         public int SwitchHistory(int Index)
         {
-            throw new NotImplementedException("issue 7");
+            if (CurrentDS == null || Index < 0)
+            {
+                return -1;
+            }
+            bool History = Index == 1;
+            if (CurrentDS.HistoryMode == History)
+            {
+                return Index;
+            }
+            string Question = History
+                ? "Switch " + CurrentDS.Name + " to With Tracking, to record actual payments from today?"
+                : "Switch " + CurrentDS.Name + " to Budgeting Only? Recorded payments are kept but no longer tracked.";
+            if (MessageBox.Show(Question, "Tracking", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return -1;
+            }
+            SetHistoryMode(History);
+            return Index;
+        }
+
+        /// <summary>
+        /// Stores the tracking choice and builds the views again, since they lay themselves out
+        /// for it when created.
+        /// </summary>
+        public void SetHistoryMode(bool History)
+        {
+            EView Shown = ActiveView;
+            CurrentDS.CurrentSettings.HistoryMode = History;
+            if (History && CurrentDS.CurrentSettings.IsTrackToDateNull())
+            {
+                CurrentDS.CurrentSettings.TrackToDate = DateTime.Today;
+                CurrentDS.CurrentSettings.TrackToDateTemp = DateTime.Today;
+            }
+            RevertMenus();
+            foreach (Form view in OpenViews())
+            {
+                view.Close();
+            }
+            HideShowTabs();
+            if (GetView(Shown) == null && Shown != EView.None && Shown != EView.Budget)
+            {
+                foreach (TabPage tp in tabViews.TabPages)
+                {
+                    if ((EView)tp.Tag == Shown) ShowView(Shown);
+                }
+            }
+            UpdateUI();
+            RefreshAllSteps();
         }
 
         public void ChangeShowEdit()
         {
-            throw new NotImplementedException("issue 7");
+            ShowEdit = !ShowEdit;
+            if (AccountingForm != null) AccountingForm.ChangeShowEdit(ShowEdit);
+            if (TrackingForm != null) TrackingForm.ChangeShowEdit(ShowEdit);
         }
 
         public void ViewBudgetCategory(BudDS.TranDetailRow td)
         {
-            throw new NotImplementedException("issue 7");
-        }
-
-        public void ViewBudgetCategory(BudDS.CategoryRow ct)
-        {
-            throw new NotImplementedException("issue 7");
-        }
-
-        public void ViewAccount(BudDS.AccountRow ac)
-        {
-            throw new NotImplementedException("issue 7");
-        }
-
-        public void ShowvsHistory(BudDS.CategoryRow ct, bool FromTracking)
-        {
-            throw new NotImplementedException("issue 7");
+            if (td == null)
+            {
+                return;
+            }
+            ViewBudgetCategory(td.CategoryRow);
         }
 
         /// <summary>
-        /// Opens account editing on the account, or none with -1.
+        /// Switches to Budget View with the category selected.
+        /// </summary>
+        public void ViewBudgetCategory(BudDS.CategoryRow ct)
+        {
+            if (ShowView(EView.Budget) != null && ct != null)
+            {
+                BudgetForm.SelectCategory(ct);
+            }
+        }
+
+        /// <summary>
+        /// Switches to Accounting View with the account selected.
+        /// </summary>
+        public void ViewAccount(BudDS.AccountRow ac)
+        {
+            if (!tabViews.TabPages.Contains(tpgAccounting))
+            {
+                return;
+            }
+            if (ShowView(EView.Accounting) != null && ac != null)
+            {
+                AccountingForm.SelectAccount(ac);
+            }
+        }
+
+        /// <summary>
+        /// Budget vs History: Tracking View compares the category's payments with its budget.
+        /// </summary>
+        public void ShowvsHistory(BudDS.CategoryRow ct, bool FromTracking)
+        {
+            if (!tabViews.TabPages.Contains(tpgTracking))
+            {
+                return;
+            }
+            if (!FromTracking && ShowView(EView.Tracking) == null)
+            {
+                return;
+            }
+            if (ct != null && TrackingForm != null)
+            {
+                TrackingForm.SelectCategory(ct);
+            }
+        }
+
+        /// <summary>
+        /// Opens account editing on the account, or none with -1: accounts are edited in the
+        /// account outline of Accounting View.
         /// </summary>
         public void EditAccounts(int AccountID)
         {
-            throw new NotImplementedException("issue 7");
+            if (CurrentDS == null)
+            {
+                return;
+            }
+            if (!Settings.Default.AllowMultipleAccounts)
+            {
+                MessageBox.Show("Accounts are edited in Accounting View, shown when multiple accounts are allowed in Customise.", "Edit Accounts");
+                return;
+            }
+            ViewAccount(AccountID < 0 ? null : CurrentDS.Account.FindByAccountID((short)AccountID));
         }
 
         /// <summary>
@@ -148,32 +1037,134 @@ namespace BudgetInterface
         /// </summary>
         public void EditCategories(int HeadingID)
         {
-            throw new NotImplementedException("issue 7");
+            if (CurrentDS == null)
+            {
+                return;
+            }
+            EnableChildForms(false);
+            try
+            {
+                using (FrmHeadings frm = new FrmHeadings(CurrentDS, HeadingID, true, this))
+                {
+                    frm.ShowDialog(this);
+                }
+            }
+            finally
+            {
+                EnableChildForms(true);
+            }
+            RefreshAllSteps();
         }
 
         public void EditScenarios()
         {
-            throw new NotImplementedException("issue 7");
+            if (CurrentDS == null)
+            {
+                return;
+            }
+            if (ScenarioForm != null && !ScenarioForm.IsDisposed)
+            {
+                ScenarioForm.Activate();
+                return;
+            }
+            if (BudgetForm == null)
+            {
+                ShowView(EView.Budget);
+            }
+            ScenarioForm = new FrmScenario(CurrentDS, BudgetForm, this);
+            ScenarioForm.UpdateDisable += new EventHandler(ScenarioForm_UpdateDisable);
+            ScenarioForm.UpdateEnable += new EventHandler(ScenarioForm_UpdateEnable);
+            ScenarioForm.Show(this);
         }
 
+        private void ScenarioForm_UpdateDisable(object sender, EventArgs e)
+        {
+            EnableChildForms(false);
+        }
+
+        private void ScenarioForm_UpdateEnable(object sender, EventArgs e)
+        {
+            EnableChildForms(true);
+        }
+
+        /// <summary>
+        /// With CloseForm the scenario form is closed (scenarios switched off); otherwise the
+        /// form is already closing and the budget list shows all items again.
+        /// </summary>
         public void CloseScenarios(bool CloseForm)
         {
-            throw new NotImplementedException("issue 7");
+            FrmScenario frm = ScenarioForm;
+            ScenarioForm = null;
+            if (CloseForm && frm != null && !frm.IsDisposed)
+            {
+                frm.Close();
+            }
+            Redisplay();
         }
 
         public void ImportBankStatement()
         {
-            throw new NotImplementedException("issue 7");
+            if (ShowView(EView.Accounting) != null)
+            {
+                AccountingForm.ImportAccount();
+            }
         }
 
+        /// <summary>
+        /// Up-to-Date: brings the Track-To date up to today, after showing the payments up to
+        /// today that are still not confirmed.
+        /// </summary>
         public void DataUpToDate()
         {
-            throw new NotImplementedException("issue 7");
+            if (CurrentDS == null || !CurrentDS.HistoryMode)
+            {
+                return;
+            }
+            int Unconfirmed = CurrentDS.TranDetail.Select("TranDate <= #" + DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture)
+                + "# AND TranStatusID <> 'C' AND TranStatusID <> 'T'").Length;
+            string Message = "Track-To date: " + CurrentDS.CurrentSettings.TrackToDate.ToString(BudDS.DateFormat) + "\n";
+            if (Unconfirmed > 0)
+            {
+                Message += Unconfirmed + " payments up to today are not confirmed; confirm, change or delay them in Tracking or Accounting View.\n";
+            }
+            Message += "\nSet the Track-To date to today?";
+            if (MessageBox.Show(Message, "Up-to-Date", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return;
+            }
+            CurrentDS.CurrentSettings.TrackToDate = DateTime.Today;
+            CurrentDS.CurrentSettings.TrackToDateTemp = DateTime.Today;
+            Redisplay();
+            RefreshPlanningSteps();
         }
 
+        /// <summary>
+        /// Regenerates the categories selected in the shown view (Budget or Tracking View), or
+        /// all.
+        /// </summary>
         public void Regenerate()
         {
-            throw new NotImplementedException("issue 7");
+            if (CurrentDS == null)
+            {
+                return;
+            }
+            if (ActiveView == EView.Budget && BudgetForm.CurrentCategoryTag is BudDS.CategoryRow)
+            {
+                BudDS.CategoryRow ct = (BudDS.CategoryRow)BudgetForm.CurrentCategoryTag;
+                ApplyBudget(true, ct.HeadingRow.Heading, BudgetForm.CurrentCategoryIDs, ct, 2);
+            }
+            else if (ActiveView == EView.Budget && BudgetForm.CurrentCategoryIDs != null)
+            {
+                ApplyBudget(true, BudgetForm.CurrentHeadingTitle, BudgetForm.CurrentCategoryIDs, null, 1);
+            }
+            else if (ActiveView == EView.Tracking && TrackingForm.CurrentCategoryIDs.Count > 0)
+            {
+                ApplyBudget(true, "", new List<short>(TrackingForm.CurrentCategoryIDs), null, TrackingForm.CurrentCategoryIDs.Count == 1 ? 2 : 1);
+            }
+            else
+            {
+                ApplyBudget(true, "", null, null, 0);
+            }
         }
 
         /// <summary>
@@ -181,66 +1172,446 @@ namespace BudgetInterface
         /// </summary>
         public void ApplyBudget(bool ShowDialog, string CurrentHeadingTitle, List<short> CategoryIDs, BudDS.CategoryRow CurrentCategory, int Select)
         {
-            throw new NotImplementedException("issue 7");
+            ApplyBudget(ShowDialog, CurrentHeadingTitle, CategoryIDs, CurrentCategory, Select, false);
         }
 
+        /// <summary>
+        /// Regenerates the selected categories' payments: through the Regenerate dialog, or
+        /// without it (after the data start date moved earlier) from the regeneration date.
+        /// </summary>
         public void ApplyBudget(bool ShowDialog, string CurrentHeadingTitle, List<short> CategoryIDs, BudDS.CategoryRow CurrentCategory, int Select, bool AssignFirstDate)
         {
-            throw new NotImplementedException("issue 7");
+            if (CurrentDS == null)
+            {
+                return;
+            }
+            EnableChildForms(false);
+            try
+            {
+                if (ShowDialog)
+                {
+                    using (FrmRefresh frm = new FrmRefresh(CurrentDS, CurrentHeadingTitle ?? "", CategoryIDs, CurrentCategory, Select,
+                        CurrentDS.RegenFromDate(true), this, AssignFirstDate))
+                    {
+                        frm.ShowDialog(this);
+                    }
+                }
+                else
+                {
+                    DateTime From = CurrentDS.RegenFromDate(true);
+                    if (AssignFirstDate && !CurrentDS.CurrentSettings.IsFirstDataDateNull())
+                    {
+                        From = CurrentDS.CurrentSettings.FirstDataDate;
+                    }
+                    UI.Regenerate(CurrentDS, CategoryIDs, From.AddDays(-1), CurrentDS.RegenReason, CurrentHeadingTitle ?? "", AssignFirstDate);
+                }
+            }
+            finally
+            {
+                EnableChildForms(true);
+            }
+            UpdatePlanningDate();
         }
 
+        /// <summary>
+        /// Sets the budget items of short carry-over categories to the pay period, then
+        /// regenerates those categories.
+        /// </summary>
         public void SyncShort()
         {
-            throw new NotImplementedException("issue 7");
+            if (CurrentDS == null)
+            {
+                return;
+            }
+            byte nPeriods = 1;
+            EPeriodicity Periodicity = EPeriodicity.Monthly;
+            DateTime FirstDate = DateTime.Today;
+            CurrentDS.GetPayPeriodParameters(null, ref nPeriods, ref Periodicity, ref FirstDate);
+            string PeriodicityID = ((char)Periodicity).ToString();
+            List<BudDS.ScheduleDetailRow> Details = new List<BudDS.ScheduleDetailRow>();
+            List<short> Categories = new List<short>();
+            foreach (BudDS.ScheduleDetailRow sd in CurrentDS.ScheduleDetail)
+            {
+                if (sd.RowState == System.Data.DataRowState.Deleted || sd.CategoryRow == null
+                    || sd.CategoryRow.CategoryType != ECategoryType.ShortCarryOver)
+                    continue;
+                if (!sd.IsPeriodicityNull() && sd.Periodicity == PeriodicityID && !sd.IsnPeriodsNull() && sd.nPeriods == nPeriods)
+                    continue;
+                Details.Add(sd);
+                if (!Categories.Contains(sd.CategoryID))
+                    Categories.Add(sd.CategoryID);
+            }
+            if (Details.Count == 0)
+            {
+                MessageBox.Show("All short carry-over budget items already follow the pay period (" + CurrentDS.GetPayPeriodDescription() + ").", "Synchronise");
+                return;
+            }
+            if (MessageBox.Show(Details.Count + " short carry-over budget items will be budgeted per pay period (" + CurrentDS.GetPayPeriodDescription()
+                + ") and their categories regenerated.", "Synchronise", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return;
+            }
+            EnableChildForms(false);
+            try
+            {
+                foreach (BudDS.ScheduleDetailRow sd in Details)
+                {
+                    sd.Periodicity = PeriodicityID;
+                    sd.nPeriods = nPeriods;
+                }
+                UI.Regenerate(CurrentDS, Categories, DateTime.MinValue, false);
+            }
+            finally
+            {
+                EnableChildForms(true);
+            }
         }
 
+        /// <summary>
+        /// The smoothing choice applies to the tracked payments of Tracking View.
+        /// </summary>
         public void SHowHideSmooth()
         {
-            throw new NotImplementedException("issue 7");
+            bool Show = CurrentDS != null && CurrentDS.HistoryMode && ActiveView == EView.Tracking;
+            lblSmooth.Visible = Show;
+            cboSmooth.Visible = Show;
+            if (Show)
+            {
+                Syncing = true;
+                cboSmooth.SelectedIndex = Math.Max(0, Math.Min(2, CurrentDS.ShowSpread));
+                Syncing = false;
+            }
+        }
+
+        private void cboSmooth_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (Syncing || CurrentDS == null)
+            {
+                return;
+            }
+            CurrentDS.ShowSpread = cboSmooth.SelectedIndex;
+            Redisplay();
         }
 
         public void CopyCurrentTab()
         {
-            throw new NotImplementedException("issue 7");
+            switch (ActiveView)
+            {
+                case EView.Budget: BudgetForm.CopyCurrentTab(); break;
+                case EView.Accounting: AccountingForm.CopyCurrentTab(); break;
+                case EView.Tracking: TrackingForm.CopyCurrentTab(); break;
+                case EView.Spending: SpendingForm.CopySpending(); break;
+                case EView.CashFlow: SpreadsheetForm.CopySpreadsheet(); break;
+            }
         }
 
         public void PrintCurrentTab(bool Print)
         {
-            throw new NotImplementedException("issue 7");
+            switch (ActiveView)
+            {
+                case EView.Budget: BudgetForm.PrintCurrentTab(Print); break;
+                case EView.Accounting: AccountingForm.PrintCurrentTab(Print); break;
+                case EView.Tracking: TrackingForm.PrintCurrentTab(Print); break;
+                case EView.Spending: SpendingForm.PrintSpending(Print); break;
+                case EView.CashFlow: SpreadsheetForm.PrintSpreadsheet(); break;
+            }
+        }
+
+        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CopyCurrentTab();
+        }
+
+        private void printPreviewToolStripButton_Click(object sender, EventArgs e)
+        {
+            PrintCurrentTab(false);
+        }
+
+        #endregion
+
+        #region menu merging
+
+        // Mono merges a child's MainMenuStrip only partly and cannot revert a merge three levels
+        // deep, so the main menu strip does not allow merging and the active view's hidden menu
+        // is merged here, as Windows Forms merges it into an MDI parent: MatchOnly items match
+        // by text and merge their drop-downs, Replace items take the place of the item with their
+        // text, other items are appended.
+        private Form MergedChild;
+        private List<MergeStep> MergeSteps = new List<MergeStep>();
+
+        private class MergeStep
+        {
+            public ToolStripItem Item;
+            public ToolStripItemCollection Source;
+            public int SourceIndex;
+            public ToolStripItemCollection Target;
+            public ToolStripItem Replaced;
+        }
+
+        private void MergeMenus(Form Child)
+        {
+            RevertMenus();
+            if (Child == null)
+            {
+                return;
+            }
+            MenuStrip Source = Child.MainMenuStrip;
+            if (Source == null)
+            {
+                foreach (Control c in Child.Controls)
+                {
+                    if (c is MenuStrip)
+                    {
+                        Source = (MenuStrip)c;
+                        break;
+                    }
+                }
+            }
+            if (Source == null)
+            {
+                return;
+            }
+            MergedChild = Child;
+            MergeItems(Source.Items, menuStrip.Items);
+        }
+
+        private void MergeItems(ToolStripItemCollection Source, ToolStripItemCollection Target)
+        {
+            ToolStripItem[] items = new ToolStripItem[Source.Count];
+            Source.CopyTo(items, 0);
+            foreach (ToolStripItem item in items)
+            {
+                ToolStripItem match = null;
+                foreach (ToolStripItem t in Target)
+                {
+                    if (t.Text == item.Text)
+                    {
+                        match = t;
+                        break;
+                    }
+                }
+                switch (item.MergeAction)
+                {
+                    case MergeAction.MatchOnly:
+                        if (match is ToolStripDropDownItem && item is ToolStripDropDownItem)
+                        {
+                            MergeItems(((ToolStripDropDownItem)item).DropDownItems, ((ToolStripDropDownItem)match).DropDownItems);
+                        }
+                        break;
+                    case MergeAction.Replace:
+                        if (match != null)
+                        {
+                            MergeStep step = new MergeStep { Item = item, Source = Source, SourceIndex = Source.IndexOf(item), Target = Target, Replaced = match };
+                            int index = Target.IndexOf(match);
+                            Target.Remove(match);
+                            Target.Insert(index, item);
+                            MergeSteps.Add(step);
+                        }
+                        break;
+                    case MergeAction.Append:
+                        MergeSteps.Add(new MergeStep { Item = item, Source = Source, SourceIndex = Source.IndexOf(item), Target = Target });
+                        Target.Add(item);
+                        break;
+                }
+            }
+        }
+
+        private void RevertMenus()
+        {
+            for (int i = MergeSteps.Count - 1; i >= 0; i--)
+            {
+                MergeStep step = MergeSteps[i];
+                int index = step.Target.IndexOf(step.Item);
+                step.Target.Remove(step.Item);
+                if (step.Replaced != null)
+                {
+                    step.Target.Insert(Math.Max(0, index), step.Replaced);
+                }
+                step.Source.Insert(Math.Min(step.SourceIndex, step.Source.Count), step.Item);
+            }
+            MergeSteps.Clear();
+            MergedChild = null;
         }
 
         #endregion
 
         #region setting toggles (sender is null when called from the Customise form)
 
+        // With a null sender the caller has changed the setting and the toolbar is brought in
+        // line with it; from the toolbar button the setting takes the button's state.
         public void SetSummaryOnly(object sender)
         {
-            throw new NotImplementedException("issue 7");
+            if (sender == tbbSummaryOnly)
+                Settings.Default.SummaryOnly = tbbSummaryOnly.Checked;
+            UpdateUI();
         }
 
         public void SetPerBudgetPeriod(object sender, bool Apply)
         {
-            throw new NotImplementedException("issue 7");
+            if (sender == tbbPerBudgetPeriod)
+                Settings.Default.ReportPerBudgetPeriod = tbbPerBudgetPeriod.Checked;
+            UpdateUI();
+            if (Apply)
+                Redisplay();
         }
 
         public void SetGrid(object sender, bool Apply)
         {
-            throw new NotImplementedException("issue 7");
+            if (sender == tbbGrid)
+                Settings.Default.ShowGridLines = tbbGrid.Checked;
+            UpdateUI();
+            if (Apply)
+                Redisplay();
         }
 
         public void ShowInactiveState()
         {
-            throw new NotImplementedException("issue 7");
+            UpdateUI();
         }
 
         public void SetSnapshot(object sender)
         {
-            throw new NotImplementedException("issue 7");
+            if (sender == tbbSnapshot && CurrentDS != null && CurrentDS.CurrentSettings.AverageBudget == tbbSnapshot.Checked)
+                CurrentDS.CurrentSettings.AverageBudget = !tbbSnapshot.Checked;
+            UpdateUI();
         }
 
         public void SetAcBalances(object sender, bool Apply)
         {
-            throw new NotImplementedException("issue 7");
+            if (sender == tbbAcBalances)
+                Settings.Default.CashFlowGraphIndex = tbbAcBalances.Checked ? 0 : 1;
+            UpdateUI();
+            if (Apply && sender != null)
+                Redisplay();
+        }
+
+        private void tbbSummaryOnly_Click(object sender, EventArgs e)
+        {
+            SetSummaryOnly(sender);
+        }
+
+        private void tbbPerBudgetPeriod_Click(object sender, EventArgs e)
+        {
+            SetPerBudgetPeriod(sender, true);
+        }
+
+        private void tbbGrid_Click(object sender, EventArgs e)
+        {
+            SetGrid(sender, true);
+        }
+
+        private void tbbInactive_Click(object sender, EventArgs e)
+        {
+            Settings.Default.ReportInactives = tbbInactive.Checked;
+            ShowInactiveState();
+        }
+
+        private void tbbSnapshot_Click(object sender, EventArgs e)
+        {
+            SetSnapshot(sender);
+        }
+
+        private void tbbAcBalances_Click(object sender, EventArgs e)
+        {
+            SetAcBalances(sender, true);
+        }
+
+        #endregion
+
+        #region tools
+
+        public void Customise()
+        {
+            using (FrmBudgetSetting frm = new FrmBudgetSetting())
+            {
+                frm.HelpRequested += new HelpEventHandler(OnHelpRequested);
+                frm.SetData(CurrentDS, this);
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void ShowSituation()
+        {
+            SituationPending = false;
+            if (CurrentDS == null)
+            {
+                return;
+            }
+            using (FrmSituation frm = new FrmSituation())
+            {
+                frm.SetData(CurrentDS, this, false, false, true);
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void customiseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Customise();
+        }
+
+        private void scenariosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!FullVersion)
+            {
+                Unavailable();
+                return;
+            }
+            if (ShowView(EView.Budget) != null)
+            {
+                BudgetForm.ShowScenarios(true, true);
+            }
+        }
+
+        private void situationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowSituation();
+        }
+
+        private void findToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (CurrentDS == null)
+            {
+                return;
+            }
+            using (FrmFind frm = new FrmFind(this, CurrentDS, DateTime.MinValue, DateTime.MaxValue, false, false, false))
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void upToDateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DataUpToDate();
+        }
+
+        private void regenerateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Regenerate();
+        }
+
+        private void syncShortToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SyncShort();
+        }
+
+        private void editCategoriesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EditCategories(-1);
+        }
+
+        private void editAccountsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EditAccounts(-1);
+        }
+
+        private void importToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!FullVersion)
+            {
+                Unavailable(true);
+                return;
+            }
+            ImportBankStatement();
         }
 
         #endregion
@@ -249,12 +1620,18 @@ namespace BudgetInterface
 
         public void ShowCurrentStatus(string Status)
         {
-            throw new NotImplementedException("issue 7");
+            if (IsDisposed)
+                return;
+            lblStatus.Text = Status;
+            // Called during long work, so the bar is painted at once.
+            statusStrip.Refresh();
         }
 
         public void ShowContextStatus(string Status)
         {
-            throw new NotImplementedException("issue 7");
+            if (IsDisposed)
+                return;
+            lblContext.Text = Status;
         }
 
         /// <summary>
@@ -264,65 +1641,236 @@ namespace BudgetInterface
             Color Color1, Color Color2, Color Color3, Color Color4, IncomeExpenseBar Bar,
             string Tip1, string Tip2, string Tip3, string Tip4)
         {
-            throw new NotImplementedException("issue 7");
+            if (IsDisposed)
+                return;
+            StatusView = ActiveView;
+            ToolStripStatusLabel[] labels = { lblStatus1, lblStatus2, lblStatus3, lblStatus4 };
+            string[] texts = { Text1, Text2, Text3, Text4 };
+            Color[] colors = { Color1, Color2, Color3, Color4 };
+            string[] tips = { Tip1, Tip2, Tip3, Tip4 };
+            for (int i = 0; i < 4; i++)
+            {
+                labels[i].Text = texts[i];
+                labels[i].ForeColor = colors[i];
+                labels[i].ToolTipText = tips[i];
+            }
+            lblBar.Image = Bar == null ? null : Bar.GetImage(40, 16);
+            lblImage.Image = null;
+            lblImage.ToolTipText = "";
         }
 
         public void ShowImage(Image image, string ToolTip)
         {
-            throw new NotImplementedException("issue 7");
+            if (IsDisposed)
+                return;
+            lblImage.Image = image;
+            lblImage.ToolTipText = ToolTip;
         }
 
         public void ClearStatus()
         {
-            throw new NotImplementedException("issue 7");
+            if (IsDisposed)
+                return;
+            foreach (ToolStripStatusLabel label in new ToolStripStatusLabel[] { lblStatus1, lblStatus2, lblStatus3, lblStatus4 })
+            {
+                label.Text = "";
+                label.ToolTipText = "";
+            }
+            lblBar.Image = null;
+            lblImage.Image = null;
+            lblImage.ToolTipText = "";
         }
 
+        /// <summary>
+        /// Clears the status when the view shows it (always for EView.None).
+        /// </summary>
         public void ClearStatus(EView View)
         {
-            throw new NotImplementedException("issue 7");
+            if (View == EView.None || View == StatusView)
+            {
+                ClearStatus();
+                ShowContextStatus("");
+            }
         }
 
         #endregion
 
         #region steps
 
-        public void AddStep(string Step, bool Important, string Command)
+        /// <summary>
+        /// Adds a suggested task (in red when Important); Topic is the help topic shown when the
+        /// task is double-clicked.
+        /// </summary>
+        public void AddStep(string Step, bool Important, string Topic)
         {
-            throw new NotImplementedException("issue 7");
+            foreach (ListViewItem existing in lvwSteps.Items)
+            {
+                if (existing.Text == Step)
+                    return;
+            }
+            ListViewItem item = new ListViewItem(Step);
+            item.Tag = StepGroup;
+            item.ToolTipText = Step;
+            item.Name = Topic;
+            if (Important)
+                item.ForeColor = Color.Red;
+            lvwSteps.Items.Add(item);
+            pnlSteps.Visible = Settings.Default.ShowRecommended;
         }
 
+        private void ClearSteps(string Group)
+        {
+            for (int i = lvwSteps.Items.Count - 1; i >= 0; i--)
+            {
+                if ((string)lvwSteps.Items[i].Tag == Group)
+                    lvwSteps.Items.RemoveAt(i);
+            }
+            StepGroup = Group;
+        }
+
+        private void EndSteps()
+        {
+            StepGroup = "";
+            if (lvwSteps.Items.Count == 0)
+                pnlSteps.Visible = false;
+        }
+
+        private void RefreshAllSteps()
+        {
+            ClearSteps("File");
+            if (CurrentDS == null)
+                AddStep("Create a new budget, or open one, from the File menu.", true, "Budget file");
+            EndSteps();
+            RefreshPlanningSteps();
+            RefreshAccountSteps();
+            RefreshCashSteps();
+            RefreshDebtSteps();
+            RefreshOldDataSteps();
+        }
+
+        /// <summary>
+        /// Accounts with no balance yet.
+        /// </summary>
         public void RefreshAccountSteps()
         {
-            throw new NotImplementedException("issue 7");
+            ClearSteps("Account");
+            if (CurrentDS != null)
+            {
+                foreach (BudDS.AccountRow ac in CurrentDS.Account)
+                {
+                    if (ac.RowState == System.Data.DataRowState.Deleted || ac.AccountType == EAccountType.Journal || ac.AccountGroup != 0)
+                        continue;
+                    if (ac.IsReconciledDateNull() && ac.IsLastKnownDateNull())
+                        AddStep("Setup account balance for " + ac.Account + ".", true, "Edit Accounts");
+                }
+            }
+            EndSteps();
         }
 
+        /// <summary>
+        /// Cash accounts whose balance has not been updated for a month.
+        /// </summary>
         public void RefreshCashSteps()
         {
-            throw new NotImplementedException("issue 7");
+            ClearSteps("Cash");
+            if (CurrentDS != null && CurrentDS.HistoryMode)
+            {
+                foreach (BudDS.AccountRow ac in CurrentDS.Account)
+                {
+                    if (ac.RowState == System.Data.DataRowState.Deleted || ac.AccountType != EAccountType.Cash || ac.IsLastKnownDateNull())
+                        continue;
+                    if (ac.LastKnownDate < DateTime.Today.AddMonths(-1))
+                        AddStep("Update the cash balance of " + ac.Account + ".", false, "Accounting View");
+                }
+            }
+            EndSteps();
         }
 
+        /// <summary>
+        /// Debts with no budgeted repayments.
+        /// </summary>
         public void RefreshDebtSteps()
         {
-            throw new NotImplementedException("issue 7");
+            ClearSteps("Debt");
+            if (CurrentDS != null && Settings.Default.AllowDebts)
+            {
+                foreach (BudDS.AccountRow ac in CurrentDS.Account)
+                {
+                    if (ac.RowState == System.Data.DataRowState.Deleted || ac.AccountGroup != -1)
+                        continue;
+                    if (ac.GetScheduleDetailRows().Length == 0)
+                        AddStep("Budget the repayments of " + ac.Account + ".", false, "Debts");
+                }
+            }
+            EndSteps();
         }
 
+        /// <summary>
+        /// Recorded payments older than the history months, when no data start date keeps them out.
+        /// </summary>
         public void RefreshOldDataSteps()
         {
-            throw new NotImplementedException("issue 7");
+            ClearSteps("OldData");
+            if (CurrentDS != null && CurrentDS.HistoryMode && CurrentDS.CurrentSettings.IsFirstDataDateNull())
+            {
+                DateTime Old = DateTime.Today.AddMonths(-CurrentDS.CurrentSettings.nMonthsHistory - 12);
+                foreach (BudDS.TransactionRow tr in CurrentDS.Transaction)
+                {
+                    if (tr.RowState != System.Data.DataRowState.Deleted && tr.TranDate < Old)
+                    {
+                        AddStep("Set a data start date in Customise: there are payments before " + Old.ToString(BudDS.DateFormat) + ".", false, "Customise");
+                        break;
+                    }
+                }
+            }
+            EndSteps();
         }
 
+        /// <summary>
+        /// A budget with no budget items; a tracked budget not brought up to date for a week.
+        /// </summary>
         public void RefreshPlanningSteps()
         {
-            throw new NotImplementedException("issue 7");
+            ClearSteps("Planning");
+            if (CurrentDS != null)
+            {
+                if (CurrentDS.ScheduleDetail.Select().Length == 0)
+                    AddStep("Add budget items in Budget View.", true, "Budget View");
+                if (CurrentDS.HistoryMode && !CurrentDS.CurrentSettings.IsTrackToDateNull()
+                    && CurrentDS.CurrentSettings.TrackToDate < DateTime.Today.AddDays(-7))
+                    AddStep("Bring the budget up to date (Tools, Up-to-Date).", false, "Up-to-Date");
+            }
+            EndSteps();
+        }
+
+        private void lvwSteps_DoubleClick(object sender, EventArgs e)
+        {
+            if (lvwSteps.SelectedItems.Count == 1)
+                ProvideHelp(lvwSteps.SelectedItems[0].Name);
+        }
+
+        private void btnCloseSteps_Click(object sender, EventArgs e)
+        {
+            pnlSteps.Visible = false;
+        }
+
+        private void stepsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RefreshAllSteps();
+            pnlSteps.Visible = true;
         }
 
         #endregion
 
         #region help
 
+        /// <summary>
+        /// The help file is not part of the program, so the user is told which topic was asked
+        /// for.
+        /// </summary>
         public void ProvideHelp(string Topic)
         {
-            throw new NotImplementedException("issue 7");
+            MessageBox.Show("Help topic: " + Topic + "\n\nThe help file is not installed.", "Help");
         }
 
         /// <summary>
@@ -330,7 +1878,37 @@ namespace BudgetInterface
         /// </summary>
         public void OnHelpRequested(object sender, EventArgs e)
         {
-            throw new NotImplementedException("issue 7");
+            string Topic = "Contents";
+            Control c = sender as Control;
+            if (c != null)
+            {
+                Form f = c as Form ?? c.FindForm();
+                Topic = f != null && f.Text != "" ? f.Text : c.Name;
+            }
+            if (e is HelpEventArgs)
+            {
+                ((HelpEventArgs)e).Handled = true;
+            }
+            ProvideHelp(Topic);
+        }
+
+        private void FrmMain_HelpRequested(object sender, HelpEventArgs hlpevent)
+        {
+            hlpevent.Handled = true;
+            ProvideHelp(ActiveMdiChild != null ? ActiveMdiChild.Text : "Contents");
+        }
+
+        private void helpTopicToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ProvideHelp(ActiveMdiChild != null ? ActiveMdiChild.Text : "Contents");
+        }
+
+        private void newFeaturesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (FrmNewFeatures frm = new FrmNewFeatures(true))
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         #endregion

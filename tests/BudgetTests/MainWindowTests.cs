@@ -1,0 +1,252 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BudgetBusiness;
+using BudgetInterface;
+using System.Configuration;
+using Xunit;
+
+namespace BudgetTests
+{
+    // The main window as Program.Main starts it, driven through its file, view and tools
+    // commands. The start-up settings are set so that no start-up dialog opens, and put back.
+    [Collection("UI")]
+    public class MainWindowTests : IDisposable
+    {
+        // The program's user settings (Properties.Settings.Default, internal to the program).
+        private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
+            .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
+        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        private readonly bool openPrevious = (bool)Settings["OpenPreviousBudget"];
+        private readonly bool showSituation = (bool)Settings["ShowSituationAtstart"];
+        private readonly int featureShown = (int)Settings["NewFeatureShown"];
+        private readonly string lastFile = (string)Settings["LastBudgetFile"];
+        private readonly string template = (string)Settings["NewBudgetTemplate"];
+        private readonly bool cashFlowView = (bool)Settings["ShowCashFlowView"];
+
+        public MainWindowTests()
+        {
+            Directory.CreateDirectory(folder);
+            Settings["OpenPreviousBudget"] = false;
+            Settings["ShowSituationAtstart"] = false;
+            Settings["NewFeatureShown"] = 100000;
+            Settings["NewBudgetTemplate"] = "";
+            Settings["ShowCashFlowView"] = false;
+        }
+
+        public void Dispose()
+        {
+            Settings["OpenPreviousBudget"] = openPrevious;
+            Settings["ShowSituationAtstart"] = showSituation;
+            Settings["NewFeatureShown"] = featureShown;
+            Settings["LastBudgetFile"] = lastFile;
+            Settings["NewBudgetTemplate"] = template;
+            Settings["ShowCashFlowView"] = cashFlowView;
+            Settings.Save();
+            Directory.Delete(folder, true);
+        }
+
+        private string InFolder(string name)
+        {
+            return Path.Combine(folder, name);
+        }
+
+        private static FrmMain Start()
+        {
+            FrmMain f = new FrmMain();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static string[] Tabs(FrmMain f)
+        {
+            return Find<TabControl>(f, "tabViews").TabPages.Cast<TabPage>().Select(tp => tp.Text).ToArray();
+        }
+
+        // Runs Act while a modal dialog of type T is open (from a timer), then closes it.
+        private static void WhileOpen<T>(Action<T> Act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dlg == null)
+                    return;
+                timer.Stop();
+                Act(dlg);
+            };
+            timer.Start();
+        }
+
+        private static void AddHeading(FrmMain f, string Heading)
+        {
+            BudDS.HeadingRow hr = f.CurrentDS.Heading.NewHeadingRow();
+            hr.Heading = Heading;
+            hr.Seq = 9;
+            hr.PaymentTypeID = "E";
+            f.CurrentDS.Heading.AddHeadingRow(hr);
+        }
+
+        private static bool HasHeading(FrmMain f, string Heading)
+        {
+            return f.CurrentDS.Heading.Select("Heading='" + Heading + "'").Length == 1;
+        }
+
+        [Fact]
+        public void StartsWithNoBudgetAndShowsTheViewTabs()
+        {
+            FrmMain f = Start();
+            Assert.Same(f, FrmMain.MainForm);
+            Assert.Null(f.CurrentDS);
+            Assert.Equal(new[] { "Budget View", "Tracking View" }, Tabs(f));
+            Assert.Equal(25, UI.imageList.Images.Count);
+            f.Close();
+            Assert.True((bool)typeof(FrmMain).Assembly.GetType("BudgetInterface.Program").GetField("AlreadyClosing").GetValue(null));
+        }
+
+        [Fact(Skip = "needs issue 5")]
+        public void NewBudgetIsOpenedAgainByTheNextStart()
+        {
+            FrmMain f = Start();
+            Assert.True(f.NewBudget(InFolder("new.wmb")));
+            Assert.NotNull(f.BudgetForm);
+            Assert.Same(f.BudgetForm, f.ActiveMdiChild);
+            f.Close();
+
+            Settings["OpenPreviousBudget"] = true;
+            FrmMain g = Start();
+            Assert.Equal(InFolder("new.wmb"), g.CurrentDS.Filename);
+            Assert.NotNull(g.BudgetForm);
+            g.Close();
+        }
+
+        [Fact(Skip = "needs issue 5")]
+        public void SaveAsThenOpenTheCopy()
+        {
+            FrmMain f = Start();
+            f.NewBudget(InFolder("a.wmb"));
+            AddHeading(f, "Holidays");
+            Assert.True(f.SaveBudgetAs(InFolder("b.wmb")));
+            Assert.True(f.OpenBudget(InFolder("b.wmb"), null));
+            Assert.True(HasHeading(f, "Holidays"));
+            Assert.True(f.OpenBudget(InFolder("a.wmb"), null));
+            Assert.False(HasHeading(f, "Holidays"));
+            f.Close();
+        }
+
+        [Fact(Skip = "needs issue 5")]
+        public void BackupThenRestoreBringsBackTheBackedUpFile()
+        {
+            FrmMain f = Start();
+            f.NewBudget(InFolder("a.wmb"));
+            f.BackupBudget();
+            AddHeading(f, "Holidays");
+            f.SaveBudget();
+            Assert.True(f.RestoreBackup());
+            Assert.False(HasHeading(f, "Holidays"));
+            f.Close();
+        }
+
+        [Fact(Skip = "needs issue 5")]
+        public void PasswordIsNeededToOpenAgain()
+        {
+            FrmMain f = Start();
+            f.NewBudget(InFolder("a.wmb"));
+            Assert.True(f.SetBudgetPassword("secret"));
+            f.CloseBudget(false);
+            Assert.False(f.OpenBudget(InFolder("a.wmb"), "wrong"));
+            Assert.Null(f.CurrentDS);
+            Assert.True(f.OpenBudget(InFolder("a.wmb"), "secret"));
+            Assert.NotNull(f.BudgetForm);
+            f.Close();
+        }
+
+        [Fact(Skip = "needs issue 5")]
+        public void CompactKeepsTheData()
+        {
+            FrmMain f = Start();
+            f.NewBudget(InFolder("a.wmb"));
+            AddHeading(f, "Holidays");
+            Assert.True(f.CompactBudget());
+            Assert.True(f.OpenBudget(InFolder("a.wmb"), null));
+            Assert.True(HasHeading(f, "Holidays"));
+            f.Close();
+        }
+
+        [Fact(Skip = "needs issues 5 and 8")]
+        public void CustomiseShowsTheCashFlowView()
+        {
+            FrmMain f = Start();
+            f.NewBudget(InFolder("a.wmb"));
+            Assert.DoesNotContain("Cash Flow View", Tabs(f));
+            WhileOpen<FrmBudgetSetting>(dlg =>
+            {
+                Find<CheckBox>(dlg, "showCashFlowView").Checked = true;
+                dlg.Close();
+            });
+            f.Customise();
+            Assert.Contains("Cash Flow View", Tabs(f));
+            TabControl tabs = Find<TabControl>(f, "tabViews");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(tp => tp.Text == "Cash Flow View");
+            Assert.Same(f.SpreadsheetForm, f.ActiveMdiChild);
+            f.Close();
+        }
+
+        // Switching tabs activates the view (which switches itself on), switches the other off
+        // and merges the active view's hidden Reports menu into the main menu.
+        [Fact(Skip = "needs issue 5")]
+        public void SwitchingTabsActivatesTheViewAndMergesItsMenu()
+        {
+            Settings["ShowCashFlowView"] = true;
+            FrmMain f = Start();
+            f.NewBudget(InFolder("a.wmb"));
+            Func<string[]> budgetReports = () => f.reportsToolStripMenuItem.DropDownItems.OfType<ToolStripMenuItem>()
+                .Single(m => m.Text == "Budget && Forecast Reports").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+            Assert.Contains("Upcoming Expenses report", budgetReports());
+            Assert.True(f.BudgetForm.UpdateEnabled);
+
+            TabControl tabs = Find<TabControl>(f, "tabViews");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(tp => tp.Text == "Cash Flow View");
+            Assert.Same(f.SpreadsheetForm, f.ActiveMdiChild);
+            Assert.True(f.SpreadsheetForm.UpdateEnabled);
+            Assert.False(f.BudgetForm.UpdateEnabled);
+            Assert.DoesNotContain("Upcoming Expenses report", budgetReports());
+            f.Close();
+        }
+
+        [Fact]
+        public void OpeningErrorIsShownInFrmError()
+        {
+            FrmMain f = Start();
+            string title = null;
+            WhileOpen<FrmError>(fe =>
+            {
+                title = Find<Label>(fe, "lblTitle").Text;
+                Find<Button>(fe, "btnContinue").PerformClick();
+            });
+            Assert.False(f.OpenBudget(InFolder("missing.wmb"), null));
+            Assert.Equal("Budget View cannot be opened", title);
+            Assert.Null(f.CurrentDS);
+            f.Close();
+        }
+
+        [Fact]
+        public void FrmErrorReturnsAbortWhenTheUserClosesTheProgram()
+        {
+            using (FrmError fe = new FrmError())
+            {
+                fe.SettError("Unhandled Exception", new InvalidOperationException("broken"), true, false);
+                Assert.Equal("broken", Find<TextBox>(fe, "txtMessage").Text);
+                WhileOpen<FrmError>(dlg => Find<Button>(dlg, "btnClose").PerformClick());
+                Assert.Equal(DialogResult.Abort, fe.ShowDialog());
+            }
+        }
+    }
+}
