@@ -773,9 +773,8 @@ namespace BudgetBusiness {
                 AddScheduleRow(sr);
                 sr.IsUpatingDetails = true;
                 ds.ScheduleDetail.ScheduleIDColumn.DefaultValue = sr.ScheduleID;
-                if (FromCategory) {
-                    ds.ScheduleDetail.CategoryIDColumn.DefaultValue = CategoryID;
-                }
+                object OldDefault = ds.ScheduleDetail.CategoryIDColumn.DefaultValue;
+                ds.ScheduleDetail.CategoryIDColumn.DefaultValue = FromCategory ? (object)CategoryID : DBNull.Value;
                 ScheduleDetailRow sd = ds.ScheduleDetail.NewDetail();
                 ds.ScheduleDetail.CategoryIDColumn.DefaultValue = DBNull.Value;
                 if (sd.IsCategoryIDNull() || sd.CategoryID != CategoryID) {
@@ -803,6 +802,7 @@ namespace BudgetBusiness {
                     sd2.CopyDataFromSchedule();
                     sd2.CalcAmounts();
                 }
+                ds.ScheduleDetail.CategoryIDColumn.DefaultValue = OldDefault;
                 sr.CalcIsSplit();
                 sr.IsUpatingDetails = false;
                 ds.CategoryNeedsForecasting(CategoryID);
@@ -959,10 +959,10 @@ namespace BudgetBusiness {
             /// </summary>
             public void CalcIsSplit() {
                 ScheduleDetailRow[] Details = GetScheduleDetailRows();
-                bool IsSplit = Details.Length > 2 || (Details.Length == 2 && !Details[0].IsTransfer);
+                bool Split = Details.Length > 2 || (Details.Length == 2 && !Details[0].IsTransfer);
                 foreach (ScheduleDetailRow sd in Details) {
-                    if (sd.IsIsSplitNull() || sd.IsSplit != IsSplit) {
-                        sd.IsSplit = IsSplit;
+                    if (sd.IsIsSplitNull() || sd.IsSplit != Split) {
+                        sd.IsSplit = Split;
                     }
                 }
             }
@@ -1381,7 +1381,11 @@ namespace BudgetBusiness {
                 if (sd.CategoryRow.IsTransfer) {
                     ScheduleDetailRow Part2 = sd.ScheduleRow.OtherPartOfTransfer(sd, Previous);
                     if (Part2 == null) {
+                        ScheduleIDColumn.DefaultValue = sd.ScheduleID;
+                        object OldDefault = CategoryIDColumn.DefaultValue;
+                        CategoryIDColumn.DefaultValue = DBNull.Value;
                         Part2 = NewDetail();
+                        CategoryIDColumn.DefaultValue = OldDefault;
                         Part2.CategoryID = sd.CategoryID;
                         short AccountID = sd.AccountID;
                         if (!sd.CategoryRow.IsOtherAccountIDNull() && !sd.CategoryRow.IsDefaultAccountIDNull()) {
@@ -1438,7 +1442,8 @@ namespace BudgetBusiness {
                     return;
                 }
                 BudDS ds = (BudDS)DataSet;
-                if (e.Row.ChangeRequiresNotification && !e.Row.IsCategoryIDNull()) {
+                bool Updating = e.Row.ScheduleRow != null && e.Row.ScheduleRow.IsUpatingDetails;
+                if (e.Row.ChangeRequiresNotification && !Updating && !e.Row.IsCategoryIDNull()) {
                     List<short> CategoryIDs = new List<short>();
                     CategoryIDs.Add(e.Row.CategoryID);
                     if (e.Row.PreviousCategory != null && e.Row.PreviousCategory.RowState != DataRowState.Deleted && e.Row.PreviousCategory.CategoryID != e.Row.CategoryID) {
@@ -1450,7 +1455,7 @@ namespace BudgetBusiness {
                 e.Row.ChangeRequiresNotification = true;
                 e.Row.PreviousCategory = e.Row.CategoryRow;
                 e.Row.PreviousAccount = e.Row.AccountRow;
-                if (e.Row.ScheduleRow != null && !e.Row.ScheduleRow.IsUpatingDetails) {
+                if (e.Row.ScheduleRow != null && !Updating) {
                     e.Row.ScheduleRow.CalcIsSplit();
                 }
             }
