@@ -259,7 +259,6 @@ namespace BudgetInterface
             this.bscScenario.DataMember = "Scenario";
             this.bscScenario.DataSource = this.CurrentDS;
             this.bscScenario.Filter = "ScenarioID>=0";
-            this.bscScenario.Sort = "Scenario";
             // 
             // bscPaymentTypeSchedule
             // 
@@ -276,7 +275,6 @@ namespace BudgetInterface
             this.bscAccountSchedule.DataMember = "Account";
             this.bscAccountSchedule.DataSource = this.CurrentDS;
             this.bscAccountSchedule.Filter = "AccountGroup=0";
-            this.bscAccountSchedule.Sort = "Account";
             // 
             // bscPeriodicities
             // 
@@ -290,14 +288,12 @@ namespace BudgetInterface
             this.bscPayeeSchedule.DataMember = "Party";
             this.bscPayeeSchedule.DataSource = this.CurrentDS;
             this.bscPayeeSchedule.Filter = "PartyID>0";
-            this.bscPayeeSchedule.Sort = "Party";
             // 
             // bscScheduleDetail
             // 
             this.bscScheduleDetail.DataMember = "ScheduleDetail";
             this.bscScheduleDetail.DataSource = this.CurrentDS;
             this.bscScheduleDetail.Filter = "false";
-            this.bscScheduleDetail.Sort = "PaymentTypeID desc,CategoryPlusDescription, FirstDate";
             this.bscScheduleDetail.CurrentChanged += new System.EventHandler(this.bscScheduleDetail_CurrentChanged);
             // 
             // navScheduleDetail
@@ -767,6 +763,10 @@ namespace BudgetInterface
             ((System.ComponentModel.ISupportInitialize)(this.bscPayeeSchedule)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bscScheduleDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.navScheduleDetail)).EndInit();
+            this.bscScenario.Sort = "Scenario";
+            this.bscAccountSchedule.Sort = "Account";
+            this.bscPayeeSchedule.Sort = "Party";
+            this.bscScheduleDetail.Sort = "PaymentTypeID desc,CategoryPlusDescription, FirstDate";
             this.navScheduleDetail.ResumeLayout(false);
             this.navScheduleDetail.PerformLayout();
             this.ResumeLayout(false);
@@ -924,7 +924,7 @@ namespace BudgetInterface
             colCategory.DisplayMember = "Text";
             if (currentCategory == null || currentCategory.RowState == DataRowState.Deleted)
             {
-                CurrentCategory = CurrentDS.Category.GetCategoryOfPaymentType(EPaymentType.Expense);
+                CurrentCategory = CurrentDS.Category.GetCategoryOfPaymentType(EPaymentType.Expenses);
             }
             // This clears the flag set by Categories_OnChanged while updates were suspended.
             CategoryChanged = false;
@@ -2452,7 +2452,7 @@ namespace BudgetInterface
 
                         // The cursor is sent to the amount column that matches the item's type;
                         // transfers go to AmountIn.
-                        if (currentDetail.PaymentType == EPaymentType.Expense)
+                        if (currentDetail.PaymentType == EPaymentType.Expenses)
                         {
                             grdSchedule.CurrentCell = grdSchedule.Rows[grdSchedule.CurrentCell.RowIndex].Cells["AmountOut"];
                         }
