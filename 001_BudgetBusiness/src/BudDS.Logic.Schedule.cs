@@ -440,15 +440,15 @@ namespace BudgetBusiness {
         }
 
         /// <summary>
-        /// Runs the balance of each debt through its forecast repayments, in date order, from its
-        /// balance at FromDate: each payment gets the balance before it and the interest for one
-        /// payment period at the item's interest rate.
+        /// Runs the balance of each debt or asset through its forecast payments, in date order,
+        /// from its balance at FromDate: each payment gets the balance before it and the interest
+        /// for one payment period at the item's interest rate.
         /// </summary>
         private void ForecastInterest(List<ForecastRow> NewRows, DateTime FromDate) {
             Dictionary<AccountRow, SortedList<DateTime, List<ForecastRow>>> Debts = new Dictionary<AccountRow, SortedList<DateTime, List<ForecastRow>>>();
             foreach (ForecastRow fr in NewRows) {
                 CategoryRow cr = fr.CategoryRow;
-                if (cr.CategoryDebt != ECategoryDebt.Debt && cr.CategoryDebt != ECategoryDebt.DebtInterestOnly) {
+                if (!cr.IsDebtWithBalance) {
                     continue;
                 }
                 AccountRow ar = cr.AccountRowByAccount_CategoryOther;
