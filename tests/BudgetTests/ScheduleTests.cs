@@ -171,6 +171,37 @@ namespace BudgetTests
             Assert.Equal(new[] { -40f, -45f, -45f }, ds.Budgetted.Select("", "TranDate").Cast<BudDS.BudgettedRow>().Select(b => b.Amount));
         }
 
+        // A transfer item gets a half on each of the category's accounts; the halves keep opposite
+        // amounts, and deleting one deletes the other and the item.
+        [Fact(Skip = "needs issue 5")]
+        public void TransferItemsKeepTheirTwoHalvesPaired()
+        {
+            BudDS ds = NewBudget();
+            BudDS.AccountRow savings = ds.Account.NewAccountRow();
+            savings.AccountID = 2;
+            savings.Account = "Savings";
+            savings.AccountTypeID = "B";
+            ds.Account.AddAccountRow(savings);
+            AddCategory(ds, 3, "Saving", "T");
+            ds.Category.FindByCategoryID(3).OtherAccountID = 2;
+            foreach (BudDS.CategoryRow cr in ds.Category.Rows)
+                cr.IsNet = false;
+            typeof(BudDS.ScheduleDetailDataTable).GetMethod("InitialiseAfterFill", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ds.ScheduleDetail, new object[] { 0L, 12 });
+            ds.ScheduleDetail.SwitchHandlersActive(true);
+
+            BudDS.ScheduleDetailRow sd = ds.Schedule.AddSchedule(3, true);
+            BudDS.ScheduleDetailRow other = sd.ScheduleRow.OtherPartOfTransfer(sd);
+            sd.Amount = -100f;
+
+            Assert.Equal(new short[] { 1, 2 }, sd.ScheduleRow.TransferAccounts);
+            Assert.Equal(100f, other.Amount);
+            Assert.Same(sd, other.ScheduleRow.OtherPartOfTransfer(other));
+            BudDS.ScheduleRow sr = sd.ScheduleRow;
+            other.Delete();
+            Assert.Equal(System.Data.DataRowState.Detached, sd.RowState);
+            Assert.Equal(System.Data.DataRowState.Detached, sr.RowState);
+        }
+
         // Opening a budget file forecasts its budget items from the day after the planning date.
         [Fact(Skip = "needs issue 5")]
         public void OpeningABudgetFileForecastsItsItems()
