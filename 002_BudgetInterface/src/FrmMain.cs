@@ -721,6 +721,10 @@ namespace BudgetInterface
         /// </summary>
         private void FrmMain_MdiChildActivate(object sender, EventArgs e)
         {
+            if (IsClosing)
+            {
+                return;
+            }
             Form active = ActiveMdiChild;
             foreach (Form view in OpenViews())
             {
@@ -1620,7 +1624,7 @@ namespace BudgetInterface
 
         public void ShowCurrentStatus(string Status)
         {
-            if (IsDisposed)
+            if (IsDisposed || Disposing)
                 return;
             lblStatus.Text = Status;
             // Called during long work, so the bar is painted at once.
@@ -1629,7 +1633,7 @@ namespace BudgetInterface
 
         public void ShowContextStatus(string Status)
         {
-            if (IsDisposed)
+            if (IsDisposed || Disposing)
                 return;
             lblContext.Text = Status;
         }
@@ -1641,7 +1645,7 @@ namespace BudgetInterface
             Color Color1, Color Color2, Color Color3, Color Color4, IncomeExpenseBar Bar,
             string Tip1, string Tip2, string Tip3, string Tip4)
         {
-            if (IsDisposed)
+            if (IsDisposed || Disposing)
                 return;
             StatusView = ActiveView;
             ToolStripStatusLabel[] labels = { lblStatus1, lblStatus2, lblStatus3, lblStatus4 };
@@ -1661,7 +1665,7 @@ namespace BudgetInterface
 
         public void ShowImage(Image image, string ToolTip)
         {
-            if (IsDisposed)
+            if (IsDisposed || Disposing)
                 return;
             lblImage.Image = image;
             lblImage.ToolTipText = ToolTip;
@@ -1669,7 +1673,7 @@ namespace BudgetInterface
 
         public void ClearStatus()
         {
-            if (IsDisposed)
+            if (IsDisposed || Disposing)
                 return;
             foreach (ToolStripStatusLabel label in new ToolStripStatusLabel[] { lblStatus1, lblStatus2, lblStatus3, lblStatus4 })
             {

@@ -60,6 +60,13 @@ namespace BudgetTests
             return f;
         }
 
+        // Closes the budget without saving, then the window (which would otherwise ask to save).
+        private static void Stop(FrmMain f)
+        {
+            f.CloseBudget(false);
+            f.Close();
+        }
+
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
@@ -111,23 +118,23 @@ namespace BudgetTests
             Assert.True((bool)typeof(FrmMain).Assembly.GetType("BudgetInterface.Program").GetField("AlreadyClosing").GetValue(null));
         }
 
-        [Fact(Skip = "needs issue 5")]
+        [Fact]
         public void NewBudgetIsOpenedAgainByTheNextStart()
         {
             FrmMain f = Start();
             Assert.True(f.NewBudget(InFolder("new.wmb")));
             Assert.NotNull(f.BudgetForm);
             Assert.Same(f.BudgetForm, f.ActiveMdiChild);
-            f.Close();
+            Stop(f);
 
             Settings["OpenPreviousBudget"] = true;
             FrmMain g = Start();
             Assert.Equal(InFolder("new.wmb"), g.CurrentDS.Filename);
             Assert.NotNull(g.BudgetForm);
-            g.Close();
+            Stop(g);
         }
 
-        [Fact(Skip = "needs issue 5")]
+        [Fact]
         public void SaveAsThenOpenTheCopy()
         {
             FrmMain f = Start();
@@ -138,10 +145,10 @@ namespace BudgetTests
             Assert.True(HasHeading(f, "Holidays"));
             Assert.True(f.OpenBudget(InFolder("a.wmb"), null));
             Assert.False(HasHeading(f, "Holidays"));
-            f.Close();
+            Stop(f);
         }
 
-        [Fact(Skip = "needs issue 5")]
+        [Fact]
         public void BackupThenRestoreBringsBackTheBackedUpFile()
         {
             FrmMain f = Start();
@@ -151,10 +158,10 @@ namespace BudgetTests
             f.SaveBudget();
             Assert.True(f.RestoreBackup());
             Assert.False(HasHeading(f, "Holidays"));
-            f.Close();
+            Stop(f);
         }
 
-        [Fact(Skip = "needs issue 5")]
+        [Fact]
         public void PasswordIsNeededToOpenAgain()
         {
             FrmMain f = Start();
@@ -165,10 +172,10 @@ namespace BudgetTests
             Assert.Null(f.CurrentDS);
             Assert.True(f.OpenBudget(InFolder("a.wmb"), "secret"));
             Assert.NotNull(f.BudgetForm);
-            f.Close();
+            Stop(f);
         }
 
-        [Fact(Skip = "needs issue 5")]
+        [Fact]
         public void CompactKeepsTheData()
         {
             FrmMain f = Start();
@@ -177,7 +184,7 @@ namespace BudgetTests
             Assert.True(f.CompactBudget());
             Assert.True(f.OpenBudget(InFolder("a.wmb"), null));
             Assert.True(HasHeading(f, "Holidays"));
-            f.Close();
+            Stop(f);
         }
 
         [Fact(Skip = "needs issues 5 and 8")]
@@ -196,12 +203,12 @@ namespace BudgetTests
             TabControl tabs = Find<TabControl>(f, "tabViews");
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(tp => tp.Text == "Cash Flow View");
             Assert.Same(f.SpreadsheetForm, f.ActiveMdiChild);
-            f.Close();
+            Stop(f);
         }
 
         // Switching tabs activates the view (which switches itself on), switches the other off
         // and merges the active view's hidden Reports menu into the main menu.
-        [Fact(Skip = "needs issue 5")]
+        [Fact]
         public void SwitchingTabsActivatesTheViewAndMergesItsMenu()
         {
             Settings["ShowCashFlowView"] = true;
@@ -218,7 +225,7 @@ namespace BudgetTests
             Assert.True(f.SpreadsheetForm.UpdateEnabled);
             Assert.False(f.BudgetForm.UpdateEnabled);
             Assert.DoesNotContain("Upcoming Expenses report", budgetReports());
-            f.Close();
+            Stop(f);
         }
 
         [Fact]
