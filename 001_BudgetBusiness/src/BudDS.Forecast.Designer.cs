@@ -14,7 +14,7 @@ namespace BudgetBusiness {
         [global::System.Serializable()]
         public partial class ForecastDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
-            private global::System.Data.DataColumn columnForecastID;
+            private global::System.Data.DataColumn columnDetailID;
 
             private global::System.Data.DataColumn columnAccountID;
 
@@ -92,9 +92,9 @@ namespace BudgetBusiness {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ForecastIDColumn {
+            public global::System.Data.DataColumn DetailIDColumn {
                 get {
-                    return this.columnForecastID;
+                    return this.columnDetailID;
                 }
             }
 
@@ -359,9 +359,9 @@ namespace BudgetBusiness {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public ForecastRow FindByForecastID(int ForecastID) {
+            public ForecastRow FindByDetailID(int DetailID) {
                 return ((ForecastRow)(this.Rows.Find(new object[] {
-                            ForecastID})));
+                            DetailID})));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -387,7 +387,7 @@ namespace BudgetBusiness {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
-                this.columnForecastID = base.Columns["ForecastID"];
+                this.columnDetailID = base.Columns["DetailID"];
                 this.columnAccountID = base.Columns["AccountID"];
                 this.columnCategoryID = base.Columns["CategoryID"];
                 this.columnScheduleDetailID = base.Columns["ScheduleDetailID"];
@@ -421,8 +421,8 @@ namespace BudgetBusiness {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             private void InitClass() {
-                this.columnForecastID = new global::System.Data.DataColumn("ForecastID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnForecastID);
+                this.columnDetailID = new global::System.Data.DataColumn("DetailID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDetailID);
                 this.columnAccountID = new global::System.Data.DataColumn("AccountID", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAccountID);
                 this.columnCategoryID = new global::System.Data.DataColumn("CategoryID", typeof(short), null, global::System.Data.MappingType.Element);
@@ -480,11 +480,11 @@ namespace BudgetBusiness {
                 this.columnIsCarryOver = new global::System.Data.DataColumn("IsCarryOver", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsCarryOver);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
-                                this.columnForecastID}, true));
-                this.columnForecastID.AutoIncrement = true;
-                this.columnForecastID.AutoIncrementSeed = 1;
-                this.columnForecastID.AllowDBNull = false;
-                this.columnForecastID.Unique = true;
+                                this.columnDetailID}, true));
+                this.columnDetailID.AutoIncrement = true;
+                this.columnDetailID.AutoIncrementSeed = 1;
+                this.columnDetailID.AllowDBNull = false;
+                this.columnDetailID.Unique = true;
                 this.columnAmountIn.ReadOnly = true;
                 this.columnAmountOut.ReadOnly = true;
                 this.columnIsRegular.ReadOnly = true;
@@ -595,12 +595,12 @@ namespace BudgetBusiness {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int ForecastID {
+            public int DetailID {
                 get {
-                    return ((int)(this[this.tableForecast.ForecastIDColumn]));
+                    return ((int)(this[this.tableForecast.DetailIDColumn]));
                 }
                 set {
-                    this[this.tableForecast.ForecastIDColumn] = value;
+                    this[this.tableForecast.DetailIDColumn] = value;
                 }
             }
 
