@@ -387,7 +387,7 @@ namespace BudgetBusiness {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
-                this.columnForecastID = base.Columns["ForecastID"];
+                this.columnForecastID = base.Columns["DetailID"];
                 this.columnAccountID = base.Columns["AccountID"];
                 this.columnCategoryID = base.Columns["CategoryID"];
                 this.columnScheduleDetailID = base.Columns["ScheduleDetailID"];
@@ -421,7 +421,7 @@ namespace BudgetBusiness {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             private void InitClass() {
-                this.columnForecastID = new global::System.Data.DataColumn("ForecastID", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnForecastID = new global::System.Data.DataColumn("DetailID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnForecastID);
                 this.columnAccountID = new global::System.Data.DataColumn("AccountID", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAccountID);
