@@ -47,7 +47,7 @@ namespace BudgetInterface
             BudDS.ScheduleRow sr = sd.ScheduleRow;
             // An item that is already stopped offers its stop date and a restart; a running one
             // offers to stop at its next payment.
-            DateTime StopDate = sr.NextDate.Date;
+            DateTime StopDate = sr.IsNextDateNull() ? DateTime.Today : sr.NextDate.Date;
             if (!sr.IsLastDateNull())
                 StopDate = sr.LastDate.Date.AddDays(1);
             if (StopDate < DateTime.Today)

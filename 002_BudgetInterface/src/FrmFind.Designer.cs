@@ -31,7 +31,6 @@ namespace BudgetInterface
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.bscFind = new System.Windows.Forms.BindingSource(this.components);
-            this.bscAccount = new System.Windows.Forms.BindingSource(this.components);
             this.pnlCriteria = new System.Windows.Forms.Panel();
             this.lblText = new System.Windows.Forms.Label();
             this.txtText = new System.Windows.Forms.TextBox();
@@ -47,7 +46,7 @@ namespace BudgetInterface
             this.btnFind = new System.Windows.Forms.Button();
             this.grdFind = new System.Windows.Forms.DataGridView();
             this.colTranDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colAccount = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colAccount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colCategoryPlusDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colParty = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colImportText = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -63,7 +62,6 @@ namespace BudgetInterface
             this.btnClose = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.bscFind)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bscAccount)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdFind)).BeginInit();
             this.pnlCriteria.SuspendLayout();
             this.pnlChange.SuspendLayout();
@@ -75,10 +73,6 @@ namespace BudgetInterface
             this.bscFind.AllowNew = false;
             this.bscFind.DataMember = "TranDetail";
             this.bscFind.Filter = "Mark = true";
-            // 
-            // bscAccount
-            // 
-            this.bscAccount.DataMember = "Account";
             // 
             // pnlCriteria
             // 
@@ -243,6 +237,7 @@ namespace BudgetInterface
             this.grdFind.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grdFind.Size = new System.Drawing.Size(760, 155);
             this.grdFind.TabIndex = 1;
+            this.grdFind.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.grdFind_CellFormatting);
             this.grdFind.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdFind_CellMouseDoubleClick);
             // 
             // colTranDate
@@ -256,13 +251,9 @@ namespace BudgetInterface
             // colAccount
             // 
             this.colAccount.DataPropertyName = "AccountID";
-            this.colAccount.DataSource = this.bscAccount;
-            this.colAccount.DisplayMember = "Account";
-            this.colAccount.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.colAccount.HeaderText = "Account";
             this.colAccount.Name = "colAccount";
             this.colAccount.ReadOnly = true;
-            this.colAccount.ValueMember = "AccountID";
             this.colAccount.Width = 90;
             // 
             // colCategoryPlusDescription
@@ -417,7 +408,6 @@ namespace BudgetInterface
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Find Payments";
             ((System.ComponentModel.ISupportInitialize)(this.bscFind)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bscAccount)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdFind)).EndInit();
             this.pnlCriteria.ResumeLayout(false);
             this.pnlCriteria.PerformLayout();
@@ -431,7 +421,6 @@ namespace BudgetInterface
         #endregion
 
         private System.Windows.Forms.BindingSource bscFind;
-        private System.Windows.Forms.BindingSource bscAccount;
         private System.Windows.Forms.Panel pnlCriteria;
         private System.Windows.Forms.Label lblText;
         private System.Windows.Forms.TextBox txtText;
@@ -447,7 +436,7 @@ namespace BudgetInterface
         private System.Windows.Forms.Button btnFind;
         private System.Windows.Forms.DataGridView grdFind;
         private System.Windows.Forms.DataGridViewTextBoxColumn colTranDate;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colAccount;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colAccount;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCategoryPlusDescription;
         private System.Windows.Forms.DataGridViewTextBoxColumn colParty;
         private System.Windows.Forms.DataGridViewTextBoxColumn colImportText;

@@ -35,9 +35,7 @@ namespace BudgetInterface
             this.MainForm = MainForm;
             this.SelectMode = SelectMode;
             CurrentDS = ds;
-            bscAccount.DataSource = ds;
             bscFind.DataSource = ds;
-            bscAccount.Sort = "Account";
             bscFind.Sort = "TranDate desc";
             dtmFrom.CustomFormat = BudDS.DateFormat;
             dtmTo.CustomFormat = BudDS.DateFormat;
@@ -299,6 +297,21 @@ namespace BudgetInterface
                 if (bscFind.Current == null)
                     return null;
                 return (BudDS.TranDetailRow)((DataRowView)bscFind.Current).Row;
+            }
+        }
+
+        /// <summary>
+        /// Shows the account's name for its ID.
+        /// </summary>
+        private void grdFind_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex != colAccount.Index || e.Value == null || e.Value == DBNull.Value)
+                return;
+            BudDS.AccountRow ac = CurrentDS.Account.FindByAccountID((short)e.Value);
+            if (ac != null && !ac.IsAccountNull())
+            {
+                e.Value = ac.Account;
+                e.FormattingApplied = true;
             }
         }
 
