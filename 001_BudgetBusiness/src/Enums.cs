@@ -170,7 +170,7 @@ namespace BudgetBusiness {
 
     /// <summary>
     /// What the bank import does with a payment. The import screen names the same action in two
-    /// ways (iaMatch on the detail panel, Match_Payment when it is applied).
+    /// ways (e.g. iaMatch on the detail panel, Match_Payment when it is applied).
     /// </summary>
     public enum EImportAction {
         Select,
@@ -181,11 +181,7 @@ namespace BudgetBusiness {
         Delete_From_Bank,
         Combine,
         SubtractCarryOver,
-        Always_Match,
         Update_Description,
-        ImportLedgerOnly,
-        iaEdit,
-        iaExisting,
         Matched,
         Match_with,
         Budget_reduced,
@@ -198,5 +194,9 @@ namespace BudgetBusiness {
         iaDelete = Delete_From_Bank,
         iaCombine = Combine,
         iaPartOnly = SubtractCarryOver,
+        Always_Match = SubtractCarryOver,
+        iaExisting = Update_Description,
+        ImportLedgerOnly = Update_Description,
+        iaEdit = Select,
     }
 }

@@ -359,6 +359,7 @@ namespace BudgetInterface
             this.Name = "FrmImportMatch";
             this.ShowInTaskbar = false;
             this.Text = "Edit Import Rules";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmImportMatch_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.CurrentDS)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdRules)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bscAccount)).EndInit();

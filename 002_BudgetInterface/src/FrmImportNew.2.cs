@@ -763,7 +763,7 @@ namespace BudgetInterface
                 }
                 if (Match.BankPayment.PartyRow != null)
                 {
-                    grdCategory[7, newIndex].Value = Match.BankPayment.PartyRow.Party;
+                    grdCategory[7, newIndex].Value = Match.BankPayment.PartyID;
                 }
             }
             // Select is shown as DO NOT IMPORT for bank rows. Unmatched recorded rows get a label

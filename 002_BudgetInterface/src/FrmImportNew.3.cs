@@ -206,7 +206,7 @@ namespace BudgetInterface
 
             // Any recorded payment is released first, so the bank payment is added as a new
             // payment and not as an edit.
-            CurrentImport.Unmatch(Matches);
+            CurrentImport = CurrentImport.Unmatch(Matches);
 
             CurrentImport.PaymentAction = EImportAction.iaAdd;
             CurrentImport.UserSelected = true;

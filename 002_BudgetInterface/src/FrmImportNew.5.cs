@@ -40,7 +40,7 @@ namespace BudgetInterface
 						DoUnmatch();
 						break;
 					case Keys.Delete:
-						if(grdCategory.CurrentCell.ColumnIndex == grdCategory.Columns["Payyee"].Index)
+						if(grdCategory.CurrentCell.ColumnIndex == grdCategory.Columns["Payee"].Index)
 						{
 							// Deleting in the payee column sets PartyID to -1, a different value
 							// from the -2 that the payee box sets below.
