@@ -1,0 +1,306 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using BudgetBusiness;
+using BudgetInterface;
+using Xunit;
+
+namespace BudgetTests
+{
+    // The import screen as frmAccounting.ImportAccount opens it through FrmImportNew.ReadFile, for a
+    // budget file with a cheque account reconciled at 1000 thirty days ago whose default category
+    // is Food, and import rules for POWER (Power) and EMPLOYER (Salary). Importing is a
+    // full-version job, so each test runs with the purchase flag set.
+    public class ImportScreenTests : IDisposable
+    {
+        private static readonly DateTime Today = DateTime.Today;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        private readonly bool fullVersion = FrmMain.FullVersion;
+        private readonly BudDS ds;
+        private readonly BudDS.AccountRow cheque;
+        private readonly string qif;
+        private readonly List<string> answered = new List<string>();
+
+        public ImportScreenTests()
+        {
+            FrmMain.FullVersion = true;
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "budget.wmb");
+            BudDS.CreateBudgetFile(file);
+            BudDS setup = new BudDS();
+            typeof(BudDS).GetMethod("SetupDS", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setup, new object[] { file });
+            BudDS.AccountRow ar = setup.Account.NewAccountRow();
+            ar.Account = "Cheque";
+            ar.AccountTypeID = "B";
+            ar.ReconciledDate = Today.AddDays(-30);
+            ar.ReconciledBalance = 1000;
+            ar.ImportDateFormat = "dd/mm/yyyy";
+            setup.Account.AddAccountRow(ar);
+            BudDS.SettingsRow settings = setup.Settings.NewSettingsRow();
+            settings.ID = "0";
+            settings.DefaultAccountID = ar.AccountID;
+            settings.GeneratedDate = Today;
+            settings.TrackToDate = Today;
+            settings.HistoryMode = true;
+            settings.UpdatePlanning = false;
+            settings.BudgetPeriodicityID = "M";
+            settings.nMonthsHistory = 2;
+            settings.nMonthsAhead = 2;
+            settings.Currency = "$";
+            setup.Settings.Rows.Add(settings);
+            BudDS.HeadingRow living = AddHeading(setup, "Living", "E");
+            BudDS.HeadingRow income = AddHeading(setup, "Income", "A");
+            AddCategory(setup, 1, "Power", living, ar, "POWER");
+            AddCategory(setup, 2, "Salary", income, ar, "EMPLOYER");
+            AddCategory(setup, 3, "Food", living, ar, null);
+            ar.DefaultCategoryID = 3;
+            setup.SaveDSAll();
+
+            ds = new BudDS(file, true);
+            Assert.Null(BudDS.CreationError);
+            cheque = ds.Account.FindByAccountID(ar.AccountID);
+            qif = Path.Combine(folder, "statement.qif");
+            File.WriteAllText(qif, "!Type:Bank\n" +
+                Line(-9, "-45.50", "POWER CO", "Acct 1234") + Line(-7, "1200.00", "EMPLOYER LTD", null) + Line(-5, "-12.00", "CAFE MAIN ST", null));
+        }
+
+        public void Dispose()
+        {
+            FrmMain.FullVersion = fullVersion;
+            Directory.Delete(folder, true);
+        }
+
+        private static string Line(int Days, string Amount, string Text, string Memo)
+        {
+            return "D" + Today.AddDays(Days).ToString("dd/MM/yyyy") + "\nT" + Amount + "\nP" + Text + "\n" + (Memo == null ? "" : "M" + Memo + "\n") + "^\n";
+        }
+
+        private static BudDS.HeadingRow AddHeading(BudDS ds, string Heading, string PaymentTypeID)
+        {
+            BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
+            hr.Heading = Heading;
+            hr.Seq = 1;
+            hr.PaymentTypeID = PaymentTypeID;
+            ds.Heading.AddHeadingRow(hr);
+            return hr;
+        }
+
+        private static void AddCategory(BudDS ds, short CategoryID, string Category, BudDS.HeadingRow hr, BudDS.AccountRow Account, string Rule)
+        {
+            BudDS.CategoryRow cr = ds.Category.NewCategoryRow();
+            cr.CategoryID = CategoryID;
+            cr.Category = Category;
+            cr.HeadingID = hr.HeadingID;
+            cr.CategoryTypeID = "R";
+            cr.DefaultAccountID = Account.AccountID;
+            ds.Category.AddCategoryRow(cr);
+            if (Rule == null)
+                return;
+            BudDS.ImportMatchRow rule = ds.ImportMatch.NewImportMatchRow();
+            rule.MatchText = Rule;
+            rule.CategoryID = CategoryID;
+            ds.ImportMatch.AddImportMatchRow(rule);
+        }
+
+        // What ReadFile does once the user has picked the file in its OpenFileDialog.
+        private FrmImportNew Open()
+        {
+            FrmImportNew frm = null;
+            Answering(() =>
+            {
+                ds.BankPayment.Clear();
+                BudDS.PaymentMatch.ImportAccount = cheque;
+                BudDS.PaymentMatch.StartDate = DateTime.MinValue;
+                string importType = "";
+                Dictionary<short, List<BudDS.PaymentMatch>> matches = ds.BankPayment.ReadBankStatement(qif, cheque, ref importType);
+                frm = new FrmImportNew(ds, null, matches, qif);
+            });
+            Assert.True(frm.OK);
+            return frm;
+        }
+
+        // The Import button, answering OK to the questions DoImport asks.
+        private void Import(FrmImportNew frm)
+        {
+            Answering(() => Handler(frm, "btnOK_Click"));
+        }
+
+        // Runs Action, answering OK to every message box it shows; the captions are kept in answered.
+        private void Answering(Action Action)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                List<Form> open = new List<Form>();
+                foreach (Form f in Application.OpenForms)
+                    open.Add(f);
+                foreach (Form f in open)
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        answered.Add(f.Text);
+                        f.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                Action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        private static T Control<T>(FrmImportNew frm, string Name)
+        {
+            return (T)typeof(FrmImportNew).GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+        }
+
+        private static void Handler(FrmImportNew frm, string Name)
+        {
+            typeof(FrmImportNew).GetMethod(Name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
+        }
+
+        // The row the user moves to in the list of payments to import.
+        private static void Select(FrmImportNew frm, Predicate<BudDS.PaymentMatch> Which)
+        {
+            DataGridView grid = Control<DataGridView>(frm, "grdCategory");
+            foreach (DataGridViewRow row in grid.Rows)
+                if (row.Tag != null && Which((BudDS.PaymentMatch)row.Tag))
+                {
+                    typeof(FrmImportNew).GetMethod("grdCategory_RowEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { grid, new DataGridViewCellEventArgs(1, row.Index) });
+                    return;
+                }
+            Assert.Fail("no such row");
+        }
+
+        private BudDS.TranDetailRow AddPayment(short CategoryID, int Days, float Amount, string TranStatusID, string TranSourceID)
+        {
+            BudDS.TranDetailRow td = ds.Transaction.AddTransaction(EPaymentType.Expenses, CategoryID, false, cheque.AccountID, Today.AddDays(Days), Amount);
+            td.TransactionRow.TranStatusID = TranStatusID;
+            td.TransactionRow.TranSourceID = TranSourceID;
+            return td;
+        }
+
+        private static int Imported(BudDS ds)
+        {
+            return ds.Transaction.Select("TranSourceID='I'").Length;
+        }
+
+        [Fact]
+        public void QifFileIsListedWithItsPayments()
+        {
+            FrmImportNew frm = Open();
+
+            DataGridView grid = Control<DataGridView>(frm, "grdCategory");
+            List<string> listed = new List<string>();
+            foreach (DataGridViewRow row in grid.Rows)
+                if (row.Tag != null)
+                    listed.Add(row.Cells["Category"].Value + " " + row.Cells["BankText"].Value + " " + ((DateTime)row.Cells["bankDate"].Value).ToString("dd/MM") + " " + row.Cells["bankAmount"].Value);
+            Assert.Equal(new[] {
+                "Salary EMPLOYER LTD " + Today.AddDays(-7).ToString("dd/MM") + " 1200",
+                "Power POWER CO\nAcct 1234 " + Today.AddDays(-9).ToString("dd/MM") + " -45.5" }, listed);
+            Assert.Equal("2 Bank Payments to Import", Control<TabPage>(frm, "tpgCategory").Text);
+            Assert.Equal("1 Uncategorized Bank Payments", Control<TabPage>(frm, "tpgUnknown").Text);
+            DataGridView unknown = Control<DataGridView>(frm, "grdUnknown");
+            Assert.Equal("CAFE MAIN ST", Assert.Single(ToList(unknown.Rows)).Cells["textDataGridViewTextBoxColumn"].Value);
+            Assert.Equal(Today.AddDays(-9), Control<DateTimePicker>(frm, "dtmStartDate").Value);
+            Assert.Empty(answered);
+            frm.Dispose();
+        }
+
+        private static List<DataGridViewRow> ToList(DataGridViewRowCollection Rows)
+        {
+            List<DataGridViewRow> list = new List<DataGridViewRow>();
+            foreach (DataGridViewRow row in Rows)
+                list.Add(row);
+            return list;
+        }
+
+        // The uncategorised CAFE line goes into the account's default category, and the balance
+        // typed in from the statement, 1000 - 45.50 + 1200 - 12 = 2142.50, agrees.
+        [Fact]
+        public void ImportRecordsThePaymentsAndTheBalanceAgreesWithTheStatement()
+        {
+            FrmImportNew frm = Open();
+            Control<TextBox>(frm, "txtRecentBalance").Text = "2,142.50";
+            Import(frm);
+
+            Assert.Equal(new[] { "Import" }, answered);
+            Assert.Equal(3, Imported(ds));
+            BudDS.TranDetailRow cafe = (BudDS.TranDetailRow)Assert.Single(ds.TranDetail.Select("CategoryID=3"));
+            Assert.Equal(-12f, cafe.Amount);
+            Assert.Equal(cheque.AccountID, cafe.AccountID);
+            Assert.Equal(Today.AddDays(-5), cafe.TranDate);
+            Assert.Equal("CAFE MAIN ST", cafe.TransactionRow.ImportText);
+            Assert.Equal(2142.5f, cheque.GetOpenBalance(Today.AddDays(-4)));
+            Assert.StartsWith("The calculated end-of-import balance agrees with the bank balance of $2,142.50", frm.ImportResult);
+            Assert.Equal(Today.AddDays(-5), cheque.ImportDate);
+            Assert.Equal(0, ds.BankPayment.Count);
+        }
+
+        [Fact]
+        public void FileAlreadyImportedIsNotImportedTwice()
+        {
+            Import(Open());
+            int transactions = ds.Transaction.Rows.Count;
+            answered.Clear();
+
+            FrmImportNew again = Open();
+            Assert.StartsWith("There is nothing to import", again.AlreadyMessage);
+            Assert.Single(answered);
+            Import(again);
+
+            Assert.Equal(transactions, ds.Transaction.Rows.Count);
+            Assert.Equal(3, Imported(ds));
+            Assert.Equal(2142.5f, cheque.GetOpenBalance(Today.AddDays(-4)));
+        }
+    
+        // Subtract, then a click on the clothes carry-over, sets the shop payment to be taken off
+        // what is left of the carry-over: it is imported as its own payment and the carry-over
+        // drops from 100 to 70.
+        [Fact]
+        public void BankPaymentSubtractedFromACarryOverIsImported()
+        {
+            AddCategory(ds, 4, "Clothes", ds.Category.FindByCategoryID(1).HeadingRow, cheque, "SHOP");
+            ds.Category.FindByCategoryID(4).CategoryTypeID = "P";
+            BudDS.TranDetailRow carryOver = AddPayment(4, -20, -100, "G", "C");
+            File.WriteAllText(qif, "!Type:Bank\n" + Line(-8, "-30.00", "SHOP", null));
+            FrmImportNew frm = Open();
+
+            Select(frm, pm => pm.HasBankOnly);
+            Handler(frm, "btnPartPayment_Click");
+            Select(frm, pm => pm.HasRecordedOnly);
+            Handler(frm, "grdCategory_Click");
+            Import(frm);
+
+            Assert.Equal(new[] { "Import" }, answered);
+            BudDS.TranDetailRow shop = (BudDS.TranDetailRow)Assert.Single(ds.TranDetail.Select("CategoryID=4 AND IsImported"));
+            Assert.Equal(-30f, shop.Amount);
+            Assert.Equal(-70f, carryOver.Amount);
+        }
+
+        // Add on a bank payment matched to a planned payment imports it as a new payment and
+        // leaves the planned one as it was.
+        [Fact]
+        public void AddOnAMatchedBankPaymentImportsItAsANewPayment()
+        {
+            BudDS.TranDetailRow planned = AddPayment(1, -10, -45.5f, "G", "S");
+            FrmImportNew frm = Open();
+            Select(frm, pm => pm.HasMatch);
+            Handler(frm, "btnAdd_Click");
+            Import(frm);
+
+            Assert.Equal(new[] { "Import" }, answered);
+            Assert.Equal(3, Imported(ds));
+            Assert.Equal("G", planned.TransactionRow.TranStatusID);
+            Assert.Equal(Today.AddDays(-10), planned.TranDate);
+        }
+    }
+}
