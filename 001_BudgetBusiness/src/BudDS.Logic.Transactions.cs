@@ -236,8 +236,8 @@ namespace BudgetBusiness {
             }
         }
 
-        public void DeleteGeneratedTransactions(DateTime FromDate, bool Added, bool LongCarryOvers, bool Forecast, List<short> CategoryIDs) {
-            DeleteGeneratedTransactions(FromDate, DateTime.MaxValue, Added, LongCarryOvers, Forecast, CategoryIDs);
+        public void DeleteGeneratedTransactions(DateTime FromDate, bool Confirmed, bool CarryOvers, bool Forecast, List<short> CategoryIDs) {
+            DeleteGeneratedTransactions(FromDate, DateTime.MaxValue, Confirmed, CarryOvers, Forecast, CategoryIDs);
             // Nothing generated is left after FromDate, so generation starts again from there.
             if (CategoryIDs == null && Settings[0].GeneratedDate > FromDate) {
                 Settings[0].GeneratedDate = FromDate;
@@ -245,13 +245,13 @@ namespace BudgetBusiness {
         }
 
         /// <summary>
-        /// Deletes the transactions generated from budget items (sources S, B and C, whatever
-        /// their status) dated after FromDate up to and including ToDate, in CategoryIDs (null for
-        /// all). Added (user-entered and imported) payments go too when Added is set, long
-        /// carry-overs when LongCarryOvers is set; balance adjustments are always kept. With
-        /// Forecast the payments are forecast again and the balances recalculated.
+        /// Deletes the transactions generated from budget items (sources S, B and C) dated after
+        /// FromDate up to and including ToDate, in CategoryIDs (null for all). Confirmed ones go
+        /// too when Confirmed is set, the accumulated (long) carry-overs when CarryOvers is set;
+        /// payments entered or imported and balance adjustments are kept. With Forecast the
+        /// payments are forecast again and the balances recalculated.
         /// </summary>
-        public void DeleteGeneratedTransactions(DateTime FromDate, DateTime ToDate, bool Added, bool LongCarryOvers, bool Forecast, List<short> CategoryIDs) {
+        public void DeleteGeneratedTransactions(DateTime FromDate, DateTime ToDate, bool Confirmed, bool CarryOvers, bool Forecast, List<short> CategoryIDs) {
             List<TransactionRow> ToDelete = new List<TransactionRow>();
             foreach (TransactionRow tr in Transaction.Rows) {
                 if (tr.RowState == DataRowState.Deleted || tr.RowState == DataRowState.Detached) {
@@ -260,7 +260,7 @@ namespace BudgetBusiness {
                 if (tr.TranDate <= FromDate || tr.TranDate > ToDate) {
                     continue;
                 }
-                if (IsGenerated(tr, Added, LongCarryOvers) && InCategories(tr, CategoryIDs)) {
+                if (IsGenerated(tr, Confirmed, CarryOvers) && InCategories(tr, CategoryIDs)) {
                     ToDelete.Add(tr);
                 }
             }
@@ -321,20 +321,21 @@ namespace BudgetBusiness {
         }
 
         /// <summary>
-        /// A transaction made from budget items: source S, B or C, not imported. Added payments
-        /// (sources U and I) count when Added is set, long carry-overs (L) when LongCarryOvers
-        /// is set; adjustments (A) never.
+        /// A transaction made from budget items: source S, B or C, not imported, not an
+        /// adjustment. Confirmed ones count when Confirmed is set, the accumulated (long, L)
+        /// carry-overs when CarryOvers is set.
         /// </summary>
-        private static bool IsGenerated(TransactionRow tr, bool Added, bool LongCarryOvers) {
+        private static bool IsGenerated(TransactionRow tr, bool Confirmed, bool CarryOvers) {
             string Source = tr.IsTranSourceIDNull() ? "U" : tr.TranSourceID;
-            if (Source == "A" || (!tr.IsTranStatusIDNull() && tr.TranStatusID == "T")) {
+            string Status = tr.IsTranStatusIDNull() ? "U" : tr.TranStatusID;
+            if (Source == "A" || Status == "T" || Source == "U" || Source == "I" || tr.IsImported) {
                 return false;
             }
             if (Source == "L") {
-                return LongCarryOvers;
+                return CarryOvers;
             }
-            if (Source == "U" || Source == "I" || tr.IsImported) {
-                return Added;
+            if (Status == "C") {
+                return Confirmed;
             }
             return true;
         }
@@ -380,8 +381,9 @@ namespace BudgetBusiness {
         }
 
         /// <summary>
-        /// Counts the generated payments after FromDate that regenerating would delete: [0] the
-        /// confirmed ones, [1] the edited (adjusted) ones, with the date of the latest of each.
+        /// Counts the generated payments after FromDate that regenerating would delete or
+        /// replace: [0] the confirmed ones, [1] the edited (adjusted) ones, with the date of the
+        /// latest of each.
         /// Without a fixed date only those up to today count.
         /// </summary>
         public int[] CountConfirmed(BudDS ds, DateTime FromDate, List<short> CategoryIDs, out DateTime LastAdjDate, out DateTime LastConfDate, bool DateFixed) {
@@ -395,7 +397,7 @@ namespace BudgetBusiness {
                 if (tr.TranDate <= FromDate || (!DateFixed && tr.TranDate > DateTime.Today)) {
                     continue;
                 }
-                if (!IsGenerated(tr, false, false) || !InCategories(tr, CategoryIDs)) {
+                if (!IsGenerated(tr, true, false) || !InCategories(tr, CategoryIDs)) {
                     continue;
                 }
                 if (tr.TranStatusID == "C") {
@@ -517,8 +519,13 @@ namespace BudgetBusiness {
                 td.Amount = Amount;
                 td.CopyDataFromTransaction();
                 td.CalcAmounts();
-                tr.IsUpatingDetails = false;
                 ds.TranDetail.Rows.Add(td);
+                // A transfer is made of two halves: the category change makes the other one.
+                if (td.IsTransfer) {
+                    ds.TranDetail.CategoryChanged(td);
+                }
+                tr.IsUpatingDetails = false;
+                tr.CalcIsSplit();
                 td.PreviousCategory = td.CategoryRow;
                 td.PreviousAccount = td.AccountRow;
                 return td;
@@ -1257,11 +1264,28 @@ namespace BudgetBusiness {
 
             private bool Recalculating;
 
+            private bool ForecastWatched;
+
+            /// <summary>
+            /// Forecasts have changed: the forecast balances are calculated again when needed.
+            /// </summary>
+            private void Forecast_Changed(object sender, DataRowChangeEventArgs e) {
+                foreach (AccountRow ar in this.Rows) {
+                    ar.ForecastPending = true;
+                }
+            }
+
             /// <summary>
             /// After loading: finds each account's balance adjustments among its payments and has
             /// every balance calculated again.
             /// </summary>
             public void InitialiseBalances() {
+                if (!this.ForecastWatched) {
+                    BudDS ds = (BudDS)this.DataSet;
+                    ds.Forecast.RowChanged += new DataRowChangeEventHandler(this.Forecast_Changed);
+                    ds.Forecast.RowDeleted += new DataRowChangeEventHandler(this.Forecast_Changed);
+                    this.ForecastWatched = true;
+                }
                 foreach (AccountRow ar in this.Rows) {
                     if (ar.RowState == DataRowState.Deleted) {
                         continue;
