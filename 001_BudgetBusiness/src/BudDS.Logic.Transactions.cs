@@ -1000,13 +1000,16 @@ namespace BudgetBusiness {
         public partial class TranDetailDataTable {
 
             /// <summary>
-            /// Marks the detail's account for recalculation and passes the change on to the
-            /// transactions, which tell the views.
+            /// Marks the detail's account, and the account it was in before, for recalculation and
+            /// passes the change on to the transactions, which tell the views.
             /// </summary>
             public void NotifyChange(TranDetailRowChangeEvent e) {
                 if (e != null && e.Row.RowState != DataRowState.Deleted && e.Row.RowState != DataRowState.Detached
                         && !e.Row.IsAccountIDNull() && e.Row.AccountRow != null && !e.Row.IsTranDateNull()) {
                     e.Row.AccountRow.RecalculateFrom(e.Row.TranDate);
+                    if (e.Row.PreviousAccount != null && e.Row.PreviousAccount != e.Row.AccountRow) {
+                        e.Row.PreviousAccount.RecalculateFrom(e.Row.TranDate);
+                    }
                 }
                 ((BudDS)this.DataSet).Transaction.NotifyChange(e);
             }

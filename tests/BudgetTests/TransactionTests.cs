@@ -115,6 +115,8 @@ namespace BudgetTests
             sd.AccountID = ds.Settings[0].DefaultAccountID;
             sd.CategoryID = CategoryID;
             sd.Amount = Amount;
+            sd.Periodicity = Periodicity;
+            sd.nPeriods = 1;
             sd.Include = true;
             sd.IsSeasonal = false;
             ds.ScheduleDetail.AddScheduleDetailRow(sd);
@@ -169,7 +171,7 @@ namespace BudgetTests
             BudDS ds = Open();
             BudDS.AccountRow cheque = ds.Account.FindByAccountID(1);
             BudDS.TranDetailRow carry = Carryover(ds);
-            BudDS.TranDetailRow paid = ds.Transaction.AddTransaction(EPaymentType.Expense, 3, false, 1, Today.AddDays(-2), -30);
+            BudDS.TranDetailRow paid = ds.Transaction.AddTransaction(EPaymentType.Expenses, 3, false, 1, Today.AddDays(-2), -30);
             paid.SubtractFromBudget(paid.TransactionRow.FindCarryOvers()[paid]);
             Assert.Equal(-70f, carry.Amount);
             Assert.Equal(carry.DetailID, paid.CarryoverID);
@@ -183,7 +185,7 @@ namespace BudgetTests
             Assert.True(paid.IsConfirmed);
             Assert.Equal(2770f, cheque.BalanceToDate);
 
-            BudDS.TranDetailRow more = ds.Transaction.AddTransaction(EPaymentType.Expense, 3, false, 1, Today.AddDays(-1), -90);
+            BudDS.TranDetailRow more = ds.Transaction.AddTransaction(EPaymentType.Expenses, 3, false, 1, Today.AddDays(-1), -90);
             more.SubtractFromBudget(carry);
             Assert.Equal(0f, carry.Amount);
             Assert.Equal(20f, carry.AmountDue);
@@ -200,7 +202,7 @@ namespace BudgetTests
         public void TransferMovesBalanceOfBothAccounts()
         {
             BudDS ds = Open();
-            BudDS.TranDetailRow td = ds.Transaction.AddTransaction(EPaymentType.Transfer, 4, false, 1, Today.AddDays(-1), -200);
+            BudDS.TranDetailRow td = ds.Transaction.AddTransaction(EPaymentType.Transfers, 4, false, 1, Today.AddDays(-1), -200);
             BudDS.TranDetailRow other = td.TransactionRow.OtherPartOfTransfer(td);
             Assert.Equal(2, td.TransactionRow.GetTranDetailRows().Length);
             Assert.Equal((short)2, other.AccountID);
