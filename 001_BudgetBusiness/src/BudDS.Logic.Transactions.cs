@@ -30,9 +30,7 @@ namespace BudgetBusiness {
                 this.ExpireCarryOvers();
             }
             newTrans = 0;
-            TranDetail.SwitchHandlersActive(false);
-            Transaction.SwitchHandlersActive(false);
-            Account.SwitchHandlersActive(false);
+            bool[] Active = SwitchOffPayments();
             object CategoryDefault = TranDetail.CategoryIDColumn.DefaultValue;
             TranDetail.CategoryIDColumn.DefaultValue = DBNull.Value;
             try {
@@ -55,9 +53,7 @@ namespace BudgetBusiness {
             }
             finally {
                 TranDetail.CategoryIDColumn.DefaultValue = CategoryDefault;
-                TranDetail.SwitchHandlersActive(true);
-                Transaction.SwitchHandlersActive(true);
-                Account.SwitchHandlersActive(true);
+                SwitchBackPayments(Active);
             }
             RelinkCarryOvers();
             if (CategoryIDs == null && Settings[0].GeneratedDate != ToDate) {
@@ -90,6 +86,36 @@ namespace BudgetBusiness {
         }
 
         /// <summary>
+        /// Switches off the handlers of the payment tables (details, transactions, accounts) that
+        /// are on, and tells which were on.
+        /// </summary>
+        private bool[] SwitchOffPayments() {
+            bool[] Active = { TranDetail.AreHandlersActive, Transaction.AreHandlersActive, Account.AreHandlersActive };
+            if (Active[0]) {
+                TranDetail.SwitchHandlersActive(false);
+            }
+            if (Active[1]) {
+                Transaction.SwitchHandlersActive(false);
+            }
+            if (Active[2]) {
+                Account.SwitchHandlersActive(false);
+            }
+            return Active;
+        }
+
+        private void SwitchBackPayments(bool[] Active) {
+            if (Active[0]) {
+                TranDetail.SwitchHandlersActive(true);
+            }
+            if (Active[1]) {
+                Transaction.SwitchHandlersActive(true);
+            }
+            if (Active[2]) {
+                Account.SwitchHandlersActive(true);
+            }
+        }
+
+        /// <summary>
         /// The included details of a schedule with an amount, in DetailID order so that transfer
         /// halves stay paired; none when no detail is in CategoryIDs (null for all categories).
         /// </summary>
@@ -98,7 +124,7 @@ namespace BudgetBusiness {
             bool InCategories = (CategoryIDs == null);
             bool HasAmount = false;
             foreach (ScheduleDetailRow sd in sr.GetScheduleDetailRows()) {
-                if (sd.RowState == DataRowState.Deleted || sd.IsCategoryIDNull() || sd.IsAccountIDNull() || !sd.Include) {
+                if (sd.RowState == DataRowState.Deleted || sd.IsCategoryIDNull() || sd.IsAccountIDNull() || (!sd.IsIncludeNull() && !sd.Include)) {
                     continue;
                 }
                 if (CategoryIDs != null && CategoryIDs.Contains(sd.CategoryID)) {
@@ -267,9 +293,7 @@ namespace BudgetBusiness {
             if (ToDelete.Count == 0) {
                 return;
             }
-            TranDetail.SwitchHandlersActive(false);
-            Transaction.SwitchHandlersActive(false);
-            Account.SwitchHandlersActive(false);
+            bool[] Active = SwitchOffPayments();
             List<AccountRow> Accounts = new List<AccountRow>();
             List<int> Deleted = new List<int>();
             try {
@@ -297,9 +321,7 @@ namespace BudgetBusiness {
                 }
             }
             finally {
-                TranDetail.SwitchHandlersActive(true);
-                Transaction.SwitchHandlersActive(true);
-                Account.SwitchHandlersActive(true);
+                SwitchBackPayments(Active);
             }
             foreach (AccountRow ar in Accounts) {
                 ar.RecalculateFrom(FromDate);
@@ -618,10 +640,10 @@ namespace BudgetBusiness {
 
             /// <summary>
             /// Totals the payments from From up to ToExcl in Accounts (null for all): [0] income,
-            /// [1] expenses (as a positive amount), [2] income less expenses. Only confirmed payments
-            /// count for the Confirmed data type. OneOff is -1 for all payments, 0 without one-offs,
-            /// 1 for one-offs only. Transfers to or from accounts outside Accounts are added to
-            /// Transfers[account][other account]; transfers inside it cancel out.
+            /// [1] expenses (as a positive amount), [2] the net change of all of them. Only confirmed
+            /// payments count for the Confirmed data type. OneOff is -1 for all payments, 0 without
+            /// one-offs, 1 for one-offs only. Transfers to or from accounts outside Accounts are
+            /// added to Transfers[account][other account]; those inside it cancel out.
             /// </summary>
             public float[] Total(DateTime From, DateTime ToExcl, List<AccountRow> Accounts, EDataType DataType, sbyte OneOff, ref Dictionary<AccountRow, Dictionary<AccountRow, float>> Transfers) {
                 float[] Totals = new float[3];
@@ -644,26 +666,24 @@ namespace BudgetBusiness {
                     }
                     if (td.IsTransfer) {
                         TranDetailRow Other = td.TransactionRow.OtherPartOfTransfer(td);
-                        if (Other == null || Other.AccountRow == null || (Accounts != null && Accounts.Contains(Other.AccountRow)) || Accounts == null) {
-                            continue;
+                        if (Accounts != null && Other != null && Other.AccountRow != null && !Accounts.Contains(Other.AccountRow)) {
+                            if (!Transfers.ContainsKey(td.AccountRow)) {
+                                Transfers.Add(td.AccountRow, new Dictionary<AccountRow, float>());
+                            }
+                            if (!Transfers[td.AccountRow].ContainsKey(Other.AccountRow)) {
+                                Transfers[td.AccountRow].Add(Other.AccountRow, 0);
+                            }
+                            Transfers[td.AccountRow][Other.AccountRow] += td.Amount;
                         }
-                        if (!Transfers.ContainsKey(td.AccountRow)) {
-                            Transfers.Add(td.AccountRow, new Dictionary<AccountRow, float>());
-                        }
-                        if (!Transfers[td.AccountRow].ContainsKey(Other.AccountRow)) {
-                            Transfers[td.AccountRow].Add(Other.AccountRow, 0);
-                        }
-                        Transfers[td.AccountRow][Other.AccountRow] += td.Amount;
-                        continue;
                     }
-                    if (td.PaymentType == EPaymentType.Income) {
+                    else if (td.PaymentType == EPaymentType.Income) {
                         Totals[0] += td.Amount;
                     }
                     else {
                         Totals[1] -= td.Amount;
                     }
+                    Totals[2] += td.Amount;
                 }
-                Totals[2] = Totals[0] - Totals[1];
                 return Totals;
             }
 
@@ -721,7 +741,14 @@ namespace BudgetBusiness {
                 }
             }
 
+            private bool HandlersActive;
+
+            internal bool AreHandlersActive {
+                get { return this.HandlersActive; }
+            }
+
             public void SwitchHandlersActive(bool IsActive) {
+                this.HandlersActive = IsActive;
                 if (IsActive) {
                     this.ColumnChanged += new DataColumnChangeEventHandler(this.Transaction_ColumnChanged);
                     this.TransactionRowChanged += new TransactionRowChangeEventHandler(this.Transaction_RowChanged);
@@ -1207,6 +1234,10 @@ namespace BudgetBusiness {
             /// overspend as its amount due.
             /// </summary>
             public void UpdateCarryOver(float Amount) {
+                if (this.LongCOStatus > 0) {
+                    UpdateLongCarryOver(Amount);
+                    return;
+                }
                 TransactionRow tr = this.TransactionRow;
                 bool Updating = tr.IsUpatingDetails;
                 tr.IsUpatingDetails = true;
@@ -1548,7 +1579,7 @@ namespace BudgetBusiness {
                 foreach (DateTime d in dr.Dates) {
                     float Balance = 0, InterestPaid = 0, DebtPaid = 0, InterestDue = 0;
                     foreach (AccountRow ar in Accounts) {
-                        if (ar.AccountGroup == 0) {
+                        if (ar.IsAccountGroupNull() || ar.AccountGroup == 0) {
                             continue;
                         }
                         float b = ar.GetOpenBalance(d);
@@ -1767,7 +1798,14 @@ namespace BudgetBusiness {
                 }
             }
 
+            private bool HandlersActive;
+
+            internal bool AreHandlersActive {
+                get { return this.HandlersActive; }
+            }
+
             public void SwitchHandlersActive(bool IsActive) {
+                this.HandlersActive = IsActive;
                 if (IsActive) {
                     this.ColumnChanged += new DataColumnChangeEventHandler(this.Account_ColumnChanged);
                 }
