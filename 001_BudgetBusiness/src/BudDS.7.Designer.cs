@@ -114,6 +114,7 @@ namespace BudgetBusiness {
                         {
                             Row.TransactionRow.IsUpatingDetails = true;
                             Row.TransactionRow.TranDate = Row.TranDate;
+                            Row.TransactionRow.IsUpatingDetails = false;
                         }
                         break;
                     case "PartyID":
