@@ -9,8 +9,9 @@ namespace BudgetTests
 {
     // A budget file with a cheque account reconciled at 1000 thirty days ago, a savings account
     // at 500, weekly groceries of 50, a monthly pay of 2000, a monthly clothes budget of 100 kept
-    // as a short carry-over, a transfer category to savings, and a payment of 30 recorded twenty
-    // days ago. Payments were generated up to fourteen days ago.
+    // as a short carry-over, a transfer category to savings, a payment of 30 recorded twenty days
+    // ago and a weekly clothes carry-over of 40 from twenty-five days ago, expired. Payments were
+    // generated up to fourteen days ago.
     public class TransactionTests : IDisposable
     {
         private static readonly DateTime Today = DateTime.Today;
@@ -45,21 +46,32 @@ namespace BudgetTests
             AddItem(ds, 1, "Groceries", "W", Today.AddDays(-3), 1, -50);
             AddItem(ds, 2, "Pay", "M", Today.AddDays(-5), 2, 2000);
             AddItem(ds, 3, "Clothes", "M", Today.AddDays(-5), 3, -100);
+            AddPayment(ds, 1, Today.AddDays(-20), 1, -30, "C", "U", null);
+            AddPayment(ds, 2, Today.AddDays(-25), 3, -40, "G", "C", "W");
+            ds.SaveDSAll();
+        }
+
+        private static void AddPayment(BudDS ds, int DetailID, DateTime TranDate, short CategoryID, float Amount, string TranStatusID, string TranSourceID, string Periodicity)
+        {
             BudDS.TransactionRow tr = ds.Transaction.NewTransactionRow();
-            tr.TranDate = Today.AddDays(-20);
-            tr.Description = "Market";
-            tr.TranStatusID = "C";
-            tr.TranSourceID = "U";
+            tr.TranDate = TranDate;
+            tr.TranStatusID = TranStatusID;
+            tr.TranSourceID = TranSourceID;
+            if (Periodicity != null)
+            {
+                tr.Periodicity = Periodicity;
+                tr.nPeriods = 1;
+            }
             ds.Transaction.AddTransactionRow(tr);
             BudDS.TranDetailRow td = ds.TranDetail.NewTranDetailRow();
             td.TranID = tr.TranID;
-            td.DetailID = 1;
-            td.AccountID = cheque.AccountID;
-            td.CategoryID = 1;
-            td.TranDate = tr.TranDate;
-            td.Amount = -30;
+            td.DetailID = DetailID;
+            td.AccountID = 1;
+            td.CategoryID = CategoryID;
+            td.PaymentTypeID = "E";
+            td.TranDate = TranDate;
+            td.Amount = Amount;
             ds.TranDetail.AddTranDetailRow(td);
-            ds.SaveDSAll();
         }
 
         public void Dispose()
@@ -139,13 +151,14 @@ namespace BudgetTests
             return (BudDS.TranDetailRow)Assert.Single(ds.TranDetail.Select("CategoryID=3 AND IsCarryOver"));
         }
 
-        // Opening generates the payments due since the generated date up to today, once, and
-        // balances run from the reconciliation: 1000 - 30 - 50 - 50 + 2000 - 100 = 2770 today,
-        // the next groceries forecast after it.
+        // Opening removes the expired carry-over, generates the payments due since the generated
+        // date up to today, once, and balances run from the reconciliation:
+        // 1000 - 30 - 50 - 50 + 2000 - 100 = 2770 today, the next groceries forecast after it.
         [Fact]
         public void OpeningABudgetGeneratesDuePaymentsAndBalances()
         {
             BudDS ds = Open();
+            Assert.Equal(5, ds.Transaction.Rows.Count);
             Assert.Equal(Today, ds.CurrentSettings.GeneratedDate);
             Assert.Equal(4, Count(ds, "TranStatusID='G'"));
             Assert.Equal(3, Count(ds, "TranStatusID='G' AND TranSourceID='S'"));
@@ -223,6 +236,22 @@ namespace BudgetTests
             Assert.Equal(2, Count(ds, "TranStatusID='C'"));
             Assert.Empty(ds.TranDetail.Select("CategoryID=3"));
             Assert.Equal(Today.AddDays(-11), ds.CurrentSettings.GeneratedDate);
+        }
+
+        // Regenerating replaces the clothes carry-over; the payment subtracted from the old one is
+        // subtracted from the new one, so it is not counted twice.
+        [Fact]
+        public void RegeneratingKeepsPaymentSubtracted()
+        {
+            BudDS ds = Open();
+            BudDS.TranDetailRow paid = ds.Transaction.AddTransaction(EPaymentType.Expenses, 3, false, 1, Today.AddDays(-2), -30);
+            paid.SubtractFromBudget(Carryover(ds));
+            ds.DeleteGeneratedTransactions(Today.AddDays(-6), Today, false, false, false, null);
+            ds.GenerateTransactions(Today.AddDays(-6), Today, false, false, true, null, false, false);
+            BudDS.TranDetailRow carry = Carryover(ds);
+            Assert.Equal(-70f, carry.Amount);
+            Assert.Equal(carry.DetailID, paid.CarryoverID);
+            Assert.Equal(2770f, ds.Account.FindByAccountID(1).BalanceToDate);
         }
     }
 }
