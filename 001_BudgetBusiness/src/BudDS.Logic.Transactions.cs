@@ -45,9 +45,11 @@ namespace BudgetBusiness {
                     if (Details.Count == 0) {
                         continue;
                     }
-                    List<DateTime> Dates = GetScheduleDates(sr, FromDate, ToDate);
-                    for (int i = 0; i < Dates.Count; i++) {
-                        AddGeneratedTransaction(sr, Details, Dates[i], FirstRun);
+                    if (FromDate >= ToDate) {
+                        continue;
+                    }
+                    foreach (DateTime d in sr.PaymentDates(FromDate.Date.AddDays(1), ToDate.Date.AddDays(1))) {
+                        AddGeneratedTransaction(sr, Details, d, FirstRun);
                     }
                 }
             }
@@ -143,34 +145,6 @@ namespace BudgetBusiness {
         }
 
         /// <summary>
-        /// The dates of a schedule after FromDate up to and including ToDate, within its first
-        /// and last dates. A one-off (or a schedule with no periodicity) falls on its next date.
-        /// </summary>
-        private static List<DateTime> GetScheduleDates(ScheduleRow sr, DateTime FromDate, DateTime ToDate) {
-            List<DateTime> Dates = new List<DateTime>();
-            if (FromDate >= ToDate) {
-                return Dates;
-            }
-            if (sr.IsPeriodicityNull() || sr.Periodicity == "O") {
-                if (sr.NextDate > FromDate && sr.NextDate <= ToDate) {
-                    Dates.Add(sr.NextDate.Date);
-                }
-                return Dates;
-            }
-            DateTime d = sr.GetDateOnorAfterDate(FromDate.AddDays(1));
-            while (d <= ToDate) {
-                if (!sr.IsLastDateNull() && d > sr.LastDate) {
-                    break;
-                }
-                if (sr.IsFirstDateNull() || d >= sr.FirstDate) {
-                    Dates.Add(d);
-                }
-                d = sr.GetDateOnorAfterDate(d.AddDays(1));
-            }
-            return Dates;
-        }
-
-        /// <summary>
         /// Adds one generated transaction of a schedule on Date, with a detail for each of its
         /// details. Table handlers are off while this runs.
         /// </summary>
@@ -183,7 +157,7 @@ namespace BudgetBusiness {
             tr.Description = sr.IsDescriptionNull() ? "" : sr.Description;
             tr.Reference = sr.IsReferenceNull() ? "" : sr.Reference;
             tr.Periodicity = sr.IsPeriodicityNull() ? "O" : sr.Periodicity;
-            tr.nPeriods = (sr.IsnPeriodsNull() || sr.nPeriods == 0) ? (byte)1 : sr.nPeriods;
+            tr.nPeriods = sr.nPeriodsValue;
             bool CarryOver = false;
             foreach (ScheduleDetailRow sd in Details) {
                 if (sd.CategoryRow.IsCarryOver && (sd.CategoryRow.PaymentTypeID == "E" || sd.CategoryRow.PaymentTypeID == "A")) {
@@ -195,14 +169,13 @@ namespace BudgetBusiness {
             Transaction.Rows.Add(tr);
             tr.IsUpatingDetails = true;
             TranDetail.TranIDColumn.DefaultValue = tr.TranID;
-            DateTime PeriodEnd = tr.EndDate;
             foreach (ScheduleDetailRow sd in Details) {
                 TranDetailRow td = TranDetail.NewTranDetailRow();
                 td.TranID = tr.TranID;
                 td.AccountID = sd.AccountID;
                 td.CategoryID = sd.CategoryID;
                 td.PaymentTypeID = sd.CategoryRow.PaymentTypeID;
-                td.Amount = (float)Math.Round(sd.Amount * sd.CalcSeason(Date, PeriodEnd), 2);
+                td.Amount = (float)Math.Round(sd.AmountOn(Date), 2);
                 td.DetailDescription = sd.IsDetailDescriptionNull() ? "" : sd.DetailDescription;
                 if (!sd.IsInterestRateNull()) {
                     td.InterestRate = sd.InterestRate;

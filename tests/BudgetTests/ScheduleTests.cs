@@ -173,7 +173,7 @@ namespace BudgetTests
 
         // A transfer item gets a half on each of the category's accounts; the halves keep opposite
         // amounts, and deleting one deletes the other and the item.
-        [Fact(Skip = "needs issue 5")]
+        [Fact]
         public void TransferItemsKeepTheirTwoHalvesPaired()
         {
             BudDS ds = NewBudget();
@@ -203,7 +203,7 @@ namespace BudgetTests
         }
 
         // Opening a budget file forecasts its budget items from the day after the planning date.
-        [Fact(Skip = "needs issue 5")]
+        [Fact]
         public void OpeningABudgetFileForecastsItsItems()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
