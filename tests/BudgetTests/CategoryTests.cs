@@ -77,7 +77,7 @@ namespace BudgetTests
             }
         }
 
-        [Fact(Skip = "needs issue 4 (ScheduleDetailRow.AnnualBudget)")]
+        [Fact]
         public void AnnualAndMonthlyBudgetAddTheItemsOfEachPeriodicity()
         {
             BudDS ds = new BudDS();
