@@ -12,7 +12,9 @@ namespace BudgetTests
     // The import screen as frmAccounting.ImportAccount opens it through FrmImportNew.ReadFile, for a
     // budget file with a cheque account reconciled at 1000 thirty days ago whose default category
     // is Food, and import rules for POWER (Power) and EMPLOYER (Salary). Importing is a
-    // full-version job, so each test runs with the purchase flag set.
+    // full-version job, so each test runs with the purchase flag set. The import state is static
+    // (PaymentMatch, BankPaymentDataTable), so these tests never run beside ImportTests.
+    [Collection("Import")]
     public class ImportScreenTests : IDisposable
     {
         private static readonly DateTime Today = DateTime.Today;

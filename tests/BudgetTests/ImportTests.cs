@@ -10,6 +10,7 @@ namespace BudgetTests
     // Reading a bank statement and matching it, as FrmImportNew drives BudgetBusiness. Importing is
     // a full-version job, so each test runs with the purchase flag set. The import state is static
     // (PaymentMatch, BankPaymentDataTable), so these tests share one class.
+    [Collection("Import")]
     public class ImportTests : IDisposable
     {
         private const string Qif = "!Type:Bank\nD01/03/2024\nT-45.50\nPPOWER CO\nMAcct 1234\n^\nD03/03/2024\nT1200.00\nPEMPLOYER LTD\n^\n";
