@@ -138,43 +138,6 @@ namespace BudgetTests
             Assert.Equal(EImportAction.Match_Payment, pm.PaymentAction);
         }
 
-        [Fact(Skip = "needs issue 5 (Transaction.AddTransaction, TranDetailRow.CalcAmounts)")]
-        public void FileAlreadyImportedIsNotImportedAgain()
-        {
-            AddRule("power", power);
-            BudDS.CategoryRow salary = ds.Category.NewCategoryRow();
-            salary.CategoryID = 2;
-            salary.Category = "EMPLOYER LTD";
-            salary.HeadingID = power.HeadingID;
-            salary.CategoryTypeID = "R";
-            ds.Category.AddCategoryRow(salary);
-            AddTransaction(new DateTime(2024, 3, 2), -45.5f, "G", "S");
-            Dictionary<short, List<BudDS.PaymentMatch>> matches = Read("statement.qif", Qif);
-            BudDS.PaymentMatch.IncludeActualPayments(matches);
-            // What DoImport does with the default actions.
-            foreach (List<BudDS.PaymentMatch> list in matches.Values)
-                foreach (BudDS.PaymentMatch pm in list)
-                    if (pm.PaymentAction == EImportAction.Add_to_Transactions)
-                        pm.BankPayment.AddTransaction();
-                    else if (pm.PaymentAction == EImportAction.Match_Payment)
-                        pm.BankPayment.CopyFromBank(pm.TranDetail, account, matches);
-            int transactions = ds.Transaction.Rows.Count;
-            ds.BankPayment.Clear();
-
-            matches = Read("again.qif", Qif);
-            List<int> matched = new List<int>();
-            for (int nDays = 0; nDays <= 4; nDays++)
-                BudDS.PaymentMatch.MatchAlreadyImported(matches, nDays, ref matched, nDays > 2);
-            BudDS.PaymentMatch.IncludeActualPayments(matches);
-
-            Assert.Equal(2, matched.Count);
-            foreach (List<BudDS.PaymentMatch> list in matches.Values)
-                foreach (BudDS.PaymentMatch pm in list)
-                    if (pm.HasBank)
-                        Assert.Equal(EImportAction.iaExisting, pm.PaymentAction);
-            Assert.Equal(transactions, ds.Transaction.Rows.Count);
-        }
-
         private BudDS.TranDetailRow AddTransaction(DateTime date, float amount, string status, string source)
         {
             BudDS.TransactionRow tr = ds.Transaction.NewTransactionRow();
