@@ -14,6 +14,8 @@ namespace BudgetInterface
         private BudDS.ScheduleDetailRow scheduleDetail;
         private BudDS.ScheduleDetailRow sd;
         private BudDS CurrentDS;
+        private bool AllowRestart;
+        private bool ShowOptionColumn;
 
         /// <summary>
         /// AllowRestart offers the restart part of the form.
@@ -22,6 +24,7 @@ namespace BudgetInterface
         {
             InitializeComponent();
             CurrentDS = ds;
+            this.AllowRestart = AllowRestart;
             cbxRestart.Visible = AllowRestart;
             dtmRestart.Visible = AllowRestart;
             dtmStop.CustomFormat = BudDS.DateFormat;
@@ -35,6 +38,7 @@ namespace BudgetInterface
         public void SetData(BudDS.ScheduleDetailRow sd, bool ShowOptionColumn)
         {
             this.sd = sd;
+            this.ShowOptionColumn = ShowOptionColumn;
             scheduleDetail = null;
             try
             {
@@ -54,10 +58,10 @@ namespace BudgetInterface
                 StopDate = DateTime.Today;
             dtmStop.Value = StopDate;
             dtmRestart.Value = StopDate.AddMonths(1);
-            cbxRestart.Checked = cbxRestart.Visible && !sr.IsLastDateNull();
+            cbxRestart.Checked = AllowRestart && !sr.IsLastDateNull();
             dtmRestart.Enabled = cbxRestart.Checked;
-            lblScenario.Visible = ShowOptionColumn && cbxRestart.Visible;
-            cboScenario.Visible = lblScenario.Visible;
+            lblScenario.Visible = ShowOptionColumn && AllowRestart;
+            cboScenario.Visible = ShowOptionColumn && AllowRestart;
             // The list is filled here rather than bound, so the item's scenario can be selected
             // before the form shows.
             cboScenario.Items.Clear();
@@ -85,7 +89,7 @@ namespace BudgetInterface
                 return;
             DateTime StopDate = dtmStop.Value.Date;
             DateTime RestartDate = dtmRestart.Value.Date;
-            bool Restart = cbxRestart.Visible && cbxRestart.Checked;
+            bool Restart = AllowRestart && cbxRestart.Checked;
             if (Restart && RestartDate < StopDate)
             {
                 MessageBox.Show("The restart date must not be before the stop date", "Stop/Start");
@@ -116,7 +120,7 @@ namespace BudgetInterface
                     NewSR.LastDate = OldLastDate;
                 else
                     NewSR.SetLastDateNull();
-                if (cboScenario.Visible && cboScenario.SelectedItem != null)
+                if (ShowOptionColumn && cboScenario.SelectedItem != null)
                 {
                     short ScenarioID = ((BudDS.ScenarioRow)cboScenario.SelectedItem).ScenarioID;
                     foreach (BudDS.ScheduleDetailRow d in NewSR.GetScheduleDetailRows())

@@ -19,6 +19,8 @@ namespace BudgetInterface
         private BudDS CurrentDS;
         private FrmMain MainForm;
         private bool SelectMode;
+        private bool ActualOnly;
+        private bool CriteriaShown = true;
         private List<short> FindCategoryIDs = null;
         private BudDS.AccountRow FindAccount = null;
         private BudDS.CategoryRow ChangeCategory = null;
@@ -34,6 +36,7 @@ namespace BudgetInterface
             InitializeComponent();
             this.MainForm = MainForm;
             this.SelectMode = SelectMode;
+            this.ActualOnly = ActualOnly;
             CurrentDS = ds;
             bscFind.DataSource = ds;
             bscFind.Sort = "TranDate desc";
@@ -62,7 +65,7 @@ namespace BudgetInterface
             cbxAccount.Enabled = false;
             pnlChange.Visible = false;
             ctlForecast.Visible = !ActualOnly;
-            if (ctlForecast.Visible)
+            if (!ActualOnly)
                 ctlForecast.SetData(ds, 0, MainForm, null);
         }
 
@@ -167,7 +170,7 @@ namespace BudgetInterface
                 bscFind.ResetBindings(false);
                 grdFind.DataSource = bscFind;
             }
-            if (ctlForecast.Visible)
+            if (!ActualOnly)
                 FindForecast(FindText, UseAmount, Amount, FromDate, ToDateExcl, CategoryIDs, ac);
             lblCount.Text = Count.ToString() + " payments found";
             UpdateChangeAll();
@@ -249,8 +252,9 @@ namespace BudgetInterface
         /// </summary>
         public void HideShow()
         {
-            pnlCriteria.Visible = !pnlCriteria.Visible;
-            btnCriteria.Text = pnlCriteria.Visible ? "Hide Criteria" : "Criteria...";
+            CriteriaShown = !CriteriaShown;
+            pnlCriteria.Visible = CriteriaShown;
+            btnCriteria.Text = CriteriaShown ? "Hide Criteria" : "Criteria...";
         }
 
         /// <summary>

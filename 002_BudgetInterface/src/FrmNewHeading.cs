@@ -129,7 +129,7 @@ namespace BudgetInterface
                     return;
                 }
             }
-            string ColorName = cboColor.Visible ? cboColor.SelectedColor() : "";
+            string ColorName = Properties.Settings.Default.UseColorCoding ? cboColor.SelectedColor() : "";
             if (hd == null)
             {
                 BudDS.HeadingRow hr = CurrentDS.Heading.NewHeadingRow();

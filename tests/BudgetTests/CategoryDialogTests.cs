@@ -81,6 +81,15 @@ namespace BudgetTests
             return sd;
         }
 
+        // What opening the file does once its budget items are read: new items number on from the
+        // last one, and the item handlers are on.
+        private static void ItemsLoaded(BudDS ds)
+        {
+            typeof(BudDS.ScheduleDetailDataTable).GetMethod("InitialiseAfterFill", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(ds.ScheduleDetail, new object[] { (long)ds.ScheduleDetail.Count, 12 });
+            ds.ScheduleDetail.SwitchHandlersActive(true);
+        }
+
         private static BudDS.TranDetailRow AddPayment(BudDS ds, DateTime TranDate, string Description, float Amount)
         {
             BudDS.TransactionRow tr = ds.Transaction.NewTransactionRow();
@@ -121,7 +130,7 @@ namespace BudgetTests
             BudDS.CategoryRow rent = ds.Category.FindByCategoryID(1);
             AddItem(ds, 1, DateTime.Today.AddDays(3), -1000f);
             AddItem(ds, 2, DateTime.Today.AddDays(3), -80f);
-            ds.ScheduleDetail.SwitchHandlersActive(true);
+            ItemsLoaded(ds);
             using (FrmCategoryBudget frm = new FrmCategoryBudget(ds, null, null))
             {
                 frm.SetData(new List<BudDS.CategoryRow> { rent }, null, false, rent.Category, null);
@@ -149,7 +158,7 @@ namespace BudgetTests
             BudDS ds = NewBudget();
             DateTime first = DateTime.Today.AddDays(1);
             BudDS.ScheduleDetailRow sd = AddItem(ds, 1, first, -1000f);
-            ds.ScheduleDetail.SwitchHandlersActive(true);
+            ItemsLoaded(ds);
             using (FrmContinue frm = new FrmContinue(ds, true))
             {
                 frm.SetData(sd, false);
@@ -226,6 +235,7 @@ namespace BudgetTests
             BudDS.TranDetailRow march = AddPayment(ds, new DateTime(2024, 3, 10), "Electricity bill", -120f);
             AddPayment(ds, new DateTime(2024, 1, 10), "Electricity bill", -110f);
             AddPayment(ds, new DateTime(2024, 3, 12), "Groceries", -60f);
+            ds.TranDetail.SwitchHandlersActive(true);
             using (FrmFind frm = new FrmFind(null, ds, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), true, false, true))
             {
                 frm.SelectAccount(ds.Account.FindByAccountID(1));
