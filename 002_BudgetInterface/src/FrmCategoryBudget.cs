@@ -34,11 +34,7 @@ namespace BudgetInterface
             ctlSchedule.MainGrid = MainGrid;
             ctlSchedule.SetData(ds, MainForm);
             cbxRegenerate.Checked = Properties.Settings.Default.RegenerateEditBudget;
-            try
-            {
-                cbxRegenerate.Visible = CurrentDS.CanRegen;
-            }
-            catch { }
+            cbxRegenerate.Visible = CurrentDS.CanRegen;
         }
 
         /// <summary>

@@ -154,6 +154,7 @@ namespace BudgetInterface
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "New Group";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmNewHeading_FormClosing);
             this.Shown += new System.EventHandler(this.FrmNewHeading_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.CurrentDS)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bscPaymentType)).EndInit();

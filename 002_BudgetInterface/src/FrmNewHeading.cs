@@ -108,6 +108,15 @@ namespace BudgetInterface
             lblColor.Visible = Properties.Settings.Default.UseColorCoding;
         }
 
+        /// <summary>
+        /// A duplicate name that was then given up leaves nothing added.
+        /// </summary>
+        private void FrmNewHeading_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK && NewID == -2)
+                NewID = -1;
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             string HeadingName = txtHeading.Text.Trim();
