@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using BudgetBusiness;
 
@@ -15,123 +16,252 @@ namespace BudgetInterface
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Points the lists at the budget and follows its category, heading and schedule changes
+        /// (Dispose unhooks them).
+        /// </summary>
         public void Setup(BudDS ds, FrmMain MainForm)
         {
-            throw new NotImplementedException("issue 8");
+            CurrentDS = ds;
+            this.MainForm = MainForm;
+            // The designer bound these sources to its own BudDS, so they are pointed at the
+            // caller's set.
+            foreach (BindingSource bsc in new BindingSource[] { bscMaster, bscPaymentDetail, bscGrid, bscPeriodicities, bscPaymentAccount,
+                bscTransferAccountFrom, bscTransferAccountTo, bscAccount, bscPaymentPayee, bscScenario })
+                bsc.DataSource = ds;
+            SetCurrentDetail(null);
+            foreach (DateTimePicker dtm in new DateTimePicker[] { dtmNextDate, dtmFirstDate, dtmLastDate, dtmBalance })
+                dtm.CustomFormat = BudDS.DateFormat + " ddd";
+            cbxChangePeriod.Checked = Properties.Settings.Default.CalcAmountAfterPeriod;
+            UpdateCategoryList();
+            CurrentDS.Category.OnCategoryChanged += this.Categories_OnChanged;
+            CurrentDS.Heading.OnHeadingChanged += this.Categories_OnChanged;
+            CurrentDS.Schedule.OnScheduleChanged += this.Schedule_OnChanged;
         }
 
+        /// <summary>
+        /// Shows the detail (null shows none). The fields are filled while currentDetail is null,
+        /// so their change handlers take nothing as an edit.
+        /// </summary>
         public void SetCurrentDetail(BudDS.ScheduleDetailRow sd)
         {
-            throw new NotImplementedException("issue 8");
+            if (IgnoreSetCurrent) return;
+            currentDetail = null;
+            currentDebt = null;
+            if (sd == null || sd.RowState == DataRowState.Deleted || sd.RowState == DataRowState.Detached)
+            {
+                bscMaster.Filter = "ScheduleID IS NULL";
+                bscPaymentDetail.Filter = "DetailID IS NULL";
+                bscGrid.Filter = "DetailID IS NULL";
+                return;
+            }
+            BudDS.ScheduleRow sr = sd.ScheduleRow;
+            bool IsTransfer = sd.IsTransfer;
+            if (!sd.IsCategoryIDNull() && sd.CategoryRow.IsDebtOrInvest)
+                currentDebt = sd;
+            ShowDebt = currentDebt != null;
+            // The side paying out is the "from" side of a transfer.
+            TransferIsFrom = sd.Amount <= 0;
+            bscMaster.Filter = "ScheduleID=" + sd.ScheduleID;
+            bscPaymentDetail.Filter = "DetailID=" + sd.DetailID;
+            // The grid lists the parts on this detail's side; more than one part is a split.
+            bscGrid.Filter = "ScheduleID=" + sd.ScheduleID + " AND AccountID=" + sd.AccountID;
+            int Parts = 0;
+            foreach (BudDS.ScheduleDetailRow Part in sr.GetScheduleDetailRows())
+                if (Part.AccountID == sd.AccountID) Parts++;
+            ShowSplit = Parts > 1;
+
+            ComboBox cboCategory = IsTransfer ? cboCategoryTransfer : cboCategoryPayment;
+            if (sd.IsCategoryIDNull()) cboCategory.SelectedIndex = -1;
+            else cboCategory.SelectedValue = sd.CategoryID;
+            txtCatComment.Text = sd.IsCategoryIDNull() || sd.CategoryRow.IsCommentNull() ? "" : sd.CategoryRow.Comment;
+            if (sr.IsPartyIDNull()) cboParty.SelectedIndex = -1;
+            else cboParty.SelectedValue = sr.PartyID;
+            cboAccountPayment.SelectedValue = sd.AccountID;
+            txtAccount.Text = BudDS.SplitText(sd.AccountRow.AccountType.ToString());
+            int ImageNo = (int)UI.AccountImage(sd.AccountRow.AccountType);
+            if (ImageNo < UI.imageList.Images.Count) pctACcount.Image = UI.imageList.Images[ImageNo];
+            if (IsTransfer)
+            {
+                BudDS.ScheduleDetailRow other = sr.OtherPartOfTransfer(sd);
+                if (other != null)
+                {
+                    cboAccountTransferFrom.SelectedValue = TransferIsFrom ? sd.AccountID : other.AccountID;
+                    cboAccountTransferTo.SelectedValue = TransferIsFrom ? other.AccountID : sd.AccountID;
+                }
+            }
+            if (ShowDebt)
+                lblDebt.Text = BudDS.SplitText(sd.CategoryRow.CategoryDebt.ToString());
+            if (!sr.IsPeriodicityNull()) cboPeriodicity.SelectedValue = sr.Periodicity;
+            nPeriodsNumericUpDown.Value = sr.IsnPeriodsNull() ? 1 : sr.nPeriods;
+            if (sd.IsScenarioIDNull()) cboScenario.SelectedIndex = -1;
+            else cboScenario.SelectedValue = sd.ScenarioID;
+            cbxInclude.Checked = sd.Include;
+            // UpdateAmount ticks it for a debt whose balance date is known.
+            cbxBalanceDate.Checked = false;
+            lblCurrency.Text = CurrentDS.CurrentSettings.Currency;
+            lblTransferCurrency.Text = "Amount " + CurrentDS.CurrentSettings.Currency;
+
+            pnlTransfer.Visible = IsTransfer;
+            pnlPayee.Visible = Properties.Settings.Default.Payees;
+            pnlAccount.Visible = Properties.Settings.Default.AllowMultipleAccounts;
+            colAccountID.Visible = Properties.Settings.Default.AllowMultipleAccounts;
+            pnlScenario.Visible = Properties.Settings.Default.AllowScenarios;
+            pnlDebt.Visible = ShowDebt;
+            pnlGraphButton.Visible = ShowDebt;
+            if (!ShowDebt) pnlGraph.Visible = false;
+
+            currentDetail = sd;
+            UpdateCategory();
+            UpdateAccount();
+            UpdateUIPaymentFreq();
+            UpdateDates(sd);
+            ShowHideTotal(sd);
+            if (IsTransfer) pnlPayment.Visible = false;
+            HideShowRegenDebt();
+            UpdateAmount();
         }
 
         public BudDS.ScheduleDetailRow CurrentDetail { get { return currentDetail; } }
 
+        /// <summary>
+        /// Shows the schedule's dates and the term to its stop date.
+        /// </summary>
         private void UpdateDates(BudDS.ScheduleDetailRow sd)
         {
-            throw new NotImplementedException("issue 8");
+            if (sd == null) return;
+            BudDS.ScheduleRow sr = sd.ScheduleRow;
+            BudDS.ScheduleDetailRow Shown = currentDetail;
+            // The date handlers stop at a null detail, so these fills are not taken as edits.
+            currentDetail = null;
+            dtmNextDate.Value = sr.NextDate;
+            // A one-off payment has no start or stop date.
+            bool Repeats = sr.IsPeriodicityNull() || sr.Periodicity != "O";
+            cbxFirstDate.Visible = Repeats;
+            dtmFirstDate.Visible = Repeats;
+            cbxLastDate.Visible = Repeats;
+            dtmLastDate.Visible = Repeats;
+            cbxFirstDate.Checked = !sr.IsFirstDateNull();
+            dtmFirstDate.Enabled = cbxFirstDate.Checked;
+            dtmFirstDate.Value = sr.IsFirstDateNull() ? sr.NextDate : sr.FirstDate;
+            cbxLastDate.Checked = !sr.IsLastDateNull();
+            dtmLastDate.Enabled = Repeats && cbxLastDate.Checked;
+            dtmLastDate.Value = sr.IsLastDateNull() ? sr.NextDate : sr.LastDate;
+            currentDetail = Shown;
+            ShowHidEStopDetails(sd);
+            // The term boxes were filled by code, not typed.
+            MonthsChanged = false;
+            YearsChanged = false;
+        }
+
+        private void UpdateCategoryList()
+        {
+            if (CurrentDS == null) return;
+            BudDS.ScheduleDetailRow sd = currentDetail;
+            // Replacing the lists moves their selection; with currentDetail null the combos'
+            // handlers ignore that.
+            currentDetail = null;
+            cboCategoryPayment.DataSource = CurrentDS.Category.GetComboList(true, true, false, false);
+            cboCategoryPayment.ValueMember = "CategoryID";
+            cboCategoryPayment.DisplayMember = "Text";
+            cboCategoryTransfer.DataSource = CurrentDS.Category.GetComboList(true, false, true, true);
+            cboCategoryTransfer.ValueMember = "CategoryID";
+            cboCategoryTransfer.DisplayMember = "Text";
+            colCategory.DataSource = CurrentDS.Category.GetComboList(false, true, true, true);
+            colCategory.ValueMember = "CategoryID";
+            colCategory.DisplayMember = "Text";
+            foreach (ComboBox cbo in new ComboBox[] { cboCategoryPayment, cboCategoryTransfer })
+            {
+                if (sd == null || sd.IsCategoryIDNull()) cbo.SelectedIndex = -1;
+                else cbo.SelectedValue = sd.CategoryID;
+            }
+            currentDetail = sd;
         }
 
         private void Categories_OnChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException("issue 8");
-        }
-
-        private void Schedule_OnChanged(object sender, BudDS.CategoryChangeEventArgs e)
-        {
-            throw new NotImplementedException("issue 8");
-        }
-
-        public bool CanResize()
-        {
-            throw new NotImplementedException("issue 8");
+            UpdateCategoryList();
+            UpdateCategory();
         }
 
         /// <summary>
-        /// The height the control needs for the current detail.
+        /// Another part of the program changed schedules: the amounts and dates are shown again.
+        /// </summary>
+        private void Schedule_OnChanged(object sender, BudDS.CategoryChangeEventArgs e)
+        {
+            if (currentDetail == null || currentDetail.RowState == DataRowState.Deleted || currentDetail.RowState == DataRowState.Detached) return;
+            UpdateAmount();
+            UpdateDates(currentDetail);
+        }
+
+        /// <summary>
+        /// Only the parts grid of a split can use more room.
+        /// </summary>
+        public bool CanResize()
+        {
+            return ShowSplit;
+        }
+
+        /// <summary>
+        /// The height the control needs for the current detail: the panels shown, and the parts
+        /// grid with a row for each of its rows.
         /// </summary>
         public int BestHeight()
         {
-            throw new NotImplementedException("issue 8");
+            // Without a stop date the term box is hidden and its room is left out.
+            pnlSchedule.Height = grpStopDate.Visible ? grpStopDate.Bottom + 4 : grpStopDate.Top;
+            pnlDebt.Height = ShownHeight(pnlDebt);
+            pnlPayment.Height = ShownHeight(pnlPayment);
+            int H = ShownHeight(this) + 2;
+            if (pnlSplit.Visible)
+                H += navSplit.Height + grdPayment.ColumnHeadersHeight + grdPayment.Rows.Count * grdPayment.RowTemplate.Height + 3;
+            return H;
+        }
+
+        /// <summary>
+        /// The total height of the panels shown docked at the top of the container.
+        /// </summary>
+        private static int ShownHeight(Control Container)
+        {
+            int H = 0;
+            foreach (Control c in Container.Controls)
+                if (c.Visible && c.Dock == DockStyle.Top) H += c.Height;
+            return H;
         }
 
         public bool IsDebt
         {
-            get { throw new NotImplementedException("issue 8"); }
+            get { return ShowDebt; }
         }
 
         #region events
-        // FrmEditDefinition subscribes to these public events; the code of the other parts raises
-        // them under the names below, and PaymentScheduleControl1.cs declares the handler fields
-        // detailHandler1-8 and changedHandler1-3 (shared/gaps/duplicates.md 4.5).
+        // FrmEditDefinition subscribes to the public events, which keep their handlers in the
+        // fields declared in PaymentScheduleControl1.cs; the other parts raise them through the
+        // names below.
 
-        public event DetailEventHandler DetailUpdated
-        {
-            add { throw new NotImplementedException("issue 8"); }
-            remove { throw new NotImplementedException("issue 8"); }
-        }
-        public event DetailEventHandler NeedsResize
-        {
-            add { throw new NotImplementedException("issue 8"); }
-            remove { throw new NotImplementedException("issue 8"); }
-        }
-        public event DetailEventHandler CategoryChanged
-        {
-            add { throw new NotImplementedException("issue 8"); }
-            remove { throw new NotImplementedException("issue 8"); }
-        }
-        public event DetailEventHandler DetailSetStop
-        {
-            add { throw new NotImplementedException("issue 8"); }
-            remove { throw new NotImplementedException("issue 8"); }
-        }
-        public event DetailEventHandler DetailSetAmount
-        {
-            add { throw new NotImplementedException("issue 8"); }
-            remove { throw new NotImplementedException("issue 8"); }
-        }
-        public event DetailEventHandler DetailSetInterest
-        {
-            add { throw new NotImplementedException("issue 8"); }
-            remove { throw new NotImplementedException("issue 8"); }
-        }
-        public event DetailEventHandler CalculationReport
-        {
-            add { throw new NotImplementedException("issue 8"); }
-            remove { throw new NotImplementedException("issue 8"); }
-        }
-        public event DetailEventHandler CalculationGraph
-        {
-            add { throw new NotImplementedException("issue 8"); }
-            remove { throw new NotImplementedException("issue 8"); }
-        }
-        public event EventHandler CloseNow
-        {
-            add { throw new NotImplementedException("issue 8"); }
-            remove { throw new NotImplementedException("issue 8"); }
-        }
-        public event EventHandler DeleteItem
-        {
-            add { throw new NotImplementedException("issue 8"); }
-            remove { throw new NotImplementedException("issue 8"); }
-        }
-        public event EventHandler ActiveChanged
-        {
-            add { throw new NotImplementedException("issue 8"); }
-            remove { throw new NotImplementedException("issue 8"); }
-        }
+        public event DetailEventHandler DetailUpdated { add { detailHandler1 += value; } remove { detailHandler1 -= value; } }
+        public event DetailEventHandler NeedsResize { add { detailHandler2 += value; } remove { detailHandler2 -= value; } }
+        public event DetailEventHandler CategoryChanged { add { detailHandler3 += value; } remove { detailHandler3 -= value; } }
+        public event DetailEventHandler DetailSetStop { add { detailHandler4 += value; } remove { detailHandler4 -= value; } }
+        public event DetailEventHandler DetailSetAmount { add { detailHandler5 += value; } remove { detailHandler5 -= value; } }
+        public event DetailEventHandler DetailSetInterest { add { detailHandler6 += value; } remove { detailHandler6 -= value; } }
+        public event EventHandler CloseNow { add { changedHandler1 += value; } remove { changedHandler1 -= value; } }
+        public event DetailEventHandler CalculationReport { add { detailHandler7 += value; } remove { detailHandler7 -= value; } }
+        public event DetailEventHandler CalculationGraph { add { detailHandler8 += value; } remove { detailHandler8 -= value; } }
+        public event EventHandler DeleteItem { add { changedHandler2 += value; } remove { changedHandler2 -= value; } }
+        public event EventHandler ActiveChanged { add { changedHandler3 += value; } remove { changedHandler3 -= value; } }
 
-        private DetailEventHandler cg { get { throw new NotImplementedException("issue 8"); } }
-        private DetailEventHandler ch { get { throw new NotImplementedException("issue 8"); } }
-        private DetailEventHandler GraphNeedsUpdate { get { throw new NotImplementedException("issue 8"); } }
-        private DetailEventHandler SetCurrentNeedsUpdate { get { throw new NotImplementedException("issue 8"); } }
-        private DetailEventHandler ChangeDebtStop { get { throw new NotImplementedException("issue 8"); } }
-        private DetailEventHandler ForceRecalculation { get { throw new NotImplementedException("issue 8"); } }
-        private DetailEventHandler SetDebtAmount { get { throw new NotImplementedException("issue 8"); } }
-        private DetailEventHandler SetDebtInterest { get { throw new NotImplementedException("issue 8"); } }
-        private EventHandler DebtNeedsUpdate { get { throw new NotImplementedException("issue 8"); } }
-        private EventHandler NeedToDeleteCurrentRow { get { throw new NotImplementedException("issue 8"); } }
-        private EventHandler NeedToDeleteSchedule { get { throw new NotImplementedException("issue 8"); } }
+        private DetailEventHandler cg { get { return detailHandler1; } }
+        private DetailEventHandler GraphNeedsUpdate { get { return detailHandler2; } }
+        private DetailEventHandler SetCurrentNeedsUpdate { get { return detailHandler3; } }
+        private DetailEventHandler ChangeDebtStop { get { return detailHandler4; } }
+        private DetailEventHandler SetDebtAmount { get { return detailHandler5; } }
+        private DetailEventHandler SetDebtInterest { get { return detailHandler6; } }
+        private EventHandler NeedToDeleteCurrentRow { get { return changedHandler1; } }
+        private DetailEventHandler ForceRecalculation { get { return detailHandler7; } }
+        private DetailEventHandler ch { get { return detailHandler8; } }
+        private EventHandler NeedToDeleteSchedule { get { return changedHandler2; } }
+        private EventHandler DebtNeedsUpdate { get { return changedHandler3; } }
         #endregion
     }
 }
