@@ -1339,7 +1339,7 @@ namespace BudgetInterface {
          this.Controls.Add(this.pnlPayment);
          this.Controls.Add(this.pnlDescrip);
          this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
          this.Name = "PaymentScheduleControl1";
          this.Size = new System.Drawing.Size(491, 566);
          this.Leave += new System.EventHandler(this.PaymentScheduleControl_Leave);

@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BudgetBusiness;
+using BudgetInterface;
+using Xunit;
+
+namespace BudgetTests
+{
+    public class CustomiseTests
+    {
+        private static T Field<T>(object o, string Name)
+        {
+            return (T)o.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        // In the Customise dialog with all the options (the one the main window opens; changing the
+        // pay period there asks nothing of the main window), the user changes the pay period from
+        // monthly to fortnightly: the budget's settings take it, the pay periods the views show
+        // are a fortnight apart, and the three months ahead now hold six of them.
+        [Fact]
+        public void PayPeriodLengthChangesTheSettingsAndThePayPeriodsShown()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
+            BudDS ds = TestBudget.Open(file, (setup, ar) =>
+            {
+                setup.Settings[0].PeriodicityDate = DateTime.Today.AddDays(-10);
+            });
+            try
+            {
+                FrmBudgetSetting frm = new FrmBudgetSetting();
+                frm.SetData(ds, (FrmMain)null);
+                frm.Show();
+                Application.DoEvents();
+                SelectIncome ctlselectIncome = Field<SelectIncome>(frm, "ctlselectIncome");
+                ComboBox cboPeriodicity = Field<ComboBox>(ctlselectIncome, "cboPeriodicity");
+                NumericUpDown numPayFuture = Field<NumericUpDown>(frm, "numPayFuture");
+                Assert.Equal("M", cboPeriodicity.SelectedValue);
+                Assert.Equal(3, numPayFuture.Value);
+
+                cboPeriodicity.Focus();
+                cboPeriodicity.SelectedValue = "F";
+
+                Assert.Equal(6, numPayFuture.Value);
+                frm.Dispose();
+                Assert.Equal("F", ds.CurrentSettings.Periodicity);
+                Assert.True(ds.CurrentSettings.FixedPeriodicity);
+                Assert.Equal(6, ds.CurrentSettings.nFuturePeriods);
+                var dates = ds.CurrentSettings.PayPeriodDates(false);
+                Assert.Equal(8, dates.Count);
+                Assert.All(dates.Skip(1).Zip(dates, (b, a) => (b - a).Days), d => Assert.Equal(14, d));
+                ds.Disconnect();
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
