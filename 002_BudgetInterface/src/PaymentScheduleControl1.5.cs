@@ -66,6 +66,8 @@ namespace BudgetInterface
             bscPaymentDetail.Filter = "DetailID=" + sd.DetailID;
             // The grid lists the parts on this detail's side; more than one part is a split.
             bscGrid.Filter = "ScheduleID=" + sd.ScheduleID + " AND AccountID=" + sd.AccountID;
+            // New parts (AddPayment) belong to this schedule.
+            CurrentDS.ScheduleDetail.ScheduleIDColumn.DefaultValue = sd.ScheduleID;
             int Parts = 0;
             foreach (BudDS.ScheduleDetailRow Part in sr.GetScheduleDetailRows())
                 if (Part.AccountID == sd.AccountID) Parts++;

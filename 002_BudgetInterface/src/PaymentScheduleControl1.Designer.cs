@@ -316,7 +316,7 @@ namespace BudgetInterface {
          this.pnlDescrip.Location = new System.Drawing.Point(0, 0);
          this.pnlDescrip.Name = "pnlDescrip";
          this.pnlDescrip.Size = new System.Drawing.Size(489, 74);
-         this.pnlDescrip.TabIndex = 7;
+         this.pnlDescrip.TabIndex = 0;
          // 
          // pnlColor
          // 
@@ -765,7 +765,7 @@ namespace BudgetInterface {
          this.pnlPayment.Location = new System.Drawing.Point(0, 0);
          this.pnlPayment.Name = "pnlPayment";
          this.pnlPayment.Size = new System.Drawing.Size(489, 198);
-         this.pnlPayment.TabIndex = 6;
+         this.pnlPayment.TabIndex = 1;
          // 
          // pnlcolorTransfer
          // 
@@ -871,7 +871,7 @@ namespace BudgetInterface {
          this.pnlTransfer.Location = new System.Drawing.Point(0, 0);
          this.pnlTransfer.Name = "pnlTransfer";
          this.pnlTransfer.Size = new System.Drawing.Size(489, 74);
-         this.pnlTransfer.TabIndex = 5;
+         this.pnlTransfer.TabIndex = 2;
          this.pnlTransfer.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlTransfer_Paint);
          // 
          // nPeriodsNumericUpDown
@@ -1081,7 +1081,7 @@ namespace BudgetInterface {
          this.pnlSchedule.Location = new System.Drawing.Point(0, 0);
          this.pnlSchedule.Name = "pnlSchedule";
          this.pnlSchedule.Size = new System.Drawing.Size(489, 124);
-         this.pnlSchedule.TabIndex = 4;
+         this.pnlSchedule.TabIndex = 3;
          // 
          // lblScenario
          // 
@@ -1115,7 +1115,7 @@ namespace BudgetInterface {
          this.pnlScenario.Location = new System.Drawing.Point(0, 0);
          this.pnlScenario.Name = "pnlScenario";
          this.pnlScenario.Size = new System.Drawing.Size(489, 26);
-         this.pnlScenario.TabIndex = 3;
+         this.pnlScenario.TabIndex = 4;
          // 
          // btnGraph
          // 
@@ -1157,7 +1157,7 @@ namespace BudgetInterface {
          this.pnlGraphButton.Location = new System.Drawing.Point(0, 0);
          this.pnlGraphButton.Name = "pnlGraphButton";
          this.pnlGraphButton.Size = new System.Drawing.Size(489, 26);
-         this.pnlGraphButton.TabIndex = 2;
+         this.pnlGraphButton.TabIndex = 5;
          // 
          // pnlGraph
          // 
@@ -1166,7 +1166,7 @@ namespace BudgetInterface {
          this.pnlGraph.Location = new System.Drawing.Point(0, 0);
          this.pnlGraph.Name = "pnlGraph";
          this.pnlGraph.Size = new System.Drawing.Size(489, 230);
-         this.pnlGraph.TabIndex = 1;
+         this.pnlGraph.TabIndex = 6;
          this.pnlGraph.Visible = false;
          // 
          // btnAdd
@@ -1325,7 +1325,7 @@ namespace BudgetInterface {
          this.pnlSplit.Location = new System.Drawing.Point(0, 0);
          this.pnlSplit.Name = "pnlSplit";
          this.pnlSplit.Size = new System.Drawing.Size(489, 115);
-         this.pnlSplit.TabIndex = 0;
+         this.pnlSplit.TabIndex = 7;
          this.pnlSplit.Visible = false;
          // 
          // PaymentScheduleControl1
