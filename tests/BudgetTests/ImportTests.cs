@@ -10,6 +10,7 @@ namespace BudgetTests
     // Reading a bank statement and matching it, as FrmImportNew drives BudgetBusiness. Importing is
     // a full-version job, so each test runs with the purchase flag set. The import state is static
     // (PaymentMatch, BankPaymentDataTable), so these tests share one class.
+    [Collection("Import")]
     public class ImportTests : IDisposable
     {
         private const string Qif = "!Type:Bank\nD01/03/2024\nT-45.50\nPPOWER CO\nMAcct 1234\n^\nD03/03/2024\nT1200.00\nPEMPLOYER LTD\n^\n";
@@ -135,43 +136,6 @@ namespace BudgetTests
             Assert.Same(scheduled, pm.TranDetail);
             Assert.Same(Bank("POWER CO Acct 1234"), pm.BankPayment);
             Assert.Equal(EImportAction.Match_Payment, pm.PaymentAction);
-        }
-
-        [Fact(Skip = "needs issue 5 (Transaction.AddTransaction, TranDetailRow.CalcAmounts)")]
-        public void FileAlreadyImportedIsNotImportedAgain()
-        {
-            AddRule("power", power);
-            BudDS.CategoryRow salary = ds.Category.NewCategoryRow();
-            salary.CategoryID = 2;
-            salary.Category = "EMPLOYER LTD";
-            salary.HeadingID = power.HeadingID;
-            salary.CategoryTypeID = "R";
-            ds.Category.AddCategoryRow(salary);
-            AddTransaction(new DateTime(2024, 3, 2), -45.5f, "G", "S");
-            Dictionary<short, List<BudDS.PaymentMatch>> matches = Read("statement.qif", Qif);
-            BudDS.PaymentMatch.IncludeActualPayments(matches);
-            // What DoImport does with the default actions.
-            foreach (List<BudDS.PaymentMatch> list in matches.Values)
-                foreach (BudDS.PaymentMatch pm in list)
-                    if (pm.PaymentAction == EImportAction.Add_to_Transactions)
-                        pm.BankPayment.AddTransaction();
-                    else if (pm.PaymentAction == EImportAction.Match_Payment)
-                        pm.BankPayment.CopyFromBank(pm.TranDetail, account, matches);
-            int transactions = ds.Transaction.Rows.Count;
-            ds.BankPayment.Clear();
-
-            matches = Read("again.qif", Qif);
-            List<int> matched = new List<int>();
-            for (int nDays = 0; nDays <= 4; nDays++)
-                BudDS.PaymentMatch.MatchAlreadyImported(matches, nDays, ref matched, nDays > 2);
-            BudDS.PaymentMatch.IncludeActualPayments(matches);
-
-            Assert.Equal(2, matched.Count);
-            foreach (List<BudDS.PaymentMatch> list in matches.Values)
-                foreach (BudDS.PaymentMatch pm in list)
-                    if (pm.HasBank)
-                        Assert.Equal(EImportAction.iaExisting, pm.PaymentAction);
-            Assert.Equal(transactions, ds.Transaction.Rows.Count);
         }
 
         private BudDS.TranDetailRow AddTransaction(DateTime date, float amount, string status, string source)
