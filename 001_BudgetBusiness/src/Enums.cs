@@ -99,18 +99,16 @@ namespace BudgetBusiness {
     }
 
     /// <summary>
-    /// Category type: a member's value is the letter stored in CategoryTypeID.
+    /// Category type: a member's value is the letter stored in CategoryTypeID; one name each, since
+    /// the budget item editor shows the name.
     /// </summary>
     public enum ECategoryType {
-        Budget = 1,
-        Dated = 2,
-        Expense = 3,
-        Spending = 4,
+        Regular = 'R',
         Irregular = 'I',
+        OneOff = 'O',
+        Saving = 'U',
         LongCarryOver = 'C',
         ShortCarryOver = 'P',
-        LongTerm = LongCarryOver,
-        CarryOnShortfall = ShortCarryOver,
     }
 
     /// <summary>

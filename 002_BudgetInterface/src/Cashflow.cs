@@ -2127,7 +2127,7 @@ namespace BudgetInterface
                     else if (tdr.IsCarryOver)
                     {
                         strLine = "Carry-over";
-                        if (tdr.CategoryRow.CategoryType == ECategoryType.LongTerm)
+                        if (tdr.CategoryRow.CategoryType == ECategoryType.LongCarryOver)
                         {
                             strLine += " long";
                         }

@@ -506,7 +506,7 @@ namespace BudgetInterface {
 
                     // Only display the partpayment image for advance carry-overs where the
                     // amount has not been overspent as those should have a subtract attached
-                    if (td.Amount==0 && td.CategoryRow.CategoryType == ECategoryType.CarryOnShortfall
+                    if (td.Amount==0 && td.CategoryRow.CategoryType == ECategoryType.ShortCarryOver
                         && !td.IsAmountDueNull()) {
                         // The overspend is shown as a positive amount for the category's sign.
                         // Example: AmountDue -25 with PaymentTypeSign 1 shows 25.

@@ -84,7 +84,7 @@ namespace BudgetInterface {
                                 AddRowValue(ret, row, ESummaryColumn.Amount2, (sign * currAccPay));
                                 // The accumulated column is only filled for Dated categories. The
                                 // total column always adds both parts.
-                                if (cr.CategoryType == ECategoryType.Dated) {
+                                if (cr.CategoryType == ECategoryType.LongCarryOver) {
                                     AddRowValue(ret, row, ESummaryColumn.Amount3, (sign * currAccDated));
                                 }
                                 AddRowValue(ret, row, ESummaryColumn.Amount4, (sign * (currAccPay + currAccDated)));

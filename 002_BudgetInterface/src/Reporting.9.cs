@@ -117,13 +117,13 @@ namespace BudgetInterface
                             // Watch for cases where user has overspent one cat. leaving spare cash in another. i.e Pay 15/3/10 -> 14/3/10 2 - 3/3/10 -> 8/4/10
                             if (TranRow.IsCarryOver && TranRow.Amount != 0)
                             {
-                                if (TranRow.CategoryRow.CategoryType == ECategoryType.Budget)
+                                if (TranRow.CategoryRow.CategoryType == ECategoryType.LongCarryOver)
                                 {
                                     Warning = "*L";
                                     GotCOWarning = true;
                                 }
                                 else
-                                    if (TranRow.CategoryRow.CategoryType == ECategoryType.Spending
+                                    if (TranRow.CategoryRow.CategoryType == ECategoryType.ShortCarryOver
                                         && TranRow.TransactionRow.EndDate > RangeDates[RangeDates.Count - 1])
                                 {
                                     Warning = "*S";
@@ -161,12 +161,12 @@ namespace BudgetInterface
                             // read it from the row itself.
                             if (FcRow.CategoryRow.IsCarryOver && FcRow.Amount != 0)
                             { // Or short term carry-over to outside report range
-                                if (FcRow.CategoryRow.CategoryType == ECategoryType.Budget)
+                                if (FcRow.CategoryRow.CategoryType == ECategoryType.LongCarryOver)
                                 {
                                     Warning = "*L";
                                     GotCOWarning = true;
                                 }
-                                else if (FcRow.CategoryRow.CategoryType == ECategoryType.Spending
+                                else if (FcRow.CategoryRow.CategoryType == ECategoryType.ShortCarryOver
                                         && FcRow.EndDate > RangeDates[RangeDates.Count - 1])
                                 {
                                     Warning = "*S";
