@@ -196,7 +196,7 @@ namespace BudgetBusiness {
                 if (HasMatch && IsLive(TranDetail)) {
                     TransactionRow tr = TranDetail.TransactionRow;
                     if (tr.IsImported && tr.ImportText == BankPayment.ImportText) {
-                        PaymentAction = EImportAction.iaExisting;
+                        PaymentAction = EImportAction.Update_Description;
                     } else if (tr.IsImported && TranDetail.IsTransfer) {
                         PaymentAction = EImportAction.Update_Description;
                     } else {
@@ -230,8 +230,8 @@ namespace BudgetBusiness {
             /// </summary>
             private static bool NeedsBoth(EImportAction Action) {
                 return Action == EImportAction.Match_Payment || Action == EImportAction.SubtractCarryOver ||
-                    Action == EImportAction.Always_Match || Action == EImportAction.Update_Description ||
-                    Action == EImportAction.iaExisting || Action == EImportAction.SelectMatch;
+                    Action == EImportAction.SubtractCarryOver || Action == EImportAction.Update_Description ||
+                    Action == EImportAction.Update_Description || Action == EImportAction.SelectMatch;
             }
 
             private static string AddLine(string Text, string Line) {
@@ -526,7 +526,7 @@ namespace BudgetBusiness {
                         }
                         PaymentMatch existing = new PaymentMatch(bp);
                         existing.TranDetail = td;
-                        existing.PaymentAction = EImportAction.iaExisting;
+                        existing.PaymentAction = EImportAction.Update_Description;
                         if (first) {
                             existing.AddToCategory(Matches);
                             first = false;

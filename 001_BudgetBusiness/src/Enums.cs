@@ -167,8 +167,7 @@ namespace BudgetBusiness {
     }
 
     /// <summary>
-    /// What the bank import does with a payment. The import screen names the same action in two
-    /// ways (e.g. iaMatch on the detail panel, Match_Payment when it is applied).
+    /// What the bank import does with a payment; one name each, since the import grid shows the name.
     /// </summary>
     public enum EImportAction {
         Select,
@@ -184,17 +183,5 @@ namespace BudgetBusiness {
         Match_with,
         Budget_reduced,
         Region,
-        Match = Match_Payment,
-        iaMatch = Match_Payment,
-        iaAdd = Add_to_Transactions,
-        Delay = Delay_Payment,
-        iaPartAdd = Delay_Payment,
-        iaDelete = Delete_From_Bank,
-        iaCombine = Combine,
-        iaPartOnly = SubtractCarryOver,
-        Always_Match = SubtractCarryOver,
-        iaExisting = Update_Description,
-        ImportLedgerOnly = Update_Description,
-        iaEdit = Select,
     }
 }

@@ -105,7 +105,7 @@ namespace BudgetInterface
 
             // A payment that is already matched is switched to a subtract action in place.
             // Otherwise a new match selection is started.
-            if (CurrentImport.PaymentAction == EImportAction.Match)
+            if (CurrentImport.PaymentAction == EImportAction.Match_Payment)
             {
                 SetMatchAction(CurrentImport, EImportAction.SubtractCarryOver);
                 CurrentImport.CheckMatch();
@@ -221,7 +221,7 @@ namespace BudgetInterface
                 // KeepMatch decides whether the payment stays paired after the category change.
                 // The value No means it is unmatched first.
                 DialogResult KeepMatch = DialogResult.No;
-                if (CurrentImport.PaymentAction == EImportAction.ImportLedgerOnly)
+                if (CurrentImport.PaymentAction == EImportAction.Update_Description)
                 {
                     KeepMatch = DialogResult.Yes;
                 }
@@ -231,7 +231,7 @@ namespace BudgetInterface
                 }
                 else if (CurrentImport.TranDetail != null &&
                         CurrentImport.TranDetail.CategoryID != NewCategoryID &&
-                        CurrentImport.PaymentAction == EImportAction.Match)
+                        CurrentImport.PaymentAction == EImportAction.Match_Payment)
                 {
                     KeepMatch = MessageBox.Show("Do you want to keep the " + CurrentImport.PaymentAction + " from this bank payment to the recorded payment for " +
                         CurrentImport.TranDetail.CategoryRow.Category + "?\nOr click No to Unmatch them.",
@@ -537,8 +537,8 @@ namespace BudgetInterface
                                 // triggered if payment date in display window - hasnt happened yet
                                 DateTime TransactionDate = Match.TranDate;
                                 if (!Match.HasBank) TransactionDate = Match.TranDetail.TranDate;
-                                if (Match.PaymentAction != EImportAction.ImportLedgerOnly
-                                    && Match.PaymentAction != EImportAction.Delay)
+                                if (Match.PaymentAction != EImportAction.Update_Description
+                                    && Match.PaymentAction != EImportAction.Delay_Payment)
                                 {
                                     // Any other payment actions need the option to import, if the matching date is within the display range.
                                     if (Match.HasBankOnly || Match.TranDetail.AccountID == ImportAccount.AccountID)

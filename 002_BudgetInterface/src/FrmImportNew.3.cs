@@ -59,12 +59,12 @@ namespace BudgetInterface
             // that is about to be added.
             btnAddEdit.Enabled =
                 CurrentImport != null &&
-                (CurrentImport.TranDetail != null || CurrentImport.PaymentAction == EImportAction.iaAdd);
+                (CurrentImport.TranDetail != null || CurrentImport.PaymentAction == EImportAction.Add_to_Transactions);
             // When the entry is not bank-only, TranDetail is read here before the null check
             // further down, so any entry that is not bank-only is assumed to have a recorded
             // payment.
             btnSplit.Enabled = CurrentImport != null && (CurrentImport.HasBankOnly || !CurrentImport.TranDetail.IsConfirmed);
-            btnPartPayment.Enabled = CurrentImport != null && CurrentImport.PaymentAction == EImportAction.iaMatch;
+            btnPartPayment.Enabled = CurrentImport != null && CurrentImport.PaymentAction == EImportAction.Match_Payment;
 
             if (CurrentImport == null)
             {
@@ -126,14 +126,14 @@ namespace BudgetInterface
 
                 switch (CurrentImport.PaymentAction)
                 {
-                    case EImportAction.iaPartAdd:
+                    case EImportAction.Delay_Payment:
                         this.lblActualPayment.Text += "will be DELAYED until " +
                                                  PaymentMatch.DateToDelay().ToString(DateFormat) + ":";
                         break;
-                    case EImportAction.iaDelete:
+                    case EImportAction.Delete_From_Bank:
                         this.lblActualPayment.Text += "will be DELETED:";
                         break;
-                    case EImportAction.iaEdit:
+                    case EImportAction.Select:
                         this.lblActualPayment.Text += "will NOT be edited:";
                         break;
                 }
@@ -157,12 +157,12 @@ namespace BudgetInterface
                 pnlEdit.Enabled = true;
                 switch (CurrentImport.PaymentAction)
                 {
-                    case EImportAction.iaAdd:
+                    case EImportAction.Add_to_Transactions:
                         this.lblBankPayment.Text += "will be ADDED:";
                         btnAddEdit.Text = "Add Now";
                         btnAddEdit.Image = this.btnAdd.Image;
                         break;
-                    case EImportAction.iaEdit:
+                    case EImportAction.Select:
                         this.lblBankPayment.Text += "will NOT be imported:";
                         break;
                 }
@@ -180,8 +180,8 @@ namespace BudgetInterface
             lblMatched.Visible = true;
             switch (CurrentImport.PaymentAction)
             {
-                case EImportAction.iaMatch: lblMatched.Text = "<<This bank payment is MATCHED to and will edit this recorded payment>>"; break;
-                case EImportAction.iaPartOnly:
+                case EImportAction.Match_Payment: lblMatched.Text = "<<This bank payment is MATCHED to and will edit this recorded payment>>"; break;
+                case EImportAction.SubtractCarryOver:
                     lblMatched.Text = "<<This bank payment will be SUBTRACTED from this carry-over>>";
                     if (!CurrentImport.TranDetail.IsCarryOver) lblMatched.Text = "<<This bank payment will be SUBTRACTED from this recorded payment>>";
                     break;
@@ -208,7 +208,7 @@ namespace BudgetInterface
             // payment and not as an edit.
             CurrentImport = CurrentImport.Unmatch(Matches);
 
-            CurrentImport.PaymentAction = EImportAction.iaAdd;
+            CurrentImport.PaymentAction = EImportAction.Add_to_Transactions;
             CurrentImport.UserSelected = true;
 
             DisplayImports();
@@ -232,7 +232,7 @@ namespace BudgetInterface
                     if (CurrentImport.HasRecorded && Match.HasRecorded &&
                         Match.TranDetail.TransactionRow == CurrentImport.TranDetail.TransactionRow)
                     {
-                        Match.PaymentAction = EImportAction.iaEdit;
+                        Match.PaymentAction = EImportAction.Select;
                         Match.UserSelected = true;
                     }
                 }
@@ -240,7 +240,7 @@ namespace BudgetInterface
 
             if (BankImport != null)
             {
-                BankImport.PaymentAction = EImportAction.iaEdit;
+                BankImport.PaymentAction = EImportAction.Select;
                 BankImport.UserSelected = true;
             }
 
@@ -318,7 +318,7 @@ namespace BudgetInterface
         {
             // Part-only (carry-over) matching of a split payment is refused, because its
             // carry-over parts are carried over anyway.
-            if (MatchAction == EImportAction.iaPartOnly && td.IsSplit)
+            if (MatchAction == EImportAction.SubtractCarryOver && td.IsSplit)
             {
                 MessageBox.Show(
                     "Use Match rather than Carry-over for a split payment - parts of the split payment which are in Carry-over categories will carried over anyway",
@@ -402,7 +402,7 @@ namespace BudgetInterface
 
                 CurrentImport.TranDetail = td;
                 CurrentImport.UserSelected = true;
-                CurrentImport.PaymentAction = EImportAction.iaMatch;
+                CurrentImport.PaymentAction = EImportAction.Match_Payment;
                 // CheckMatch may reclassify the match, for example as Existing for transfer or
                 // bill payments.
                 CurrentImport.CheckMatch();
@@ -430,7 +430,7 @@ namespace BudgetInterface
 
         private void DoUnmatch()
         {
-            if (CurrentImport.PaymentAction == EImportAction.iaExisting &&
+            if (CurrentImport.PaymentAction == EImportAction.Update_Description &&
                 MessageBox.Show(
                 "This bank payment seems to have been imported previously, because it has the same Import Text as the recorded payment. Are you sure you want to Unmatch it?",
                 "Unmatch", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) ==
@@ -476,7 +476,7 @@ namespace BudgetInterface
                             // Only change if indicated, so that cancelling the Payment Edit leaves matches unchanged
                             if (answer == DialogResult.Yes || answer == DialogResult.OK)
                             {
-                                PM.PaymentAction = EImportAction.iaDelete;
+                                PM.PaymentAction = EImportAction.Delete_From_Bank;
                                 PM.Reason = "";
                                 Remove.Add(PM);
                             }
@@ -498,7 +498,7 @@ namespace BudgetInterface
                                 }
                                 else
                                 {
-                                    PM.PaymentAction = EImportAction.iaPartAdd;
+                                    PM.PaymentAction = EImportAction.Delay_Payment;
                                 }
                             }
                             if (answer != DialogResult.Cancel) PM.UserSelected = true; // Stops rematching to this, even if it's delayed
@@ -535,7 +535,7 @@ namespace BudgetInterface
                 return;
             }
 
-            if (MatchAction == EImportAction.iaCombine)
+            if (MatchAction == EImportAction.Combine)
             {
                 DoCombine();
                 return;
@@ -562,7 +562,7 @@ namespace BudgetInterface
                 if (!CheckSamePayee(CurrentImport, ImportBeingMatched.TranDetail, true)) return;
                 if (!CheckSplitCarryOver(ImportBeingMatched.TranDetail, MatchAction)) return;
 
-                if (CurrentImport.HasRecorded && MatchAction == EImportAction.iaMatch && CurrentImport.UserSelected && MessageBox.Show("Undo the existing Match? \n(If you want to Match a bank payment to multiple recorded payments then Combine them first into a split payment.)", "Match", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                if (CurrentImport.HasRecorded && MatchAction == EImportAction.Match_Payment && CurrentImport.UserSelected && MessageBox.Show("Undo the existing Match? \n(If you want to Match a bank payment to multiple recorded payments then Combine them first into a split payment.)", "Match", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 {
                     StopMatch();
                     return;
@@ -598,9 +598,9 @@ namespace BudgetInterface
                             // A carry-over recorded payment is never fully matched: a plain Match
                             // becomes PartOnly, so the bank amount is subtracted from the
                             // carry-over rather than replacing it.
-                            if (Match.TranDetail.IsCarryOver && MatchAction == EImportAction.iaMatch)
+                            if (Match.TranDetail.IsCarryOver && MatchAction == EImportAction.Match_Payment)
                             {
-                                Match.PaymentAction = EImportAction.iaPartOnly;
+                                Match.PaymentAction = EImportAction.SubtractCarryOver;
                             }
                             else
                             {
@@ -638,15 +638,15 @@ namespace BudgetInterface
                 if (!CheckSamePayee(CurrentImport, ImportBeingMatched.TranDetail, true)) return;
                 if (!CheckSplitCarryOver(ImportBeingMatched.TranDetail, MatchAction)) return;
                 // Check whether to Unmatch first
-                if (ImportBeingMatched.HasBank && ImportBeingMatched.PaymentAction == EImportAction.iaPartOnly)
+                if (ImportBeingMatched.HasBank && ImportBeingMatched.PaymentAction == EImportAction.SubtractCarryOver)
                 {
                     CurrentImport.TranDetail = ImportBeingMatched.TranDetail;
-                    CurrentImport.PaymentAction = EImportAction.iaPartOnly;
+                    CurrentImport.PaymentAction = EImportAction.SubtractCarryOver;
                     CurrentImport.Reason = "";
                 }
                 else
                 { // Used in preference to Match in a split tran because Match could be carried over and then have the remaining amount reset just by selecting Match again
-                    if (ImportBeingMatched.HasBank && MatchAction == EImportAction.iaMatch)
+                    if (ImportBeingMatched.HasBank && MatchAction == EImportAction.Match_Payment)
                     {
                         if (ImportBeingMatched.TranDetail.IsSplit)
                         {
@@ -673,7 +673,7 @@ namespace BudgetInterface
                     // If the recorded payment still has a bank payment after the prompts, this
                     // bank payment shares its recorded payment. Otherwise the recorded-only entry
                     // is reused below, so the separate bank-only entry is dropped.
-                    if (ImportBeingMatched.HasBank && ImportBeingMatched.PaymentAction != EImportAction.iaPartOnly)
+                    if (ImportBeingMatched.HasBank && ImportBeingMatched.PaymentAction != EImportAction.SubtractCarryOver)
                     {
                         CurrentImport.TranDetail = ImportBeingMatched.TranDetail;
                         CurrentImport.PaymentAction = ImportBeingMatched.PaymentAction;
@@ -716,7 +716,7 @@ namespace BudgetInterface
             if (!mt.HasBank) return;
             // A split payment cannot be part-only, as in CheckSplitCarryOver, so the request is
             // ignored.
-            if (Action == EImportAction.iaPartOnly && mt.TranDetail.IsSplit) return;
+            if (Action == EImportAction.SubtractCarryOver && mt.TranDetail.IsSplit) return;
 
             foreach (Int16 CategoryID in Matches.Keys)
             {
@@ -728,7 +728,7 @@ namespace BudgetInterface
                         // A plain Match keeps only mt paired with the transaction. Other entries
                         // of the same transaction lose their recorded payment and become Adds of
                         // their bank payments.
-                        if (Action == EImportAction.iaMatch)
+                        if (Action == EImportAction.Match_Payment)
                         {
                             if (Match == mt)
                             {
@@ -737,7 +737,7 @@ namespace BudgetInterface
                             else
                             {
                                 Match.TranDetail = null;
-                                Match.PaymentAction = EImportAction.iaAdd;
+                                Match.PaymentAction = EImportAction.Add_to_Transactions;
                             }
                         }
                         else

@@ -147,7 +147,7 @@ namespace BudgetInterface
                                         }
                                         break;
 
-                                    case EImportAction.Always_Match: // apply
+                                    case EImportAction.SubtractCarryOver: // apply
                                         tdAdded = CurrentImport.BankPayment.AddTransaction();
                                         if (tdAdded != null)
                                         {

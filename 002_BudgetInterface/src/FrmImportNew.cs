@@ -566,7 +566,7 @@ namespace BudgetInterface
 
         private void cmnuMatch_Click(object sender, EventArgs e)
         {
-            this.StartMatch(EImportAction.Match);
+            this.StartMatch(EImportAction.Match_Payment);
         }
 
         private void cmnuDelay_Click(object sender, EventArgs e)
@@ -673,12 +673,12 @@ namespace BudgetInterface
             //Matching existing
             if (CurrentImport.PaymentAction == EImportAction.Matched)
             {
-                SetMatchAction(CurrentImport, EImportAction.Match);
+                SetMatchAction(CurrentImport, EImportAction.Match_Payment);
                 CurrentImport.CheckMatch();
                 DisplayImports();
                 return;
             }
-            this.StartMatch(EImportAction.Match);
+            this.StartMatch(EImportAction.Match_Payment);
         }
 
         private void btnCombine_Click(object sender, EventArgs e)
