@@ -518,7 +518,7 @@ namespace BudgetBusiness {
             }
             private void UpdateCategoryPeriodicity(ScheduleDetailRow sd) {
                 if (sd.CategoryRow.IsPeriodicityNull()) return;
-                EPeriodicity Periodicity = EPeriodicity.day;
+                EPeriodicity Periodicity = EPeriodicity.Daily;
                 byte nPeriods = 0;
                 List<ScheduleDetailRow> SingleDates = new List<ScheduleDetailRow>();
                 foreach (ScheduleDetailRow sdc in sd.CategoryRow.GetScheduleDetailRows()) {

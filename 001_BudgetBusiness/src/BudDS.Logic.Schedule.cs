@@ -13,19 +13,19 @@ namespace BudgetBusiness {
         /// the report-only NoTotal and ForEach) has no abbreviation and no periods per year.
         /// </summary>
         static BudDS() {
-            Abbrevs.Add(EPeriodicity.day, "day");
+            Abbrevs.Add(EPeriodicity.Daily, "day");
             Abbrevs.Add(EPeriodicity.Weekly, "wk");
             Abbrevs.Add(EPeriodicity.Fortnightly, "fn");
             Abbrevs.Add(EPeriodicity.Monthly, "mth");
             Abbrevs.Add(EPeriodicity.Quarterly, "qtr");
             Abbrevs.Add(EPeriodicity.Yearly, "yr");
-            nDays.Add(EPeriodicity.day, 1f);
+            nDays.Add(EPeriodicity.Daily, 1f);
             nDays.Add(EPeriodicity.Weekly, 7f);
             nDays.Add(EPeriodicity.Fortnightly, 14f);
             nDays.Add(EPeriodicity.Monthly, 30.4f);
             nDays.Add(EPeriodicity.Quarterly, 91.3f);
             nDays.Add(EPeriodicity.Yearly, 365.25f);
-            nPDsPerYear.Add(EPeriodicity.day, 365);
+            nPDsPerYear.Add(EPeriodicity.Daily, 365);
             nPDsPerYear.Add(EPeriodicity.Weekly, 52);
             nPDsPerYear.Add(EPeriodicity.Fortnightly, 26);
             nPDsPerYear.Add(EPeriodicity.Monthly, 12);
@@ -71,7 +71,7 @@ namespace BudgetBusiness {
 
         public static string Periodly(EPeriodicity Periodicity) {
             switch (Periodicity) {
-                case EPeriodicity.day:
+                case EPeriodicity.Daily:
                     return "Daily";
                 case EPeriodicity.Weekly:
                     return "Weekly";
@@ -97,7 +97,7 @@ namespace BudgetBusiness {
         public static DateTime GetDate(DateTime StartDate, int PeriodNo, short nPeriods, EPeriodicity Periodicity) {
             int n = PeriodNo * nPeriods;
             switch (Periodicity) {
-                case EPeriodicity.day:
+                case EPeriodicity.Daily:
                     return StartDate.AddDays(n);
                 case EPeriodicity.Weekly:
                     return StartDate.AddDays(7 * n);
@@ -143,7 +143,7 @@ namespace BudgetBusiness {
                 Periodicity = EPeriodicity.Weekly;
                 nPeriods = (short)(Days / 7);
             } else {
-                Periodicity = EPeriodicity.day;
+                Periodicity = EPeriodicity.Daily;
                 nPeriods = (short)Days;
             }
         }

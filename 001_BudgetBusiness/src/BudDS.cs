@@ -746,7 +746,7 @@ namespace BudgetBusiness {
                     // daily span. The ref parameters are changed so the caller sees this. For
                     // example, 1 Mar to tomorrow on 10 Mar gives day with nPeriods 10.
                     Dates[(Dates.Count - 1)] = System.DateTime.Today.AddDays(1);
-                    Periodicity = BudgetBusiness.EPeriodicity.day;
+                    Periodicity = BudgetBusiness.EPeriodicity.Daily;
                     // The day count is cast to short, so a span longer than 32767 days would
                     // overflow.
                     nPeriods = ((short)((Dates[(Dates.Count - 1)] - Dates[0]).Days));

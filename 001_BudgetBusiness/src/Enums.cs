@@ -9,7 +9,7 @@ namespace BudgetBusiness {
     public enum EPeriodicity {
         NoTotal = 0,
         ForEach = 1,
-        day = 'D',
+        Daily = 'D',
         Weekly = 'W',
         Fortnightly = 'F',
         Monthly = 'M',
