@@ -394,7 +394,7 @@ namespace BudgetInterface
 				, CurrentDS.Category.FindByCategoryID(CurrentImport.CategoryID)
 				, CurrentImport.BankPayment.PartyRow
 				, this.ImportAccount);
-			if(dlg.ShowDialog() == DialogResult.OK)
+			if(dlg.ShowDialog() == DialogResult.Yes)
 			{
 				btnAddRule.Enabled = false;
 				btnApplyRule.Enabled = true;
