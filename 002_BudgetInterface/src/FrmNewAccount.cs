@@ -25,7 +25,8 @@ namespace BudgetInterface
             InitializeComponent();
             CurrentDS = ds;
             bscAccountType.DataSource = CurrentDS;
-            cboAccountType.SelectedValue = AccountTypeID;
+            // The type list follows the binding source's position.
+            bscAccountType.Position = bscAccountType.Find("AccountTypeID", AccountTypeID);
             dtmBalance.CustomFormat = BudDS.DateFormat;
             dtmBalance.Value = DateTime.Today;
             // In history mode the opening balance is dated the day before the first data date,
@@ -66,7 +67,7 @@ namespace BudgetInterface
             }
             BudDS.AccountRow row = CurrentDS.Account.NewAccountRow();
             row.Account = Name;
-            row.AccountTypeID = cboAccountType.SelectedValue.ToString();
+            row.AccountTypeID = ((DataRowView)bscAccountType.Current)["AccountTypeID"].ToString();
             CurrentDS.Account.AddAccountRow(row);
             // The opening balance is the account's recent balance on its date; it is set once the
             // row is in the table, as AccountControl sets it, so the balance logic sees it.

@@ -70,7 +70,7 @@ namespace BudgetInterface
             // 
             // txtBankText
             // 
-            this.txtBankText.Location = new System.Drawing.Point(125, 9);
+            this.txtBankText.Location = new System.Drawing.Point(140, 9);
             this.txtBankText.Name = "txtBankText";
             this.txtBankText.ReadOnly = true;
             this.txtBankText.Size = new System.Drawing.Size(283, 20);
@@ -83,13 +83,13 @@ namespace BudgetInterface
             this.lblMatchText.AutoSize = true;
             this.lblMatchText.Location = new System.Drawing.Point(12, 38);
             this.lblMatchText.Name = "lblMatchText";
-            this.lblMatchText.Size = new System.Drawing.Size(107, 13);
+            this.lblMatchText.Size = new System.Drawing.Size(122, 13);
             this.lblMatchText.TabIndex = 2;
             this.lblMatchText.Text = "When the text contains:";
             // 
             // txtMatchText
             // 
-            this.txtMatchText.Location = new System.Drawing.Point(125, 35);
+            this.txtMatchText.Location = new System.Drawing.Point(140, 35);
             this.txtMatchText.Name = "txtMatchText";
             this.txtMatchText.Size = new System.Drawing.Size(283, 20);
             this.txtMatchText.TabIndex = 3;
@@ -98,7 +98,7 @@ namespace BudgetInterface
             // cbxAccount
             // 
             this.cbxAccount.AutoSize = true;
-            this.cbxAccount.Location = new System.Drawing.Point(125, 61);
+            this.cbxAccount.Location = new System.Drawing.Point(140, 61);
             this.cbxAccount.Name = "cbxAccount";
             this.cbxAccount.Size = new System.Drawing.Size(88, 17);
             this.cbxAccount.TabIndex = 4;
@@ -120,7 +120,7 @@ namespace BudgetInterface
             // 
             this.cboCategory.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboCategory.FormattingEnabled = true;
-            this.cboCategory.Location = new System.Drawing.Point(125, 84);
+            this.cboCategory.Location = new System.Drawing.Point(140, 84);
             this.cboCategory.MaxDropDownItems = 20;
             this.cboCategory.Name = "cboCategory";
             this.cboCategory.Size = new System.Drawing.Size(200, 21);
@@ -141,7 +141,7 @@ namespace BudgetInterface
             this.cboParty.DisplayMember = "Party";
             this.cboParty.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboParty.FormattingEnabled = true;
-            this.cboParty.Location = new System.Drawing.Point(125, 111);
+            this.cboParty.Location = new System.Drawing.Point(140, 111);
             this.cboParty.Name = "cboParty";
             this.cboParty.Size = new System.Drawing.Size(200, 21);
             this.cboParty.TabIndex = 8;
@@ -153,7 +153,7 @@ namespace BudgetInterface
             // 
             this.btnYes.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
             this.btnYes.DialogResult = System.Windows.Forms.DialogResult.Yes;
-            this.btnYes.Location = new System.Drawing.Point(125, 145);
+            this.btnYes.Location = new System.Drawing.Point(140, 145);
             this.btnYes.Name = "btnYes";
             this.btnYes.Size = new System.Drawing.Size(75, 23);
             this.btnYes.TabIndex = 9;
@@ -165,7 +165,7 @@ namespace BudgetInterface
             // btnNo
             // 
             this.btnNo.DialogResult = System.Windows.Forms.DialogResult.No;
-            this.btnNo.Location = new System.Drawing.Point(206, 145);
+            this.btnNo.Location = new System.Drawing.Point(221, 145);
             this.btnNo.Name = "btnNo";
             this.btnNo.Size = new System.Drawing.Size(121, 23);
             this.btnNo.TabIndex = 10;
@@ -177,7 +177,7 @@ namespace BudgetInterface
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(333, 145);
+            this.btnCancel.Location = new System.Drawing.Point(348, 145);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 11;
@@ -190,7 +190,7 @@ namespace BudgetInterface
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(420, 178);
+            this.ClientSize = new System.Drawing.Size(435, 178);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnNo);
             this.Controls.Add(this.btnYes);

@@ -60,9 +60,9 @@ namespace BudgetInterface
             cboCategory.DataSource = CurrentDS.Category.GetComboList(true, true, true, true);
             cboCategory.ValueMember = "CategoryID";
             cboCategory.DisplayMember = "Text";
-            colCategory.DataSource = CurrentDS.Category.GetComboList(false, true, true, true);
             colCategory.ValueMember = "CategoryID";
             colCategory.DisplayMember = "Text";
+            colCategory.DataSource = CurrentDS.Category.GetComboList(false, true, true, true);
         }
 
         /// <summary>
