@@ -64,6 +64,7 @@ namespace BudgetTests
             cr.Category = "Food";
             cr.HeadingID = hr.HeadingID;
             cr.CategoryTypeID = "R";
+            cr.IsNet = false;
             ds.Category.AddCategoryRow(cr);
             return cr;
         }
@@ -105,9 +106,11 @@ namespace BudgetTests
             o.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
-        // Fills in and closes the modal dialog of type T that the code under test opens.
+        // Fills in and closes the modal dialog of type T that the code under test opens. Messages
+        // left by forms closed earlier are handled first, so they cannot end the dialog at once.
         private static Timer WhenShown<T>(Action<T> Fill) where T : Form
         {
+            Application.DoEvents();
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += (sender, e) =>
@@ -126,7 +129,7 @@ namespace BudgetTests
             return timer;
         }
 
-        [Fact(Skip = "needs issue 5")]
+        [Fact]
         public void NewAccountAppearsInTheTreeWithItsOpeningBalance()
         {
             // The account tree lists ordinary accounts only with the multiple-accounts setting.
@@ -163,7 +166,7 @@ namespace BudgetTests
             }
         }
 
-        [Fact(Skip = "needs issue 5")]
+        [Fact]
         public void ReconcilingConfirmsThePaymentsToTheStatementDate()
         {
             BudDS ds = Open();
@@ -238,7 +241,7 @@ namespace BudgetTests
             Assert.False(rule.HasMatch("POWER CO Acct 1234", ref partyID, ref categoryID, account));
         }
 
-        [Fact(Skip = "needs issue 5")]
+        [Fact]
         public void EditingAPaymentsAmountChangesTheAccountBalance()
         {
             BudDS ds = Open();
