@@ -211,7 +211,7 @@ namespace BudgetTests
             td.TransactionRow.PartyID = pr.PartyID;
 
             DataGridView grd = Get<DataGridView>(frm, "grdParty");
-            grd.CurrentCell = grd[0, Get<BindingSource>(frm, "bscParty").Position];
+            grd.CurrentCell = grd[0, ((CurrencyManager)grd.BindingContext[grd.DataSource, grd.DataMember]).Position];
             grd.BeginEdit(true);
             grd.EditingControl.Text = "Corner Store";
             grd.EndEdit();

@@ -197,7 +197,7 @@ namespace BudgetTests
                 ComboBox cboHeading = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
                 owner.Controls.Add(cboHeading);
                 owner.Show();
-                cboHeading.DataSource = new BindingSource(ds, "Heading");
+                cboHeading.DataSource = ds.Heading;
                 cboHeading.DisplayMember = "Heading";
                 cboHeading.ValueMember = "HeadingID";
                 cboHeading.SelectedValue = (short)-1;
