@@ -161,6 +161,7 @@ namespace BudgetInterface
             // 
             this.bscAccount.DataMember = "Account";
             this.bscAccount.DataSource = this.CurrentDS;
+            this.bscAccount.Sort = "Account";
             // 
             // AccountBalanceGrid
             // 
@@ -173,7 +174,6 @@ namespace BudgetInterface
             ((System.ComponentModel.ISupportInitialize)(this.CurrentDS)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdAccountBalances)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bscAccount)).EndInit();
-            this.bscAccount.Sort = "Account";
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -320,6 +320,7 @@ namespace BudgetInterface
             // 
             this.bscAccount.DataMember = "Account";
             this.bscAccount.DataSource = this.CurrentDS;
+            this.bscAccount.Sort = "Account";
             this.bscAccount.CurrentChanged += new System.EventHandler(this.bscAccount_CurrentChanged);
             // 
             // navAccount
@@ -471,7 +472,6 @@ namespace BudgetInterface
             this.navAccount.ResumeLayout(false);
             this.navAccount.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.navTotal)).EndInit();
-            this.bscAccount.Sort = "Account";
             this.navTotal.ResumeLayout(false);
             this.navTotal.PerformLayout();
             this.ResumeLayout(false);

@@ -129,12 +129,14 @@ namespace BudgetInterface
             this.bscHeadingCategory.DataMember = "HeadingCategory";
             this.bscHeadingCategory.DataSource = this.bscHeading;
             this.bscHeadingCategory.Filter = "HeadingID>0";
+            this.bscHeadingCategory.Sort = "Category";
             // 
             // bscHeading
             // 
             this.bscHeading.DataMember = "Heading";
             this.bscHeading.DataSource = this.CurrentDS;
             this.bscHeading.Filter = "HeadingID>0";
+            this.bscHeading.Sort = "PaymentTypeID,seq,Heading";
             this.bscHeading.CurrentChanged += new System.EventHandler(this.bscHeading_CurrentChanged);
             // 
             // CurrentDS
@@ -207,6 +209,7 @@ namespace BudgetInterface
             this.bsCategoryHeading.DataMember = "Heading";
             this.bsCategoryHeading.DataSource = this.CurrentDS;
             this.bsCategoryHeading.Filter = "HeadingID>0";
+            this.bsCategoryHeading.Sort = "Heading";
             // 
             // Color1
             // 
@@ -309,6 +312,7 @@ namespace BudgetInterface
             this.bsAccount.DataMember = "Account";
             this.bsAccount.DataSource = this.CurrentDS;
             this.bsAccount.Filter = "AccountGroup=0";
+            this.bsAccount.Sort = "Account";
             // 
             // OtherAccountID
             // 
@@ -328,6 +332,7 @@ namespace BudgetInterface
             this.bscOtherAccount.DataMember = "Account";
             this.bscOtherAccount.DataSource = this.CurrentDS;
             this.bscOtherAccount.Filter = "AccountTypeID IN (\'S\',\'C\',\'B\')";
+            this.bscOtherAccount.Sort = "Account";
             // 
             // colIsNet
             // 
@@ -355,6 +360,7 @@ namespace BudgetInterface
             this.bscParty.DataMember = "Party";
             this.bscParty.DataSource = this.CurrentDS;
             this.bscParty.Filter = "PartyID<>-1";
+            this.bscParty.Sort = "Party";
             // 
             // ReducePct
             // 
@@ -821,6 +827,7 @@ namespace BudgetInterface
             this.bscCategory.DataMember = "Category";
             this.bscCategory.DataSource = this.CurrentDS;
             this.bscCategory.Filter = "categoryID>0";
+            this.bscCategory.Sort = "category";
             // 
             // toolStrip
             // 
@@ -1005,13 +1012,6 @@ namespace BudgetInterface
             this.navCategory.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.imgHelp)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bscCategory)).EndInit();
-            this.bscHeadingCategory.Sort = "Category";
-            this.bscHeading.Sort = "PaymentTypeID,seq,Heading";
-            this.bsCategoryHeading.Sort = "Heading";
-            this.bsAccount.Sort = "Account";
-            this.bscOtherAccount.Sort = "Account";
-            this.bscParty.Sort = "Party";
-            this.bscCategory.Sort = "category";
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();
             this.pnlHeading.ResumeLayout(false);

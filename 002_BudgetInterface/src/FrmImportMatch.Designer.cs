@@ -146,6 +146,7 @@ namespace BudgetInterface
             this.bscAccount.DataMember = "Account";
             this.bscAccount.DataSource = this.CurrentDS;
             this.bscAccount.Filter = "AccountGroup=0 and not AccountTypeID IN (\'S\',\'J\')";
+            this.bscAccount.Sort = "Account";
             // 
             // colCategory
             // 
@@ -168,6 +169,7 @@ namespace BudgetInterface
             this.bscCategory.DataMember = "Category";
             this.bscCategory.DataSource = this.CurrentDS;
             this.bscCategory.Filter = "CategoryID>=0";
+            this.bscCategory.Sort = "Category";
             // 
             // CategoryID
             // 
@@ -204,6 +206,7 @@ namespace BudgetInterface
             this.bscParty.DataMember = "Party";
             this.bscParty.DataSource = this.CurrentDS;
             this.bscParty.Filter = "PartyID>0";
+            this.bscParty.Sort = "Party";
             // 
             // colOrder
             // 
@@ -217,6 +220,7 @@ namespace BudgetInterface
             // 
             this.bscImportMatch.DataMember = "ImportMatch";
             this.bscImportMatch.DataSource = this.CurrentDS;
+            this.bscImportMatch.Sort = "MatchText";
             // 
             // btnCancel
             // 
@@ -370,10 +374,6 @@ namespace BudgetInterface
             this.navRules.ResumeLayout(false);
             this.navRules.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.imgHelp)).EndInit();
-            this.bscAccount.Sort = "Account";
-            this.bscCategory.Sort = "Category";
-            this.bscParty.Sort = "Party";
-            this.bscImportMatch.Sort = "MatchText";
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -265,6 +265,7 @@ namespace BudgetInterface
             this.bscHeading.DataMember = "Heading";
             this.bscHeading.DataSource = this.CurrentDS;
             this.bscHeading.Filter = "";
+            this.bscHeading.Sort = "Heading";
             // 
             // CurrentDS
             // 
@@ -290,6 +291,7 @@ namespace BudgetInterface
             this.bscAccount.DataMember = "Account";
             this.bscAccount.DataSource = this.CurrentDS;
             this.bscAccount.Filter = "AccountGroup=0";
+            this.bscAccount.Sort = "Account";
             // 
             // lblUsualAccount
             // 
@@ -323,6 +325,7 @@ namespace BudgetInterface
             this.bscCategoryArrears.DataMember = "Category";
             this.bscCategoryArrears.DataSource = this.CurrentDS;
             this.bscCategoryArrears.Filter = "CategoryDebtID =\'N\' and PaymentTypeID=\'E\' and CategoryID>0";
+            this.bscCategoryArrears.Sort = "Category";
             // 
             // cbxNet
             // 
@@ -496,6 +499,7 @@ namespace BudgetInterface
             this.bscAccountTransfer.DataMember = "Account";
             this.bscAccountTransfer.DataSource = this.CurrentDS;
             this.bscAccountTransfer.Filter = "AccountGroup=0";
+            this.bscAccountTransfer.Sort = "Account";
             // 
             // cboPeriodicity
             // 
@@ -589,6 +593,7 @@ namespace BudgetInterface
             this.bscParty.DataMember = "Party";
             this.bscParty.DataSource = this.CurrentDS;
             this.bscParty.Filter = "";
+            this.bscParty.Sort = "Party";
             // 
             // txtType
             // 
@@ -621,6 +626,7 @@ namespace BudgetInterface
             this.bscAccountTypeDebt.DataMember = "AccountType";
             this.bscAccountTypeDebt.DataSource = this.CurrentDS;
             this.bscAccountTypeDebt.Filter = "AccountGroup=-1";
+            this.bscAccountTypeDebt.Sort = "AccountType";
             // 
             // lblDebtType
             // 
@@ -831,12 +837,6 @@ namespace BudgetInterface
             this.pnlBalanceDate.ResumeLayout(false);
             this.pnlBalanceDate.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pct)).EndInit();
-            this.bscHeading.Sort = "Heading";
-            this.bscAccount.Sort = "Account";
-            this.bscCategoryArrears.Sort = "Category";
-            this.bscAccountTransfer.Sort = "Account";
-            this.bscParty.Sort = "Party";
-            this.bscAccountTypeDebt.Sort = "AccountType";
             this.ResumeLayout(false);
             this.PerformLayout();
 

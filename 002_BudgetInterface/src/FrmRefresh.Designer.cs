@@ -57,6 +57,7 @@ namespace BudgetInterface
             this.bscScheduleDetail.DataMember = "ScheduleDetail";
             this.bscScheduleDetail.DataSource = this.CurrentDS;
             this.bscScheduleDetail.Filter = "Amount>0";
+            this.bscScheduleDetail.Sort = "Amount";
             // 
             // CurrentDS
             // 
@@ -253,7 +254,6 @@ namespace BudgetInterface
             ((System.ComponentModel.ISupportInitialize)(this.CurrentDS)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgHelp)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.erpDate)).EndInit();
-            this.bscScheduleDetail.Sort = "Amount";
             this.ResumeLayout(false);
             this.PerformLayout();
 

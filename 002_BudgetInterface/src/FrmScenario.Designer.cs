@@ -134,6 +134,7 @@ namespace BudgetInterface
             this.bscScenario.DataMember = "Scenario";
             this.bscScenario.DataSource = this.CurrentDS;
             this.bscScenario.Filter = "ScenarioID >0";
+            this.bscScenario.Sort = "Scenario";
             // 
             // CurrentDS
             // 
@@ -385,7 +386,6 @@ namespace BudgetInterface
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.imgHelp)).EndInit();
-            this.bscScenario.Sort = "Scenario";
             this.ResumeLayout(false);
             this.PerformLayout();
 

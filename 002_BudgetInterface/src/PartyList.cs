@@ -48,6 +48,7 @@ namespace BudgetInterface
             this.bscParty.DataMember = "Party";
             this.bscParty.DataSource = this.CurrentDS;
             this.bscParty.Filter = "PartyID<>-1";
+            this.bscParty.Sort = "Party";
             // 
             // lstParty
             // 
@@ -72,7 +73,6 @@ namespace BudgetInterface
             this.Size = new System.Drawing.Size(262, 241);
             ((System.ComponentModel.ISupportInitialize)(this.CurrentDS)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bscParty)).EndInit();
-            this.bscParty.Sort = "Party";
             this.ResumeLayout(false);
         }
         #endregion

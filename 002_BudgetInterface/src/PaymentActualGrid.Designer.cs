@@ -376,6 +376,7 @@ namespace BudgetInterface
             this.bscAccountTransaction.DataMember = "Account";
             this.bscAccountTransaction.DataSource = this.CurrentDS;
             this.bscAccountTransaction.Filter = "AccountGroup=0";
+            this.bscAccountTransaction.Sort = "Account";
             // 
             // AmountIn
             // 
@@ -503,6 +504,7 @@ namespace BudgetInterface
             this.bscPaymentParty.DataMember = "Party";
             this.bscPaymentParty.DataSource = this.CurrentDS;
             this.bscPaymentParty.Filter = "PartyID<>-1";
+            this.bscPaymentParty.Sort = "Party";
             // 
             // Party
             // 
@@ -912,6 +914,7 @@ namespace BudgetInterface
             this.bscPaymentAccount.DataMember = "Account";
             this.bscPaymentAccount.DataSource = this.CurrentDS;
             this.bscPaymentAccount.Filter = "AccountGroup=0";
+            this.bscPaymentAccount.Sort = "Account";
             // 
             // PaymentActualGrid
             // 
@@ -940,9 +943,6 @@ namespace BudgetInterface
             this.navTranDetail.ResumeLayout(false);
             this.navTranDetail.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bscPaymentAccount)).EndInit();
-            this.bscAccountTransaction.Sort = "Account";
-            this.bscPaymentParty.Sort = "Party";
-            this.bscPaymentAccount.Sort = "Account";
             this.ResumeLayout(false);
             this.PerformLayout();
 

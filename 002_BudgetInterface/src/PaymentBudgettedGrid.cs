@@ -129,6 +129,7 @@ namespace BudgetInterface
             this.bscBudgetted.AllowNew = false;
             this.bscBudgetted.DataMember = "Budgetted";
             this.bscBudgetted.DataSource = this.CurrentDS;
+            this.bscBudgetted.Sort = "TranDate desc";
             // 
             // bscAccount
             // 
@@ -262,7 +263,6 @@ namespace BudgetInterface
             ((System.ComponentModel.ISupportInitialize)(this.CurrentDS)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bscBudgetted)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bscAccount)).EndInit();
-            this.bscBudgetted.Sort = "TranDate desc";
             this.ResumeLayout(false);
         }
         #endregion

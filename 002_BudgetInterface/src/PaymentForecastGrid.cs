@@ -173,6 +173,7 @@ namespace BudgetInterface {
             this.bscForecast.AllowNew = false;
             this.bscForecast.DataMember = "Forecast";
             this.bscForecast.DataSource = this.CurrentDS;
+            this.bscForecast.Sort = "TranDate,DetailID";
             // 
             // panel4
             // 
@@ -445,7 +446,6 @@ namespace BudgetInterface {
             ((System.ComponentModel.ISupportInitialize)(this.bscAccountForecast)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bscForecast)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.navScheduleDetail)).EndInit();
-            this.bscForecast.Sort = "TranDate,DetailID";
             this.navScheduleDetail.ResumeLayout(false);
             this.navScheduleDetail.PerformLayout();
             this.ResumeLayout(false);

@@ -259,6 +259,7 @@ namespace BudgetInterface
             this.bscScenario.DataMember = "Scenario";
             this.bscScenario.DataSource = this.CurrentDS;
             this.bscScenario.Filter = "ScenarioID>=0";
+            this.bscScenario.Sort = "Scenario";
             // 
             // bscPaymentTypeSchedule
             // 
@@ -275,6 +276,7 @@ namespace BudgetInterface
             this.bscAccountSchedule.DataMember = "Account";
             this.bscAccountSchedule.DataSource = this.CurrentDS;
             this.bscAccountSchedule.Filter = "AccountGroup=0";
+            this.bscAccountSchedule.Sort = "Account";
             // 
             // bscPeriodicities
             // 
@@ -288,12 +290,14 @@ namespace BudgetInterface
             this.bscPayeeSchedule.DataMember = "Party";
             this.bscPayeeSchedule.DataSource = this.CurrentDS;
             this.bscPayeeSchedule.Filter = "PartyID>0";
+            this.bscPayeeSchedule.Sort = "Party";
             // 
             // bscScheduleDetail
             // 
             this.bscScheduleDetail.DataMember = "ScheduleDetail";
             this.bscScheduleDetail.DataSource = this.CurrentDS;
             this.bscScheduleDetail.Filter = "false";
+            this.bscScheduleDetail.Sort = "PaymentTypeID desc,CategoryPlusDescription, FirstDate";
             this.bscScheduleDetail.CurrentChanged += new System.EventHandler(this.bscScheduleDetail_CurrentChanged);
             // 
             // navScheduleDetail
@@ -763,10 +767,6 @@ namespace BudgetInterface
             ((System.ComponentModel.ISupportInitialize)(this.bscPayeeSchedule)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bscScheduleDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.navScheduleDetail)).EndInit();
-            this.bscScenario.Sort = "Scenario";
-            this.bscAccountSchedule.Sort = "Account";
-            this.bscPayeeSchedule.Sort = "Party";
-            this.bscScheduleDetail.Sort = "PaymentTypeID desc,CategoryPlusDescription, FirstDate";
             this.navScheduleDetail.ResumeLayout(false);
             this.navScheduleDetail.PerformLayout();
             this.ResumeLayout(false);
