@@ -152,9 +152,9 @@ namespace BudgetInterface
             if ((this.categorySort == true))
                 bscTranDetail.Sort = "categoryplusdescription";
             else if (this.reverseSort)
-                bscTranDetail.Sort = "TranDate,IsAdjustment,NotConfirmed,DueOrTranDate,TranID,DetailID".Replace(",", " desc,") + " desc";
+                bscTranDetail.Sort = "TranDate,IsAdjustment,NotConfirmed,DueOrTrandate,TranID,DetailID".Replace(",", " desc,") + " desc";
             else 
-                bscTranDetail.Sort = "TranDate,IsAdjustment,NotConfirmed,DueOrTranDate,TranID,DetailID";
+                bscTranDetail.Sort = "TranDate,IsAdjustment,NotConfirmed,DueOrTrandate,TranID,DetailID";
 
             btnCopy.Image = UI.imageList.Images[20];
             btnPrint.Image = UI.imageList.Images[19];
@@ -1836,11 +1836,11 @@ namespace BudgetInterface
             if (this.grdTranSimple.SortedColumn == this.colTrandateSimple)
                 if (this.grdTranSimple.SortOrder == SortOrder.Descending)
                 {
-                    this.bscTranDetail.Sort = "TranDate,IsAdjustment,NotConfirmed,DueOrTranDate,TranID,DetailID".Replace(",", " desc,") + " desc";
+                    this.bscTranDetail.Sort = "TranDate,IsAdjustment,NotConfirmed,DueOrTrandate,TranID,DetailID".Replace(",", " desc,") + " desc";
                 }
                 else
                 {
-                    this.bscTranDetail.Sort = "TranDate,IsAdjustment,NotConfirmed,DueOrTranDate,TranID,DetailID";
+                    this.bscTranDetail.Sort = "TranDate,IsAdjustment,NotConfirmed,DueOrTrandate,TranID,DetailID";
                 }
             UpdateBalanceColumn();
             if ((this.grdTranSimple.SortedColumn == this.PaymentTypeColumnSimple)
