@@ -1,8 +1,8 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
@@ -17,8 +17,8 @@ namespace BudgetTests
         public void ForecastGridKeepsSameDayPaymentsInTheOrderTheyWereForecast()
         {
             PaymentForecastGrid grid = new PaymentForecastGrid();
-            BindingSource bsc = (BindingSource)typeof(PaymentForecastGrid).GetField("bscForecast", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
-            BudDS ds = (BudDS)bsc.DataSource;
+            IEnumerable bsc = (IEnumerable)typeof(PaymentForecastGrid).GetField("bscForecast", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            BudDS ds = (BudDS)typeof(PaymentForecastGrid).GetField("CurrentDS", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
             foreach (var (day, amount) in new[] { (5, -30f), (5, -10f), (1, -20f), (5, -40f) })
             {
                 BudDS.ForecastRow fr = ds.Forecast.NewForecastRow();
