@@ -49,6 +49,7 @@ namespace BudgetInterface
         {
             InitializeComponent();
             MainForm = this;
+            AddReportMenus();
         }
 
         private void FrmMain_Load(object sender, EventArgs e)
