@@ -79,7 +79,14 @@ namespace BudgetInterface
         {
             if (RefreshData != null)
             {
-                RefreshData();
+                try
+                {
+                    RefreshData();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("The report could not be produced: " + ex.Message, Text);
+                }
             }
         }
 

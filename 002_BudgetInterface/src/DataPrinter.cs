@@ -456,7 +456,7 @@ namespace BudgetInterface {
                             column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         }
                         if (i > 0) {
-                            column.Width = Math.Abs(ColumnWidths[i]);
+                            column.Width = Math.Max(column.MinimumWidth, Math.Abs(ColumnWidths[i]));
                         }
                     }
                 }

@@ -237,14 +237,14 @@ namespace BudgetInterface
             PreviewReport("Spending Report", delegate
             {
                 List<string> Titles = CurrentDS.GetTitles(dr.StartDate > DateTime.Today, "Spending Report", AllTitle(Title, "All Categories"));
-                return Reporting.IncomeExpenseReport(CurrentDS, Titles, EDataType.Actual, dr, CurrentDS.Periodicity, false,
+                return Reporting.IncomeExpenseReport(CurrentDS, Titles, EDataType.Actual, dr, CurrentDS.Periodicity, Settings.Default.ReportPerBudgetPeriod,
                     true, true, CategoryIDs, true, true, false, Filter, true, CurrentDS.ShowSpread);
-            });
+            }, false, this, true, true, false, true, true);
         }
 
         /// <summary>
-        /// Payments per category compared against scheduled payments, over the tracking history
-        /// unless a range is given.
+        /// Payments per category compared against the budget, as the Tracking view compares them,
+        /// over the tracking history unless a range is given.
         /// </summary>
         public void PrintTrackingReport(List<short> CategoryIDs, DateRange dr, string Title, string Filter)
         {
@@ -252,9 +252,9 @@ namespace BudgetInterface
             {
                 DateRange range = dr ?? Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == 2);
                 List<string> Titles = CurrentDS.GetTitles(range.StartDate > DateTime.Today, "Tracking Report", AllTitle(Title, "All Categories"));
-                return Reporting.ComparisonReport(CurrentDS, Titles, EDataType.Actual, EDataType.ScheduledForecast, range, CurrentDS.Periodicity, false,
+                return Reporting.ComparisonReport(CurrentDS, Titles, EDataType.Payment, EDataType.BudgetHistory, range, CurrentDS.Periodicity, Settings.Default.ReportPerBudgetPeriod,
                     true, true, CategoryIDs, true, true, EDiffType.Difference, Filter, CurrentDS.ShowSpread);
-            });
+            }, false, this, true, true, false, true, true);
         }
 
         /// <summary>
@@ -435,7 +435,7 @@ namespace BudgetInterface
             {
                 DateRange dr = PayPeriodRange(PayPeriod);
                 List<string> Titles = CurrentDS.GetTitles(dr.StartDate > DateTime.Today, "Tracking Report", "Pay Period");
-                return Reporting.ComparisonReport(CurrentDS, Titles, EDataType.Actual, EDataType.ScheduledForecast, dr, dr.Periodicity, false,
+                return Reporting.ComparisonReport(CurrentDS, Titles, EDataType.Payment, EDataType.BudgetHistory, dr, dr.Periodicity, false,
                     true, true, null, true, true, EDiffType.Difference, "", 0);
             });
         }

@@ -314,10 +314,10 @@ namespace BudgetInterface
                                     ShowRate = true;
                                 }
                             }
-                            RepData.Data.Rows[ThisRow][(int)ESummaryColumn.Amount3] = SuggestPeriod;
+                            RepData.Data.Rows[ThisRow][(int)ESummaryColumn.Variation] = SuggestPeriod;
                             if (!ct.IsTransfer)
                             {
-                                RepData.Data.Rows[ThisRow][(int)ESummaryColumn.Amount4] = AmtActual;
+                                RepData.Data.Rows[ThisRow][(int)ESummaryColumn.Amount3] = AmtActual;
                                 AddDiff(DiffType, RepData, ThisRow, AmtBud, AmtActual);
                             }
                         }

@@ -1,16 +1,173 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
+using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
 
 namespace BudgetTests
 {
-    public class ReportTests
+    // A budget file with a cheque account reconciled at 1000 sixty days ago, a monthly salary
+    // of 2000, monthly rent of 800 and weekly groceries of 50, with a grocery payment of 45
+    // recorded ten days ago. Payments were generated up to sixty days ago.
+    public class ReportTests : IDisposable
     {
+        private static readonly DateTime Today = DateTime.Today;
+        private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
+
+        public ReportTests()
+        {
+            BudDS.CreateBudgetFile(file);
+            BudDS ds = new BudDS();
+            typeof(BudDS).GetMethod("SetupDS", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ds, new object[] { file });
+            BudDS.AccountRow cheque = ds.Account.NewAccountRow();
+            cheque.Account = "Cheque";
+            cheque.AccountTypeID = "B";
+            cheque.ReconciledDate = Today.AddDays(-60);
+            cheque.ReconciledBalance = 1000;
+            ds.Account.AddAccountRow(cheque);
+            BudDS.SettingsRow settings = ds.Settings.NewSettingsRow();
+            settings.ID = "0";
+            settings.DefaultAccountID = cheque.AccountID;
+            settings.GeneratedDate = Today.AddDays(-60);
+            settings.TrackToDate = Today;
+            settings.BudgetDate = Today;
+            settings.HistoryMode = true;
+            settings.UpdatePlanning = false;
+            settings.BudgetPeriodicityID = "M";
+            settings.nMonthsHistory = 2;
+            settings.nMonthsAhead = 3;
+            settings.Currency = "$";
+            ds.Settings.Rows.Add(settings);
+            AddCategory(ds, 1, "Salary", "Income", "A", 1, "Pay", "M", 2000);
+            AddCategory(ds, 2, "Rent", "Housing", "E", 2, "Rent", "M", -800);
+            AddCategory(ds, 3, "Food", "Living", "E", 3, "Groceries", "W", -50);
+            BudDS.TransactionRow tr = ds.Transaction.NewTransactionRow();
+            tr.TranDate = Today.AddDays(-10);
+            tr.Description = "Supermarket";
+            tr.TranStatusID = "C";
+            tr.TranSourceID = "U";
+            ds.Transaction.AddTransactionRow(tr);
+            BudDS.TranDetailRow td = ds.TranDetail.NewTranDetailRow();
+            td.TranID = tr.TranID;
+            td.DetailID = 1;
+            td.AccountID = cheque.AccountID;
+            td.CategoryID = 3;
+            td.PaymentTypeID = "E";
+            td.TranDate = tr.TranDate;
+            td.Amount = -45;
+            ds.TranDetail.AddTranDetailRow(td);
+            ds.SaveDSAll();
+            // Reports list details and totals over their range; no grid layout was saved.
+            Settings["SummaryOnly"] = false;
+            Settings["ReportPerBudgetPeriod"] = false;
+            Settings["PlanningColumns"] = null;
+        }
+
+        private readonly object summaryOnly = Settings["SummaryOnly"];
+        private readonly object perBudgetPeriod = Settings["ReportPerBudgetPeriod"];
+        private readonly object planningColumns = Settings["PlanningColumns"];
+
+        public void Dispose()
+        {
+            Settings["SummaryOnly"] = summaryOnly;
+            Settings["ReportPerBudgetPeriod"] = perBudgetPeriod;
+            Settings["PlanningColumns"] = planningColumns;
+            File.Delete(file);
+        }
+
+        private static void AddCategory(BudDS ds, short CategoryID, string Category, string Heading, string PaymentTypeID,
+            int DetailID, string Description, string Periodicity, float Amount)
+        {
+            BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
+            hr.Heading = Heading;
+            hr.Seq = (byte)CategoryID;
+            hr.PaymentTypeID = PaymentTypeID;
+            ds.Heading.AddHeadingRow(hr);
+            BudDS.CategoryRow cr = ds.Category.NewCategoryRow();
+            cr.CategoryID = CategoryID;
+            cr.Category = Category;
+            cr.HeadingID = hr.HeadingID;
+            cr.CategoryTypeID = "R";
+            cr.DefaultAccountID = ds.Settings[0].DefaultAccountID;
+            ds.Category.AddCategoryRow(cr);
+            BudDS.ScheduleRow sr = ds.Schedule.NewScheduleRow();
+            sr.Description = Description;
+            sr.NextDate = Today.AddDays(-60);
+            sr.Periodicity = Periodicity;
+            sr.nPeriods = 1;
+            ds.Schedule.AddScheduleRow(sr);
+            BudDS.ScheduleDetailRow sd = ds.ScheduleDetail.NewScheduleDetailRow();
+            sd.DetailID = DetailID;
+            sd.ScheduleID = sr.ScheduleID;
+            sd.AccountID = ds.Settings[0].DefaultAccountID;
+            sd.CategoryID = CategoryID;
+            sd.Amount = Amount;
+            sd.Periodicity = Periodicity;
+            sd.nPeriods = 1;
+            sd.Include = true;
+            sd.IsSeasonal = false;
+            ds.ScheduleDetail.AddScheduleDetailRow(sd);
+        }
+
+        // The main window with the budget open, as the Reports menu finds it.
+        private FrmMain Main()
+        {
+            FrmMain main = new FrmMain();
+            main.CurrentDS = new BudDS(file, true);
+            Assert.Null(BudDS.CreationError);
+            return main;
+        }
+
+        // Runs a Reports menu item and returns the rows of the report previewed, each cell as
+        // text; the preview shows at least one page. A report drawn from a grid gives the grid.
+        private List<string[]> Report(string Menu, string Text)
+        {
+            FrmMain main = Main();
+            ToolStripMenuItem reports = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Reports");
+            ToolStripMenuItem menu = reports.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == Menu);
+            List<string[]> rows = null;
+            WhilePreviewing(main, () => menu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == Text).PerformClick(), cpp =>
+            {
+                Assert.NotEmpty(Pages(cpp));
+                DataGridView grd = Field<DataPrinter>(cpp, "printer").DataGrid;
+                if (grd == null)
+                {
+                    DataTable table = (DataTable)Field<DataGridView>(cpp, "grdReport").DataSource;
+                    rows = table.Rows.Cast<DataRow>().Select(r => r.ItemArray.Select(v => v is double ? ((double)v).ToString("0.##") : v.ToString()).ToArray()).ToList();
+                }
+                else
+                {
+                    rows = grd.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
+                }
+            });
+            Assert.NotNull(rows);
+            return rows;
+        }
+
+        // The first row whose cells, joined by '|', start with the text.
+        private static string[] Row(List<string[]> rows, string Start)
+        {
+            return rows.First(r => string.Join("|", r).StartsWith(Start));
+        }
+
+        private static double Amount(string[] row, int column)
+        {
+            return double.Parse(row[column]);
+        }
+
+        // The program's settings (an internal class of the program).
+        private static System.Configuration.ApplicationSettingsBase Settings
+        {
+            get { return (System.Configuration.ApplicationSettingsBase)typeof(FrmMain).Assembly.GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null); }
+        }
+
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -33,8 +190,8 @@ namespace BudgetTests
                 cpp.Close();
             };
             timer.Start();
-            command();
-            timer.Stop();
+            try { command(); }
+            finally { timer.Stop(); }
             if (error != null) error.Throw();
         }
 
@@ -52,6 +209,208 @@ namespace BudgetTests
             for (int i = 0; i < rows; i++)
                 grd.Rows.Add("Item " + i, (i * 10).ToString());
             return grd;
+        }
+
+        private const string Budget = "Budget && Forecast Reports";
+        private const string Payments = "Payment Reports";
+        private const string Tracking = "Tracking Reports";
+
+        // Monthly budget per category: 50 a week is 50 x 52 / 12 = 216.67 a month.
+        [Fact]
+        public void BudgetReportGivesTheMonthlyBudgetOfEachCategory()
+        {
+            List<string[]> rows = Report(Budget, "Budget Report");
+            Assert.Equal("2000", Row(rows, "|Salary")[5]);
+            Assert.Equal("800", Row(rows, "|Rent")[5]);
+            Assert.Equal("216.67", Row(rows, "|Food")[5]);
+            Assert.Equal("1016.67", Row(rows, "TOTAL EXPENSES")[7]);
+            Assert.Equal("983.33", Row(rows, "INCOME - EXPENSES  SURPLUS")[7]);
+        }
+
+        [Fact]
+        public void DraftBudgetListsTheBudgetItems()
+        {
+            List<string[]> rows = Report(Budget, "Draft Budget Report");
+            Assert.Equal("2000", Row(rows, "|Salary  Pay")[3]);
+            Assert.StartsWith("monthly", Row(rows, "|Rent  Rent")[4]);
+            Assert.StartsWith("weekly", Row(rows, "|Food  Groceries")[4]);
+            Assert.Equal("1016.67", Row(rows, "TOTAL EXPENSES")[7]);
+        }
+
+        [Fact]
+        public void BudgetByAccountTotalsTheAccount()
+        {
+            List<string[]> rows = Report(Budget, "Budget by Account Report");
+            Assert.Contains(rows, r => r[0] == "Cheque");
+            string[] total = Row(rows, "TOTAL");
+            Assert.Equal(new[] { "2000", "1016.67", "983.33" }, new[] { total[5], total[7], total[8] });
+        }
+
+        // The close balance is the open balance plus the future payments in and out.
+        [Fact]
+        public void BalanceSheetMovesTheAccountByItsPayments()
+        {
+            string[] cheque = Row(Report(Budget, "Balance Sheet"), "|Cheque");
+            List<string[]> payments = Report(Payments, "Payment List");
+            string[] total = Row(payments, "Total");
+            Assert.Equal(Amount(total, 5) - Amount(total, 7), Amount(cheque, 7), 2);
+            Assert.Equal(Amount(cheque, 5) + Amount(cheque, 7), Amount(cheque, 8), 2);
+        }
+
+        [Fact]
+        public void CarryOverReportHasNoCarryOversWithoutThem()
+        {
+            List<string[]> rows = Report(Budget, "Carry-Over Report");
+            Assert.Equal(new[] { "INCOME", "", "EXPENSES" }, rows.Select(r => r[0]));
+        }
+
+        [Fact]
+        public void DebtReportTotalsNoDebt()
+        {
+            Assert.Equal("0", Row(Report(Budget, "Debt Report"), "TOTAL DEBT")[3]);
+        }
+
+        [Fact]
+        public void PaymentListTotalsEachPayment()
+        {
+            List<string[]> rows = Report(Payments, "Payment List");
+            int pays = rows.Count(r => r[1].StartsWith("Salary  Pay"));
+            int rents = rows.Count(r => r[1].StartsWith("Rent  Rent"));
+            int groceries = rows.Count(r => r[1].StartsWith("Food  Groceries"));
+            Assert.True(pays >= 3 && groceries >= 12);
+            string[] total = Row(rows, "Total");
+            Assert.Equal(2000 * pays, Amount(total, 5), 2);
+            Assert.Equal(800 * rents + 50 * groceries, Amount(total, 7), 2);
+        }
+
+        [Fact]
+        public void PaymentListByCategoryTotalsEachCategory()
+        {
+            List<string[]> rows = Report(Payments, "Payment List by Category");
+            string[] food = rows.First(r => r[1].StartsWith("Total (") && r[1].EndsWith(" Food"));
+            int groceries = rows.Count(r => r[1].StartsWith("Food  Groceries"));
+            Assert.Equal("Total (" + groceries + ") Food", food[1]);
+            Assert.Equal(50 * groceries, Amount(food, 7), 2);
+            string[] overall = Row(rows, "OVERALL");
+            Assert.Equal(Amount(overall, 5) - Amount(overall, 7), Amount(overall, 8), 2);
+        }
+
+        [Fact]
+        public void CashFlowReportListsTheCategoriesPerPeriod()
+        {
+            List<string> cells = Report(Payments, "Cash Flow Report").SelectMany(r => r).ToList();
+            Assert.Contains("Salary", cells);
+            Assert.Contains("Rent", cells);
+            Assert.Contains("Food", cells);
+        }
+
+        // The current pay period (this month) holds the pay, the rent, the groceries and the 45
+        // recorded.
+        [Fact]
+        public void PaymentListPayPeriodHoldsThisMonthsPayments()
+        {
+            List<string[]> rows = Report(Payments, "Payment List - Pay Period");
+            Assert.Contains(rows, r => r[0].StartsWith("√") && r[1] == "Food" && r[7] == "45");
+            int groceries = rows.Count(r => r[1].StartsWith("Food  Groceries"));
+            string[] total = Row(rows, "Total");
+            Assert.Equal("2000", total[5]);
+            Assert.Equal(800 + 45 + 50 * groceries, Amount(total, 7), 2);
+        }
+
+        [Fact]
+        public void PaymentFormPayPeriodListsThePaymentsToFillIn()
+        {
+            List<string> cells = Report(Payments, "Payment Form - Pay Period").Select(r => r[1]).ToList();
+            Assert.Contains(cells, c => c.StartsWith("Salary  Pay   $2,000.00 @"));
+            Assert.Contains(cells, c => c.StartsWith("Rent  Rent   $800.00 @"));
+            Assert.Contains(cells, c => c.StartsWith("Food     $45.00 @"));
+        }
+
+        [Fact]
+        public void BlankPaymentFormListsTheBudgetItems()
+        {
+            List<string> cells = Report(Payments, "Payment Form (Blank)").Select(r => r[1]).ToList();
+            Assert.Contains("Salary  Pay   $2,000.00/ 1 Monthly", cells);
+            Assert.Contains("Food  Groceries   $50.00/ 1 Weekly", cells);
+        }
+
+        [Fact]
+        public void SpendingReportPayPeriodGivesThisMonthsPayments()
+        {
+            List<string[]> payments = Report(Payments, "Payment List - Pay Period");
+            List<string[]> rows = Report(Payments, "Spending Report - Pay Period");
+            Assert.Equal("2000", Row(rows, "|Salary")[5]);
+            Assert.Equal("800", Row(rows, "|Rent")[5]);
+            Assert.Equal(Row(payments, "Total")[7], Row(rows, "TOTAL EXPENSES")[7]);
+        }
+
+        [Fact]
+        public void PayPeriodPositionSplitsPaidFromRemaining()
+        {
+            List<string[]> rows = Report(Payments, "Pay Period Position");
+            string[] expenses = Row(rows, "TOTAL EXPENSES");
+            Assert.Equal("45", expenses[5]);
+            Assert.Equal(Amount(expenses, 5) + Amount(expenses, 7), Amount(expenses, 8), 2);
+            Assert.Equal("2000", Row(rows, "TOTAL INCOME")[8]);
+        }
+
+        // The history holds the payments generated since sixty days ago and the 45 recorded.
+        [Fact]
+        public void SpendingReportTotalsTheHistory()
+        {
+            List<string[]> rows = Report(Tracking, "Spending Report");
+            double food = Amount(Row(rows, "|Food"), 5);
+            Assert.Equal(45, food % 50, 2);
+            Assert.Equal(Amount(Row(rows, "|Rent"), 5) + food, Amount(Row(rows, "TOTAL EXPENSES"), 7), 2);
+        }
+
+        [Fact]
+        public void TrackingReportComparesPaymentsWithTheBudget()
+        {
+            List<string[]> rows = Report(Tracking, "Tracking Report");
+            string[] rent = Row(rows, "|Rent");
+            Assert.Equal(rent[5], rent[7]);
+            Assert.Equal(Amount(rent, 5) / 800, Amount(Row(rows, "|Salary"), 7) / 2000, 2);
+        }
+
+        [Fact]
+        public void TrackingReportPayPeriodComparesThisMonth()
+        {
+            string[] salary = Row(Report(Tracking, "Tracking Report - Pay Period"), "|Salary");
+            Assert.Equal(new[] { "2000", "2000" }, new[] { salary[5], salary[7] });
+        }
+
+        [Fact]
+        public void IncomeExpensesReportComparesWithTheMonthlyBudget()
+        {
+            List<string[]> rows = Report(Tracking, "Income && Expenses Report");
+            Assert.Equal("216.67", Row(rows, "|Food")[7]);
+            Assert.Equal("1016.67", Row(rows, "TOTAL EXPENSES")[7]);
+        }
+
+        [Fact]
+        public void BudgetVsHistoryAveragesEachCategory()
+        {
+            List<string[]> rows = Report(Tracking, "Budget vs History Report");
+            string[] salary = Row(rows, "|Salary");
+            Assert.EndsWith(" x 1 Month", salary[4]);
+            Assert.Contains(rows, r => r[1] == "Food" && r[4].EndsWith(" x 1 Week"));
+        }
+
+        [Fact]
+        public void ArrearsReportListsUnconfirmedPayments()
+        {
+            List<string[]> rows = Report(Tracking, "Arrears Report");
+            Assert.Equal("800", Row(rows, "|Rent")[8]);
+            Assert.Equal(Amount(Row(rows, "|Rent"), 8) + Amount(Row(rows, "|Food"), 8), Amount(Row(rows, "EXPENSES Overdue"), 8), 2);
+        }
+
+        [Fact]
+        public void AccountReportTotalsMoneyInAndOut()
+        {
+            string[] total = Row(Report(Tracking, "Account Report"), "TOTAL");
+            Assert.Equal("2000", total[5]);
+            Assert.Equal(Amount(total, 5) - Amount(total, 7), Amount(total, 8), 2);
         }
 
         [Fact]
