@@ -163,7 +163,7 @@ namespace BudgetInterface
             const int gap = 10;
             btnFirst.Enabled = btnPrevious.Enabled = startPage > 0;
             btnNext.Enabled = btnLast.Enabled = startPage < pages.Count - 1;
-            btnPrint.Enabled = document != null;
+            btnPrint.Enabled = pages.Count > 0;
             if (pages.Count == 0)
             {
                 lblPage.Text = "No pages";
@@ -258,11 +258,26 @@ namespace BudgetInterface
             ShowPages();
         }
 
+        /// <summary>
+        /// Prints the pages as previewed. Under Mono the printer's graphics place text in other
+        /// units than lines, while a page image prints true to size.
+        /// </summary>
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            PrintDocument doc = new PrintDocument();
+            doc.PrinterSettings = document.PrinterSettings;
+            doc.DefaultPageSettings = document.DefaultPageSettings;
+            doc.DocumentName = document.DocumentName;
+            int pageNo = 0;
+            doc.PrintPage += delegate(object s, PrintPageEventArgs pe)
+            {
+                pe.Graphics.DrawImage(pages[pageNo], 0, 0, pages[pageNo].Width, pages[pageNo].Height);
+                pageNo++;
+                pe.HasMorePages = pageNo < pages.Count;
+            };
             try
             {
-                document.Print();
+                doc.Print();
             }
             catch (Exception ex)
             {
