@@ -23,47 +23,31 @@ namespace BudgetTests
 
         public ReportTests()
         {
-            BudDS.CreateBudgetFile(file);
-            BudDS ds = new BudDS();
-            typeof(BudDS).GetMethod("SetupDS", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ds, new object[] { file });
-            BudDS.AccountRow cheque = ds.Account.NewAccountRow();
-            cheque.Account = "Cheque";
-            cheque.AccountTypeID = "B";
-            cheque.ReconciledDate = Today.AddDays(-60);
-            cheque.ReconciledBalance = 1000;
-            ds.Account.AddAccountRow(cheque);
-            BudDS.SettingsRow settings = ds.Settings.NewSettingsRow();
-            settings.ID = "0";
-            settings.DefaultAccountID = cheque.AccountID;
-            settings.GeneratedDate = Today.AddDays(-60);
-            settings.TrackToDate = Today;
-            settings.BudgetDate = Today;
-            settings.HistoryMode = true;
-            settings.UpdatePlanning = false;
-            settings.BudgetPeriodicityID = "M";
-            settings.nMonthsHistory = 2;
-            settings.nMonthsAhead = 3;
-            settings.Currency = "$";
-            ds.Settings.Rows.Add(settings);
-            AddCategory(ds, 1, "Salary", "Income", "A", 1, "Pay", "M", 2000);
-            AddCategory(ds, 2, "Rent", "Housing", "E", 2, "Rent", "M", -800);
-            AddCategory(ds, 3, "Food", "Living", "E", 3, "Groceries", "W", -50);
-            BudDS.TransactionRow tr = ds.Transaction.NewTransactionRow();
-            tr.TranDate = Today.AddDays(-10);
-            tr.Description = "Supermarket";
-            tr.TranStatusID = "C";
-            tr.TranSourceID = "U";
-            ds.Transaction.AddTransactionRow(tr);
-            BudDS.TranDetailRow td = ds.TranDetail.NewTranDetailRow();
-            td.TranID = tr.TranID;
-            td.DetailID = 1;
-            td.AccountID = cheque.AccountID;
-            td.CategoryID = 3;
-            td.PaymentTypeID = "E";
-            td.TranDate = tr.TranDate;
-            td.Amount = -45;
-            ds.TranDetail.AddTranDetailRow(td);
-            ds.SaveDSAll();
+            TestBudget.Open(file, (ds, cheque) =>
+            {
+                cheque.ReconciledDate = Today.AddDays(-60);
+                cheque.ReconciledBalance = 1000;
+                ds.Settings[0].GeneratedDate = Today.AddDays(-60);
+                ds.Settings[0].HistoryMode = true;
+                AddCategory(ds, 1, "Salary", "Income", "A", 1, "Pay", "M", 2000);
+                AddCategory(ds, 2, "Rent", "Housing", "E", 2, "Rent", "M", -800);
+                AddCategory(ds, 3, "Food", "Living", "E", 3, "Groceries", "W", -50);
+                BudDS.TransactionRow tr = ds.Transaction.NewTransactionRow();
+                tr.TranDate = Today.AddDays(-10);
+                tr.Description = "Supermarket";
+                tr.TranStatusID = "C";
+                tr.TranSourceID = "U";
+                ds.Transaction.AddTransactionRow(tr);
+                BudDS.TranDetailRow td = ds.TranDetail.NewTranDetailRow();
+                td.TranID = tr.TranID;
+                td.DetailID = 1;
+                td.AccountID = cheque.AccountID;
+                td.CategoryID = 3;
+                td.PaymentTypeID = "E";
+                td.TranDate = tr.TranDate;
+                td.Amount = -45;
+                ds.TranDetail.AddTranDetailRow(td);
+            });
             // Reports list details and totals over their range; no grid layout was saved.
             Settings["SummaryOnly"] = false;
             Settings["ReportPerBudgetPeriod"] = false;
