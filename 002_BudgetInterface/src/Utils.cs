@@ -172,7 +172,7 @@ namespace BudgetInterface
         public static void SetupGridColumns(DataGridView grd, ref StringCollection lstColumns)    { SetupGridColumns(grd, ref lstColumns, 0); }
         public static void SetupGridColumns(DataGridView grd, ref StringCollection lstColumns, int ExcludeFromCol)
         {
-            if (lstColumns == null) { return; }
+            if (lstColumns == null || lstColumns.Count == 0) { return; }
             if (ExcludeFromCol == 0 && RemoveGridSettingIfDifferent(grd, ref lstColumns)) { return; }
 
             int Limit = lstColumns.Count;
