@@ -1,9 +1,10 @@
 // Stand-in for the parts of .NET Framework's Windows Forms that Mono's build lacks: the
 // BindingSource the program's designer code creates. Mono's BindingSource refuses a Sort while it is
 // being initialised or while its list cannot sort yet (a related list whose parent has no current
-// row), never applies a sort given before its list was made, and matches the sort's column names
-// case-sensitively. This one keeps the sort wanted and applies it, with the list's own spelling of
-// each column, whenever the list can sort - as .NET's does.
+// row), never applies a sort given before its list was made, matches the sort's column names
+// case-sensitively, and drops a DataMember naming a relation of another BindingSource that is still
+// being initialised. This one keeps the sort and data member wanted and applies them, with the list's
+// own spelling of each column, whenever the list can take them - as .NET's does.
 extern alias swf;
 using System.ComponentModel;
 using System.Text.RegularExpressions;
@@ -13,6 +14,7 @@ namespace System.Windows.Forms
     public class BindingSource : swf::System.Windows.Forms.BindingSource
     {
         private string wanted;
+        private string wantedMember;
         private bool applying;
 
         public BindingSource() { }
@@ -20,6 +22,49 @@ namespace System.Windows.Forms
         public BindingSource(IContainer container) : base(container) { }
 
         public BindingSource(object dataSource, string dataMember) : base(dataSource, dataMember) { }
+
+        public new string DataMember
+        {
+            get { return base.DataMember; }
+            set
+            {
+                wantedMember = value;
+                base.DataMember = value;
+            }
+        }
+
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                swf::System.Windows.Forms.BindingSource parent = base.DataSource as swf::System.Windows.Forms.BindingSource;
+                if (parent != null) parent.ListChanged -= Parent_ListChanged;
+                base.DataSource = value;
+                parent = value as swf::System.Windows.Forms.BindingSource;
+                if (parent != null) parent.ListChanged += Parent_ListChanged;
+                ApplyMember();
+            }
+        }
+
+        // A relation of the parent's list can be named once the parent's list is made.
+        private void Parent_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset) ApplyMember();
+        }
+
+        private void ApplyMember()
+        {
+            if (string.IsNullOrEmpty(wantedMember) || base.DataMember == wantedMember) return;
+            try
+            {
+                base.DataMember = wantedMember;
+            }
+            catch (ArgumentException)
+            {
+                // Not a member of the data source's list yet.
+            }
+        }
 
         public new string Sort
         {
