@@ -82,6 +82,7 @@ namespace BudgetInterface
             {
                 tp.ToolTipText = tp.Text + ": " + UI.GetViewDescription((EView)tp.Tag);
             }
+            AddReportMenus();
         }
 
         /// <summary>
