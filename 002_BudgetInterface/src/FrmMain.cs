@@ -114,7 +114,11 @@ namespace BudgetInterface
 
         private void FrmMain_Load(object sender, EventArgs e)
         {
-            BudDS.DateFormat = Settings.Default.DateFormat;
+            // Mono saves an unchanged string setting as empty; the format then keeps its default.
+            if (Settings.Default.DateFormat != "")
+            {
+                BudDS.DateFormat = Settings.Default.DateFormat;
+            }
             HideShowTabs();
             if (Settings.Default.OpenPreviousBudget && Settings.Default.LastBudgetFile != ""
                 && File.Exists(Settings.Default.LastBudgetFile))
@@ -744,6 +748,7 @@ namespace BudgetInterface
             }
             Syncing = false;
             MergeMenus(active);
+            HideControlBox(active);
             if (ActiveView != StatusView)
             {
                 ClearStatus();
@@ -1340,7 +1345,8 @@ namespace BudgetInterface
         // deep, so the main menu strip does not allow merging and the active view's hidden menu
         // is merged here, as Windows Forms merges it into an MDI parent: MatchOnly items match
         // by text and merge their drop-downs, Replace items take the place of the item with their
-        // text, other items are appended.
+        // text, other items are appended. An item is removed from its collection before it is
+        // added to another, since Mono's Add leaves it in both.
         private Form MergedChild;
         private List<MergeStep> MergeSteps = new List<MergeStep>();
 
@@ -1351,6 +1357,25 @@ namespace BudgetInterface
             public int SourceIndex;
             public ToolStripItemCollection Target;
             public ToolStripItem Replaced;
+        }
+
+        /// <summary>
+        /// The views have no control box, but Mono puts the system menu and the minimise,
+        /// restore and close buttons of a maximised MDI child into the main menu; they are hidden.
+        /// </summary>
+        private void HideControlBox(Form Child)
+        {
+            if (Child == null || Child.ControlBox)
+            {
+                return;
+            }
+            foreach (ToolStripItem item in menuStrip.Items)
+            {
+                if (item.GetType().Assembly == typeof(Form).Assembly && item.GetType() != typeof(ToolStripMenuItem))
+                {
+                    item.Visible = false;
+                }
+            }
         }
 
         private void MergeMenus(Form Child)
@@ -1409,12 +1434,14 @@ namespace BudgetInterface
                             MergeStep step = new MergeStep { Item = item, Source = Source, SourceIndex = Source.IndexOf(item), Target = Target, Replaced = match };
                             int index = Target.IndexOf(match);
                             Target.Remove(match);
+                            Source.Remove(item);
                             Target.Insert(index, item);
                             MergeSteps.Add(step);
                         }
                         break;
                     case MergeAction.Append:
                         MergeSteps.Add(new MergeStep { Item = item, Source = Source, SourceIndex = Source.IndexOf(item), Target = Target });
+                        Source.Remove(item);
                         Target.Add(item);
                         break;
                 }

@@ -23,7 +23,6 @@ namespace BudgetTests
         private readonly int featureShown = (int)Settings["NewFeatureShown"];
         private readonly string lastFile = (string)Settings["LastBudgetFile"];
         private readonly string template = (string)Settings["NewBudgetTemplate"];
-        private readonly bool cashFlowView = (bool)Settings["ShowCashFlowView"];
 
         public MainWindowTests()
         {
@@ -32,7 +31,6 @@ namespace BudgetTests
             Settings["ShowSituationAtstart"] = false;
             Settings["NewFeatureShown"] = 100000;
             Settings["NewBudgetTemplate"] = "";
-            Settings["ShowCashFlowView"] = false;
         }
 
         public void Dispose()
@@ -42,7 +40,6 @@ namespace BudgetTests
             Settings["NewFeatureShown"] = featureShown;
             Settings["LastBudgetFile"] = lastFile;
             Settings["NewBudgetTemplate"] = template;
-            Settings["ShowCashFlowView"] = cashFlowView;
             Settings.Save();
             Directory.Delete(folder, true);
         }
@@ -187,45 +184,77 @@ namespace BudgetTests
             Stop(f);
         }
 
-        [Fact(Skip = "needs issues 5 and 8")]
-        public void CustomiseShowsTheCashFlowView()
+        [Fact]
+        public void CustomiseAllowingAccountsShowsTheAccountingView()
         {
-            FrmMain f = Start();
-            f.NewBudget(InFolder("a.wmb"));
-            Assert.DoesNotContain("Cash Flow View", Tabs(f));
-            WhileOpen<FrmBudgetSetting>(dlg =>
+            bool accounts = (bool)Settings["AllowMultipleAccounts"];
+            Settings["AllowMultipleAccounts"] = false;
+            try
             {
-                Find<CheckBox>(dlg, "showCashFlowView").Checked = true;
-                dlg.Close();
-            });
-            f.Customise();
-            Assert.Contains("Cash Flow View", Tabs(f));
-            TabControl tabs = Find<TabControl>(f, "tabViews");
-            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(tp => tp.Text == "Cash Flow View");
-            Assert.Same(f.SpreadsheetForm, f.ActiveMdiChild);
-            Stop(f);
+                FrmMain f = Start();
+                f.NewBudget(InFolder("a.wmb"));
+                Assert.DoesNotContain("Accounting View", Tabs(f));
+                WhileOpen<FrmBudgetSetting>(dlg =>
+                {
+                    Find<CheckBox>(dlg, "cbxMultipleAccounts").Checked = true;
+                    dlg.Close();
+                });
+                f.Customise();
+                Assert.True((bool)Settings["AllowMultipleAccounts"]);
+                Assert.Contains("Accounting View", Tabs(f));
+                TabControl tabs = Find<TabControl>(f, "tabViews");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(tp => tp.Text == "Accounting View");
+                Assert.Same(f.AccountingForm, f.ActiveMdiChild);
+                Stop(f);
+            }
+            finally
+            {
+                Settings["AllowMultipleAccounts"] = accounts;
+            }
+        }
+
+        // The names of the items under Reports, then the submenu of that text, in a menu strip.
+        private static string[] ReportItems(MenuStrip strip, string Submenu)
+        {
+            ToolStripMenuItem reports = strip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "&Reports");
+            ToolStripMenuItem sub = reports.DropDownItems.OfType<ToolStripMenuItem>().Single(m => m.Text == Submenu);
+            return sub.DropDownItems.Cast<ToolStripItem>().Select(i => i.Name).ToArray();
         }
 
         // Switching tabs activates the view (which switches itself on), switches the other off
-        // and merges the active view's hidden Reports menu into the main menu.
+        // and merges the active view's hidden Reports menu into the main menu in place of the
+        // view's own.
         [Fact]
         public void SwitchingTabsActivatesTheViewAndMergesItsMenu()
         {
-            Settings["ShowCashFlowView"] = true;
-            FrmMain f = Start();
-            f.NewBudget(InFolder("a.wmb"));
-            Func<string[]> budgetReports = () => f.reportsToolStripMenuItem.DropDownItems.OfType<ToolStripMenuItem>()
-                .Single(m => m.Text == "Budget && Forecast Reports").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
-            Assert.Contains("Upcoming Expenses report", budgetReports());
-            Assert.True(f.BudgetForm.UpdateEnabled);
+            bool accounts = (bool)Settings["AllowMultipleAccounts"];
+            Settings["AllowMultipleAccounts"] = true;
+            try
+            {
+                FrmMain f = Start();
+                f.NewBudget(InFolder("a.wmb"));
+                const string Budget = "Budget && Forecast Reports";
+                Assert.True(f.BudgetForm.UpdateEnabled);
+                Assert.Empty(ReportItems(f.BudgetForm.MainMenuStrip, Budget));
+                Assert.Contains("upcomingRegularExpensesToolStripMenuItem", ReportItems(f.MainMenuStrip, Budget));
+                Assert.Contains("mnuBudgetReport", ReportItems(f.MainMenuStrip, Budget));
 
-            TabControl tabs = Find<TabControl>(f, "tabViews");
-            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(tp => tp.Text == "Cash Flow View");
-            Assert.Same(f.SpreadsheetForm, f.ActiveMdiChild);
-            Assert.True(f.SpreadsheetForm.UpdateEnabled);
-            Assert.False(f.BudgetForm.UpdateEnabled);
-            Assert.DoesNotContain("Upcoming Expenses report", budgetReports());
-            Stop(f);
+                TabControl tabs = Find<TabControl>(f, "tabViews");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(tp => tp.Text == "Accounting View");
+                Assert.Same(f.AccountingForm, f.ActiveMdiChild);
+                Assert.True(f.AccountingForm.UpdateEnabled);
+                Assert.False(f.BudgetForm.UpdateEnabled);
+                Assert.Equal(4, ReportItems(f.BudgetForm.MainMenuStrip, Budget).Length);
+                Assert.Empty(ReportItems(f.AccountingForm.MainMenuStrip, Budget));
+                Assert.DoesNotContain("mnuBudgetReport", ReportItems(f.MainMenuStrip, Budget));
+                Assert.Contains("mnuForecastList", ReportItems(f.MainMenuStrip, Budget));
+                Assert.Contains("mnuRecordedList", ReportItems(f.MainMenuStrip, "Payment Reports"));
+                Stop(f);
+            }
+            finally
+            {
+                Settings["AllowMultipleAccounts"] = accounts;
+            }
         }
 
         [Fact]
