@@ -225,3 +225,15 @@ CREATE TABLE [Scenario] (
     [Indicator] TEXT,
     PRIMARY KEY ([ScenarioID])
 );
+-- The rows a blank budget needs: its settings (the dates that are "today" are set when the
+-- file is made), the default account they point at, and the fixed "-1" (new) and "0" (none)
+-- entries that the lists offer and filter out.
+INSERT INTO [Account] ([AccountID], [Account], [AccountTypeID]) VALUES (1, 'Main account', 'B');
+INSERT INTO [Settings] ([ID], [DefaultAccountID], [BudgetPeriodicityID], [HistoryMode], [nMonthsHistory], [nMonthsAhead],
+    [nPreviousPeriods], [nFuturePeriods], [nPeriods], [Periodicity], [nPayPeriods], [UpdatePlanning], [AverageBudget],
+    [CashThreshold], [PrintTitle], [Currency])
+    VALUES ('0', 1, 'M', 0, 12, 12, 12, 12, 1, 'M', 1, 0, 0, 0, '', '$');
+INSERT INTO [Heading] ([HeadingID], [Heading]) VALUES (-1, '(New Group)');
+INSERT INTO [Party] ([PartyID], [Party]) VALUES (-1, '(New Payee)');
+INSERT INTO [Party] ([PartyID], [Party]) VALUES (0, '(None)');
+INSERT INTO [Scenario] ([ScenarioID], [Scenario]) VALUES (0, '(None)');

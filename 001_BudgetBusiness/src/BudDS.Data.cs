@@ -74,7 +74,8 @@ namespace BudgetBusiness {
         }
 
         /// <summary>
-        /// Makes a blank budget file holding the tables of Schema.sql.
+        /// Makes a blank budget file holding the tables and rows of Schema.sql, its settings dated
+        /// today: generated and tracked up to today, with the budget from tomorrow.
         /// </summary>
         public static void CreateBudgetFile(string Filename) {
             string schema;
@@ -86,6 +87,13 @@ namespace BudgetBusiness {
             using (OleDbConnection con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Filename + ";")) {
                 con.Open();
                 using (OleDbCommand com = new OleDbCommand(schema, con)) {
+                    com.ExecuteNonQuery();
+                }
+                using (OleDbCommand com = new OleDbCommand("UPDATE [Settings] SET [GeneratedDate]=?, [TrackToDate]=?, [TrackToDateTemp]=?, [BudgetDate]=?", con)) {
+                    com.Parameters.AddWithValue("GeneratedDate", DateTime.Today);
+                    com.Parameters.AddWithValue("TrackToDate", DateTime.Today);
+                    com.Parameters.AddWithValue("TrackToDateTemp", DateTime.Today);
+                    com.Parameters.AddWithValue("BudgetDate", DateTime.Today.AddDays(1));
                     com.ExecuteNonQuery();
                 }
             }

@@ -62,7 +62,7 @@ namespace BudgetTests
         public void SavedChangesReadBackFromNewBudgetFile()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
-            BudDS.CreateBudgetFile(file);
+            TestBudget.CreateEmptyFile(file);
             try
             {
                 BudDS ds = Open(file);

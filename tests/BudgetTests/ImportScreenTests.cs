@@ -30,7 +30,7 @@ namespace BudgetTests
             FrmMain.FullVersion = true;
             Directory.CreateDirectory(folder);
             string file = Path.Combine(folder, "budget.wmb");
-            BudDS.CreateBudgetFile(file);
+            TestBudget.CreateEmptyFile(file);
             BudDS setup = new BudDS();
             typeof(BudDS).GetMethod("SetupDS", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setup, new object[] { file });
             BudDS.AccountRow ar = setup.Account.NewAccountRow();

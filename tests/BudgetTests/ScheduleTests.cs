@@ -207,7 +207,7 @@ namespace BudgetTests
         public void OpeningABudgetFileForecastsItsItems()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
-            BudDS.CreateBudgetFile(file);
+            TestBudget.CreateEmptyFile(file);
             try
             {
                 BudDS ds = NewBudget();

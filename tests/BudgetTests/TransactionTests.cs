@@ -19,7 +19,7 @@ namespace BudgetTests
 
         public TransactionTests()
         {
-            BudDS.CreateBudgetFile(file);
+            TestBudget.CreateEmptyFile(file);
             BudDS ds = new BudDS();
             typeof(BudDS).GetMethod("SetupDS", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ds, new object[] { file });
             BudDS.AccountRow cheque = AddAccount(ds, "Cheque", 1000);
