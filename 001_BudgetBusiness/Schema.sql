@@ -226,9 +226,10 @@ CREATE TABLE [Scenario] (
     PRIMARY KEY ([ScenarioID])
 );
 -- The rows a blank budget needs: its settings (the dates that are "today" are set when the
--- file is made), the default account they point at, and the fixed "-1" (new) and "0" (none)
--- entries that the lists offer and filter out.
-INSERT INTO [Account] ([AccountID], [Account], [AccountTypeID]) VALUES (1, 'Main account', 'B');
+-- file is made), the default account they point at (with the balances opening works out for
+-- it, so a blank budget opens unchanged), and the fixed "-1" (new) and "0" (none) entries that
+-- the lists offer and filter out.
+INSERT INTO [Account] ([AccountID], [Account], [AccountTypeID], [BalanceToDate], [BalanceToday]) VALUES (1, 'Main account', 'B', 0, 0);
 INSERT INTO [Settings] ([ID], [DefaultAccountID], [BudgetPeriodicityID], [HistoryMode], [nMonthsHistory], [nMonthsAhead],
     [nPreviousPeriods], [nFuturePeriods], [nPeriods], [Periodicity], [nPayPeriods], [UpdatePlanning], [AverageBudget],
     [CashThreshold], [PrintTitle], [Currency])

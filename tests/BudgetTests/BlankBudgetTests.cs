@@ -7,8 +7,8 @@ namespace BudgetTests
 {
     public class BlankBudgetTests
     {
-        // A blank budget file opens, takes a group, a category, an account and a monthly budget
-        // item, and after saving reopens with them, forecasting the item.
+        // A blank budget file opens unchanged, takes a group, a category, an account and a monthly
+        // budget item, and after saving reopens with them, forecasting the item.
         [Fact]
         public void BlankBudgetFileOpensTakesABudgetAndReopensWithIt()
         {
@@ -18,6 +18,7 @@ namespace BudgetTests
             {
                 BudDS ds = new BudDS(file, true);
                 Assert.Null(BudDS.CreationError);
+                Assert.False(ds.HasChanges());
                 BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
                 hr.Heading = "Living";
                 hr.PaymentTypeID = "E";
