@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using BudgetBusiness;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace BudgetTests
@@ -14,7 +15,7 @@ namespace BudgetTests
     {
         public static BudDS Open(string file, Action<BudDS, BudDS.AccountRow> Fill)
         {
-            BudDS.CreateBudgetFile(file);
+            CreateEmptyFile(file);
             BudDS setup = new BudDS();
             typeof(BudDS).GetMethod("SetupDS", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setup, new object[] { file });
             BudDS.AccountRow ar = setup.Account.NewAccountRow();
@@ -47,6 +48,23 @@ namespace BudgetTests
             BudDS ds = new BudDS(file, true);
             Assert.Null(BudDS.CreationError);
             return ds;
+        }
+
+        /// <summary>
+        /// A budget file holding the tables only, without the rows of a blank budget, for tests
+        /// that write every row (settings, accounts, ...) themselves.
+        /// </summary>
+        public static void CreateEmptyFile(string file)
+        {
+            BudDS.CreateBudgetFile(file);
+            using (SqliteConnection con = new SqliteConnection("Data Source=" + file))
+            {
+                con.Open();
+                using (SqliteCommand com = new SqliteCommand("DELETE FROM [Settings]; DELETE FROM [Account]; DELETE FROM [Heading]; DELETE FROM [Party]; DELETE FROM [Scenario];", con))
+                {
+                    com.ExecuteNonQuery();
+                }
+            }
         }
     }
 }
