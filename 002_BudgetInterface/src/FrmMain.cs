@@ -367,7 +367,8 @@ namespace BudgetInterface
             using (FrmError fe = new FrmError())
             {
                 fe.SettError(Title, ex, false, false);
-                if (fe.ShowDialog(this) == DialogResult.Abort)
+                // At start-up the main window is not shown yet, so it cannot own the dialog.
+                if (fe.ShowDialog(Visible ? this : null) == DialogResult.Abort)
                 {
                     Application.Exit();
                 }
@@ -405,7 +406,7 @@ namespace BudgetInterface
                 frm.AcceptButton = btnOK;
                 frm.CancelButton = btnCancel;
                 frm.Text = "Password";
-                if (frm.ShowDialog(this) != DialogResult.OK)
+                if (frm.ShowDialog(Visible ? this : null) != DialogResult.OK)
                 {
                     return null;
                 }

@@ -256,6 +256,37 @@ namespace BudgetTests
             }
         }
 
+        // The suggested tasks follow the budget: an account with no balance, a budget with no
+        // budget items (until one is added).
+        [Fact]
+        public void StepsSuggestTasksFromTheBudget()
+        {
+            string file = InFolder("a.wmb");
+            BudDS.CreateBudgetFile(file);
+            FrmMain f = new FrmMain();
+            f.CurrentDS = new BudDS(file, true);
+            Func<string[]> steps = () => Find<ListView>(f, "lvwSteps").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            f.RefreshAccountSteps();
+            f.RefreshPlanningSteps();
+            Assert.Equal(new[] { "Setup account balance for Main account.", "Add budget items in Budget View." }, steps());
+
+            BudDS.HeadingRow hr = f.CurrentDS.Heading.NewHeadingRow();
+            hr.Heading = "Living";
+            hr.PaymentTypeID = "E";
+            f.CurrentDS.Heading.AddHeadingRow(hr);
+            BudDS.CategoryRow cr = f.CurrentDS.Category.NewCategoryRow();
+            cr.Category = "Rent";
+            cr.HeadingID = hr.HeadingID;
+            cr.CategoryTypeID = "R";
+            cr.IsNet = false;
+            f.CurrentDS.Category.AddCategoryRow(cr);
+            f.CurrentDS.Schedule.AddSchedule(cr.CategoryID, true).Amount = -1000;
+            f.RefreshPlanningSteps();
+            Assert.Equal(new[] { "Setup account balance for Main account." }, steps());
+            f.CurrentDS.Disconnect();
+            f.Dispose();
+        }
+
         [Fact]
         public void OpeningErrorIsShownInFrmError()
         {
