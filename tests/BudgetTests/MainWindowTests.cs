@@ -73,13 +73,14 @@ namespace BudgetTests
             return Find<TabControl>(f, "tabViews").TabPages.Cast<TabPage>().Select(tp => tp.Text).ToArray();
         }
 
-        // Runs Act while a modal dialog of type T is open (from a timer), then closes it.
-        private static void WhileOpen<T>(Action<T> Act) where T : Form
+        // Runs Act (which closes it) while a modal dialog of type T, with that title if given, is
+        // open; from a timer.
+        private static void WhileOpen<T>(Action<T> Act, string Title = null) where T : Form
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault(d => Title == null || d.Text == Title);
                 if (dlg == null)
                     return;
                 timer.Stop();
@@ -166,7 +167,12 @@ namespace BudgetTests
             f.CloseBudget(false);
             Assert.False(f.OpenBudget(InFolder("a.wmb"), "wrong"));
             Assert.Null(f.CurrentDS);
-            Assert.True(f.OpenBudget(InFolder("a.wmb"), "secret"));
+            WhileOpen<Form>(dlg =>
+            {
+                dlg.Controls.OfType<TextBox>().Single().Text = "secret";
+                ((Button)dlg.AcceptButton).PerformClick();
+            }, "Password");
+            Assert.True(f.OpenBudget(InFolder("a.wmb"), null));
             Assert.NotNull(f.BudgetForm);
             Stop(f);
         }
