@@ -1645,6 +1645,12 @@ namespace BudgetBusiness {
                         Dates = ds.GetPayPeriods(null, 0, 0, ref nMonthsAhead, dr, false);
                         PayPeriodName = ds.GetPayPeriodDescription();
                     }
+                } else if (ByMonth) {
+                    // No date range: the upcoming periods, from the current one on.
+                    Dates = GetMonthDates(0, ds.CurrentSettings.IsnMonthsAheadNull() ? 0 : ds.CurrentSettings.nMonthsAhead, DateTime.MinValue);
+                } else {
+                    Dates = ds.CurrentSettings.PayPeriodDates(false);
+                    PayPeriodName = ds.GetPayPeriodDescription();
                 }
                 Trans = new Dictionary<CategoryRow, List<TranDetailRow>[]>[3];
                 Forecasts = new Dictionary<CategoryRow, List<ForecastRow>[]>[3];

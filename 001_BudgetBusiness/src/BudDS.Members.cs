@@ -116,7 +116,7 @@ namespace BudgetBusiness {
             internal HeadingRow PreviousHeading;
 
             public EPaymentType PaymentType {
-                get { return PaymentTypeDataTable.PaymentType(this.PaymentTypeID); }
+                get { return PaymentTypeDataTable.PaymentType(this.IsPaymentTypeIDNull() ? "" : this.PaymentTypeID); }
             }
 
             /// <summary>

@@ -291,6 +291,7 @@ namespace BudgetInterface
          this.tabControl.Controls.Add(this.tpgForecast);
          this.tabControl.Controls.Add(this.tpgPieChart);
          this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+         this.tabControl.ImageList = UI.imageList;
          this.tabControl.Location = new System.Drawing.Point(0, 43);
          this.tabControl.Name = "tabControl";
          this.tabControl.Padding = new System.Drawing.Point(20, 3);
