@@ -9,7 +9,7 @@ namespace BudgetBusiness {
     public enum EPeriodicity {
         NoTotal = 0,
         ForEach = 1,
-        day = 'D',
+        Daily = 'D',
         Weekly = 'W',
         Fortnightly = 'F',
         Monthly = 'M',
@@ -99,18 +99,16 @@ namespace BudgetBusiness {
     }
 
     /// <summary>
-    /// Category type: a member's value is the letter stored in CategoryTypeID.
+    /// Category type: a member's value is the letter stored in CategoryTypeID; one name each, since
+    /// the budget item editor shows the name.
     /// </summary>
     public enum ECategoryType {
-        Budget = 1,
-        Dated = 2,
-        Expense = 3,
-        Spending = 4,
+        Regular = 'R',
         Irregular = 'I',
+        OneOff = 'O',
+        Saving = 'U',
         LongCarryOver = 'C',
         ShortCarryOver = 'P',
-        LongTerm = LongCarryOver,
-        CarryOnShortfall = ShortCarryOver,
     }
 
     /// <summary>
@@ -169,8 +167,7 @@ namespace BudgetBusiness {
     }
 
     /// <summary>
-    /// What the bank import does with a payment. The import screen names the same action in two
-    /// ways (e.g. iaMatch on the detail panel, Match_Payment when it is applied).
+    /// What the bank import does with a payment; one name each, since the import grid shows the name.
     /// </summary>
     public enum EImportAction {
         Select,
@@ -186,17 +183,5 @@ namespace BudgetBusiness {
         Match_with,
         Budget_reduced,
         Region,
-        Match = Match_Payment,
-        iaMatch = Match_Payment,
-        iaAdd = Add_to_Transactions,
-        Delay = Delay_Payment,
-        iaPartAdd = Delay_Payment,
-        iaDelete = Delete_From_Bank,
-        iaCombine = Combine,
-        iaPartOnly = SubtractCarryOver,
-        Always_Match = SubtractCarryOver,
-        iaExisting = Update_Description,
-        ImportLedgerOnly = Update_Description,
-        iaEdit = Select,
     }
 }
