@@ -115,7 +115,7 @@ namespace BudgetTests
             Assert.True((bool)typeof(FrmMain).Assembly.GetType("BudgetInterface.Program").GetField("AlreadyClosing").GetValue(null));
         }
 
-        [Fact(Skip = "needs FrmBudget to open under Mono: TabPage.ImageKey at FrmBudget.Designer.cs:422 throws while the tab control has no ImageList")]
+        [Fact]
         public void NewBudgetIsOpenedAgainByTheNextStart()
         {
             FrmMain f = Start();
@@ -131,7 +131,7 @@ namespace BudgetTests
             Stop(g);
         }
 
-        [Fact(Skip = "needs FrmBudget to open under Mono: TabPage.ImageKey at FrmBudget.Designer.cs:422 throws while the tab control has no ImageList")]
+        [Fact]
         public void SaveAsThenOpenTheCopy()
         {
             FrmMain f = Start();
@@ -145,7 +145,7 @@ namespace BudgetTests
             Stop(f);
         }
 
-        [Fact(Skip = "needs FrmBudget to open under Mono: TabPage.ImageKey at FrmBudget.Designer.cs:422 throws while the tab control has no ImageList")]
+        [Fact]
         public void BackupThenRestoreBringsBackTheBackedUpFile()
         {
             FrmMain f = Start();
@@ -158,7 +158,7 @@ namespace BudgetTests
             Stop(f);
         }
 
-        [Fact(Skip = "needs FrmBudget to open under Mono: TabPage.ImageKey at FrmBudget.Designer.cs:422 throws while the tab control has no ImageList")]
+        [Fact]
         public void PasswordIsNeededToOpenAgain()
         {
             FrmMain f = Start();
@@ -177,7 +177,7 @@ namespace BudgetTests
             Stop(f);
         }
 
-        [Fact(Skip = "needs FrmBudget to open under Mono: TabPage.ImageKey at FrmBudget.Designer.cs:422 throws while the tab control has no ImageList")]
+        [Fact]
         public void CompactKeepsTheData()
         {
             FrmMain f = Start();
@@ -189,7 +189,7 @@ namespace BudgetTests
             Stop(f);
         }
 
-        [Fact(Skip = "needs FrmBudget to open under Mono: TabPage.ImageKey at FrmBudget.Designer.cs:422 throws while the tab control has no ImageList")]
+        [Fact]
         public void CustomiseAllowingAccountsShowsTheAccountingView()
         {
             bool accounts = (bool)Settings["AllowMultipleAccounts"];
@@ -229,7 +229,7 @@ namespace BudgetTests
         // Switching tabs activates the view (which switches itself on), switches the other off
         // and merges the active view's hidden Reports menu into the main menu in place of the
         // view's own.
-        [Fact(Skip = "needs FrmBudget to open under Mono: TabPage.ImageKey at FrmBudget.Designer.cs:422 throws while the tab control has no ImageList")]
+        [Fact]
         public void SwitchingTabsActivatesTheViewAndMergesItsMenu()
         {
             bool accounts = (bool)Settings["AllowMultipleAccounts"];
