@@ -283,7 +283,6 @@ namespace BudgetInterface
             this.grd.RowHeadersVisible = false;
             this.grd.RowTemplate.Height = 30;
             this.grd.ScrollBars = System.Windows.Forms.ScrollBars.Horizontal;
-            this.grd.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
             this.grd.Size = new System.Drawing.Size(852, 133);
             this.grd.TabIndex = 70;
             this.grd.TabStop = false;
@@ -546,6 +545,7 @@ namespace BudgetInterface
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pctQuestion)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grd)).EndInit();
+            this.grd.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
             this.contextMenuGrids.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.CurrentDS)).EndInit();
