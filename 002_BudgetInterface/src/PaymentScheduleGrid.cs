@@ -1496,6 +1496,8 @@ namespace BudgetInterface
             {
                 c = grdSchedule.CurrentCell.ColumnIndex;
             }
+            // Leaves a cell the user has not changed without writing it back, as .NET does (Mono writes it).
+            if (!grdSchedule.IsCurrentCellDirty) grdSchedule.CancelEdit();
             grdSchedule.DataSource = null;
             GotoRow = null;
             bscScheduleDetail.Filter = strFilter;
@@ -1528,6 +1530,8 @@ namespace BudgetInterface
             {
                 if (grdSchedule.CurrentCell == null)
                     return true;
+                // Leaves a cell the user has not changed without writing it back, as .NET does (Mono writes it).
+                if (!grdSchedule.IsCurrentCellDirty) grdSchedule.CancelEdit();
                 if (Always || grdSchedule.CurrentCell.IsInEditMode)
                 {
                     grdSchedule.CommitEdit(DataGridViewDataErrorContexts.CurrentCellChange);

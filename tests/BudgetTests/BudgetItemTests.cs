@@ -61,7 +61,7 @@ namespace BudgetTests
                 Application.DoEvents();
                 PaymentScheduleControl1 ctl = Field<PaymentScheduleControl1>(frm, "ctlpaymentSchedule");
                 TextBox txtAmountOut = Field<TextBox>(ctl, "txtAmountOut");
-                ComboBox cboPeriodicity = Field<ComboBox>(ctl, "cboPeriodicity");
+                ListControl cboPeriodicity = Field<ListControl>(ctl, "cboPeriodicity");
                 Assert.Equal("50.00", txtAmountOut.Text);
                 Assert.Equal("W", cboPeriodicity.SelectedValue);
 

@@ -1,3 +1,4 @@
+extern alias bi;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -194,7 +195,7 @@ namespace BudgetTests
             using (Form owner = new Form())
             using (Timer timer = new Timer { Interval = 100 })
             {
-                ComboBox cboHeading = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                bi::System.Windows.Forms.ComboBox cboHeading = new bi::System.Windows.Forms.ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
                 owner.Controls.Add(cboHeading);
                 owner.Show();
                 cboHeading.DataSource = ds.Heading;

@@ -35,7 +35,7 @@ namespace BudgetTests
                 frm.Show();
                 Application.DoEvents();
                 SelectIncome ctlselectIncome = Field<SelectIncome>(frm, "ctlselectIncome");
-                ComboBox cboPeriodicity = Field<ComboBox>(ctlselectIncome, "cboPeriodicity");
+                ListControl cboPeriodicity = Field<ListControl>(ctlselectIncome, "cboPeriodicity");
                 NumericUpDown numPayFuture = Field<NumericUpDown>(frm, "numPayFuture");
                 Assert.Equal("M", cboPeriodicity.SelectedValue);
                 Assert.Equal(3, numPayFuture.Value);

@@ -1,0 +1,55 @@
+// Stand-in for the parts of .NET Framework's Windows Forms that Mono's build lacks: the combo box the
+// program's designer code creates. .NET fills a data-bound list as soon as it is placed on its form,
+// without raising SelectedIndexChanged, so a form's constructor can select an item in it. Mono fills
+// it only once the form's binding context is asked for (as the form is shown), losing the selection,
+// and raises SelectedIndexChanged while filling, so a form's handlers ran before the other lists they
+// read were filled. This one is filled before an item is selected or read, and silently, as .NET's is.
+extern alias swf;
+
+namespace System.Windows.Forms
+{
+    public class ComboBox : swf::System.Windows.Forms.ComboBox
+    {
+        private bool binding;
+
+        public new object SelectedValue
+        {
+            get { Bind(); return base.SelectedValue; }
+            set { Bind(); base.SelectedValue = value; }
+        }
+
+        public new int SelectedIndex
+        {
+            get { Bind(); return base.SelectedIndex; }
+            set { Bind(); base.SelectedIndex = value; }
+        }
+
+        // Asking the form for its binding context makes Mono fill the form's bound lists.
+        private void Bind()
+        {
+            if (DataSource != null && DataManager == null && FindForm() != null)
+            {
+                BindingContext context = FindForm().BindingContext;
+            }
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            binding = true;
+            try
+            {
+                base.OnBindingContextChanged(e);
+            }
+            finally
+            {
+                binding = false;
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (!binding)
+                base.OnSelectedIndexChanged(e);
+        }
+    }
+}
