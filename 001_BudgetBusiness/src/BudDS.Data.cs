@@ -42,6 +42,8 @@ namespace BudgetBusiness {
             Category.Initialise(taCategory.LastID());
             ScheduleDetail.InitialiseAfterFill(taScheduleDetail.LastID(), nPeriodsPerYear);
             TranDetail.InitialiseAfterFill(taTranDetail.LastID());
+            // New payments are dated today, until a view or a reconciliation moves the default.
+            Transaction.TranDateColumn.DefaultValue = DateTime.Today;
         }
 
         /// <summary>

@@ -44,6 +44,9 @@ namespace BudgetInterface
          this.mnuReports = new System.Windows.Forms.ToolStripMenuItem();
          this.budgetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
          this.mnuBudgetReport = new System.Windows.Forms.ToolStripMenuItem();
+         this.mnuDraftBudget = new System.Windows.Forms.ToolStripMenuItem();
+         this.mnuTools = new System.Windows.Forms.ToolStripMenuItem();
+         this.mnuBackdate = new System.Windows.Forms.ToolStripMenuItem();
          this.upcomingRegularExpensesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
          this.mnuBudgetList = new System.Windows.Forms.ToolStripMenuItem();
          this.mnuForecastList = new System.Windows.Forms.ToolStripMenuItem();
@@ -510,7 +513,8 @@ namespace BudgetInterface
          // menuStrip
          // 
          this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuReports});
+            this.mnuReports,
+            this.mnuTools});
          this.menuStrip.Location = new System.Drawing.Point(0, 0);
          this.menuStrip.Name = "menuStrip";
          this.menuStrip.Size = new System.Drawing.Size(1020, 24);
@@ -531,6 +535,7 @@ namespace BudgetInterface
          // 
          this.budgetToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuBudgetReport,
+            this.mnuDraftBudget,
             this.upcomingRegularExpensesToolStripMenuItem,
             this.mnuBudgetList,
             this.mnuForecastList});
@@ -546,6 +551,32 @@ namespace BudgetInterface
          this.mnuBudgetReport.Size = new System.Drawing.Size(215, 22);
          this.mnuBudgetReport.Text = "Budget Report";
          this.mnuBudgetReport.Click += new System.EventHandler(this.mnuBudgetReport_Click);
+         // 
+         // mnuDraftBudget
+         // 
+         this.mnuDraftBudget.MergeAction = System.Windows.Forms.MergeAction.Replace;
+         this.mnuDraftBudget.Name = "mnuDraftBudget";
+         this.mnuDraftBudget.Size = new System.Drawing.Size(215, 22);
+         this.mnuDraftBudget.Text = "Draft Budget Report";
+         this.mnuDraftBudget.Click += new System.EventHandler(this.btnReport_Click);
+         // 
+         // mnuTools
+         // 
+         this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuBackdate});
+         this.mnuTools.MergeAction = System.Windows.Forms.MergeAction.MatchOnly;
+         this.mnuTools.Name = "mnuTools";
+         this.mnuTools.Size = new System.Drawing.Size(48, 20);
+         this.mnuTools.Text = "&Tools";
+         // 
+         // mnuBackdate
+         // 
+         this.mnuBackdate.MergeAction = System.Windows.Forms.MergeAction.Replace;
+         this.mnuBackdate.Name = "mnuBackdate";
+         this.mnuBackdate.Size = new System.Drawing.Size(215, 22);
+         this.mnuBackdate.Text = "&Regenerate...";
+         this.mnuBackdate.ToolTipText = "Back-date or re-apply the budget of the selected categories";
+         this.mnuBackdate.Click += new System.EventHandler(this.btnBackdate_Click);
          // 
          // upcomingRegularExpensesToolStripMenuItem
          // 
@@ -727,6 +758,9 @@ namespace BudgetInterface
       protected System.Windows.Forms.ToolStripMenuItem mnuReports;
       private System.Windows.Forms.ToolStripMenuItem mnuBudgetList;
       private System.Windows.Forms.ToolStripMenuItem mnuForecastList;
+      private System.Windows.Forms.ToolStripMenuItem mnuDraftBudget;
+      private System.Windows.Forms.ToolStripMenuItem mnuTools;
+      private System.Windows.Forms.ToolStripMenuItem mnuBackdate;
       private PaymentForecastGrid ctlForecastGrid;
       private System.Windows.Forms.Panel pnlForecast;
       private System.Windows.Forms.PictureBox picBudget;

@@ -347,6 +347,9 @@ namespace BudgetInterface
         private void btnOK_Click(object sender, EventArgs e)
         {
 
+            // Mono raises CellValidated before it stores the cell's value (.NET after), so the last
+            // value typed may still be waiting for its recalculation.
+            if (IsUpdating) grdSeasons_CellValidated(grdSeasons, null);
             // Without an edit, DetailRow is left untouched, but the dialog result still follows
             // the Regenerate box.
             if (IsChanged) // don't change anything if not changed

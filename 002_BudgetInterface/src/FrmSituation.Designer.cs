@@ -47,6 +47,8 @@ namespace BudgetInterface
             this.btnCancel = new System.Windows.Forms.Button();
             this.pnlBottom = new System.Windows.Forms.Panel();
             this.button1 = new System.Windows.Forms.Button();
+            this.btnArrears = new System.Windows.Forms.Button();
+            this.btnPlanningList = new System.Windows.Forms.Button();
             this.btnHide = new System.Windows.Forms.Button();
             this.cbxShowSituation = new System.Windows.Forms.CheckBox();
             this.cbxRemind = new System.Windows.Forms.CheckBox();
@@ -111,6 +113,8 @@ namespace BudgetInterface
             // pnlBottom
             // 
             this.pnlBottom.Controls.Add(this.button1);
+            this.pnlBottom.Controls.Add(this.btnArrears);
+            this.pnlBottom.Controls.Add(this.btnPlanningList);
             this.pnlBottom.Controls.Add(this.btnHide);
             this.pnlBottom.Controls.Add(this.cbxShowSituation);
             this.pnlBottom.Controls.Add(this.btnCancel);
@@ -130,6 +134,28 @@ namespace BudgetInterface
             this.toolTip1.SetToolTip(this.button1, "Preview the key indicators for printing");
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            // 
+            // btnArrears
+            // 
+            this.btnArrears.Location = new System.Drawing.Point(93, 5);
+            this.btnArrears.Name = "btnArrears";
+            this.btnArrears.Size = new System.Drawing.Size(75, 23);
+            this.btnArrears.TabIndex = 71;
+            this.btnArrears.Text = "&Arrears";
+            this.toolTip1.SetToolTip(this.btnArrears, "Preview the Arrears Report");
+            this.btnArrears.UseVisualStyleBackColor = true;
+            this.btnArrears.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // btnPlanningList
+            // 
+            this.btnPlanningList.Location = new System.Drawing.Point(174, 5);
+            this.btnPlanningList.Name = "btnPlanningList";
+            this.btnPlanningList.Size = new System.Drawing.Size(130, 23);
+            this.btnPlanningList.TabIndex = 72;
+            this.btnPlanningList.Text = "Pay Period P&osition";
+            this.toolTip1.SetToolTip(this.btnPlanningList, "Preview the Pay Period Position report");
+            this.btnPlanningList.UseVisualStyleBackColor = true;
+            this.btnPlanningList.Click += new System.EventHandler(this.btnPlanningList_Click);
             // 
             // btnHide
             // 
@@ -582,6 +608,8 @@ namespace BudgetInterface
         private System.Windows.Forms.ToolStripMenuItem cmnuCopyGrid;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
         private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnArrears;
+        private System.Windows.Forms.Button btnPlanningList;
         private System.Windows.Forms.Panel pnlPrint;
         private System.Windows.Forms.Panel pnlTitle;
         private System.Windows.Forms.Label lblWMB;

@@ -35,6 +35,7 @@ namespace BudgetInterface
             this.btnNext = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel6 = new System.Windows.Forms.Panel();
+            this.btnDeleteGenerated = new System.Windows.Forms.Button();
             this.txtPeriod = new System.Windows.Forms.TextBox();
             this.cboDates = new System.Windows.Forms.ComboBox();
             this.dtmTo = new System.Windows.Forms.DateTimePicker();
@@ -210,10 +211,22 @@ namespace BudgetInterface
             // panel6
             // 
             this.panel6.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.panel6.Controls.Add(this.btnDeleteGenerated);
             this.panel6.Location = new System.Drawing.Point(430, 0);
             this.panel6.Name = "panel6";
             this.panel6.Size = new System.Drawing.Size(737, 26);
             this.panel6.TabIndex = 59;
+            // 
+            // btnDeleteGenerated
+            // 
+            this.btnDeleteGenerated.Location = new System.Drawing.Point(6, 2);
+            this.btnDeleteGenerated.Name = "btnDeleteGenerated";
+            this.btnDeleteGenerated.Size = new System.Drawing.Size(130, 23);
+            this.btnDeleteGenerated.TabIndex = 0;
+            this.btnDeleteGenerated.Text = "Delete/Delay Planned";
+            this.toolTip1.SetToolTip(this.btnDeleteGenerated, "Delete or delay the planned payments of this pay period");
+            this.btnDeleteGenerated.UseVisualStyleBackColor = true;
+            this.btnDeleteGenerated.Click += new System.EventHandler(this.btnDeleteGenerated_Click);
             // 
             // txtPeriod
             // 
@@ -608,6 +621,7 @@ namespace BudgetInterface
         private System.Windows.Forms.DateTimePicker dtmTo;
         private System.Windows.Forms.Panel pnltop;
         private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.Button btnDeleteGenerated;
         private PaymentForecastGrid ctlpaymentForecastGrid;
         private System.Windows.Forms.Button btnAppearance;
         public System.Windows.Forms.Panel pnlHide;

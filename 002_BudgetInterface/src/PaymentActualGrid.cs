@@ -696,6 +696,8 @@ namespace BudgetInterface
             // The grid is unbound while the filter changes. While DataSource is null,
             // bscTranDetail_CurrentChanged skips UpdateUI, so the view is never refreshed
             // half-filtered.
+            // Leaves a cell the user has not changed without writing it back, as .NET does (Mono writes it).
+            if (!grdTranSimple.IsCurrentCellDirty) grdTranSimple.CancelEdit();
             grdTranSimple.DataSource = null;
             this.GotoRow = null;
             
@@ -1103,6 +1105,8 @@ namespace BudgetInterface
                     return true;
                 if (this.grdTranSimple.CurrentCell.IsInEditMode)
                     StopMatch();
+                // Leaves a cell the user has not changed without writing it back, as .NET does (Mono writes it).
+                if (!this.grdTranSimple.IsCurrentCellDirty) this.grdTranSimple.CancelEdit();
                 if ((Always) || (this.grdTranSimple.CurrentCell.IsInEditMode))
                 {
                     this.grdTranSimple.EndEdit();

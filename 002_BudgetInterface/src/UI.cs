@@ -1576,6 +1576,9 @@ namespace BudgetInterface
             {
                 grd.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 DataObject content = grd.GetClipboardContent();
+                // Mono's copy also takes hidden columns and leaves commas inside CSV fields
+                // unquoted; the list is then copied as .NET copies it.
+                if (content != null && Type.GetType("Mono.Runtime") != null) content = VisibleCellsContent(grd);
                 grd.ClearSelection();
                 if (Message && content != null)
                 {
@@ -1592,6 +1595,37 @@ namespace BudgetInterface
             {
                 grd.ClearSelection();
             }
+        }
+
+        //
+        // Summary: The selected cells of the visible columns and rows, with the column headers, as
+        // tab-separated text and as CSV (fields holding a comma, quote or line break quoted)
+        static DataObject VisibleCellsContent(DataGridView grd)
+        {
+            var text = new System.Text.StringBuilder();
+            var csv = new System.Text.StringBuilder();
+            var columns = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn c in grd.Columns)
+                if (c.Visible)
+                    columns.Add(c);
+            columns.Sort((c1, c2) => c1.DisplayIndex.CompareTo(c2.DisplayIndex));
+            var lines = new List<List<string>>();
+            lines.Add(columns.ConvertAll(c => c.HeaderText));
+            foreach (DataGridViewRow r in grd.Rows)
+                if (r.Visible && !r.IsNewRow && columns.Exists(c => r.Cells[c.Index].Selected))
+                    lines.Add(columns.ConvertAll(c => Convert.ToString(r.Cells[c.Index].FormattedValue)));
+            foreach (List<string> line in lines)
+            {
+                if (grd.RowHeadersVisible)
+                    line.Insert(0, "");
+                text.AppendLine(string.Join("\t", line.ToArray()));
+                csv.AppendLine(string.Join(",", line.ConvertAll(v => v.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0 ? v : "\"" + v.Replace("\"", "\"\"") + "\"").ToArray()));
+            }
+            var content = new DataObject();
+            content.SetData(DataFormats.UnicodeText, text.ToString());
+            content.SetData(DataFormats.Text, text.ToString());
+            content.SetData(DataFormats.CommaSeparatedValue, csv.ToString());
+            return content;
         }
 
         //

@@ -56,6 +56,9 @@ namespace BudgetInterface
             this.mnuRecordedList = new System.Windows.Forms.ToolStripMenuItem();
             this.budgetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuForecastList = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuBalanceSheet = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTools = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuUptoDate = new System.Windows.Forms.ToolStripMenuItem();
             this.bscSettings = new System.Windows.Forms.BindingSource(this.components);
             this.CurrentDS = new BudgetBusiness.BudDS();
             this.splGraph = new System.Windows.Forms.Splitter();
@@ -548,7 +551,8 @@ namespace BudgetInterface
             // menuStrip
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuReports});
+            this.mnuReports,
+            this.mnuTools});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(965, 24);
@@ -586,7 +590,8 @@ namespace BudgetInterface
             // budgetToolStripMenuItem
             // 
             this.budgetToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuForecastList});
+            this.mnuForecastList,
+            this.mnuBalanceSheet});
             this.budgetToolStripMenuItem.MergeAction = System.Windows.Forms.MergeAction.MatchOnly;
             this.budgetToolStripMenuItem.Name = "budgetToolStripMenuItem";
             this.budgetToolStripMenuItem.Size = new System.Drawing.Size(215, 22);
@@ -600,6 +605,31 @@ namespace BudgetInterface
             this.mnuForecastList.Text = "Forecast List";
             this.mnuForecastList.Visible = false;
             this.mnuForecastList.Click += new System.EventHandler(this.forecastListToolStripMenuItem_Click);
+            // 
+            // mnuBalanceSheet
+            // 
+            this.mnuBalanceSheet.MergeAction = System.Windows.Forms.MergeAction.Replace;
+            this.mnuBalanceSheet.Name = "mnuBalanceSheet";
+            this.mnuBalanceSheet.Size = new System.Drawing.Size(139, 22);
+            this.mnuBalanceSheet.Text = "Balance Sheet";
+            this.mnuBalanceSheet.Click += new System.EventHandler(this.btnReport_Click);
+            // 
+            // mnuTools
+            // 
+            this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuUptoDate});
+            this.mnuTools.MergeAction = System.Windows.Forms.MergeAction.MatchOnly;
+            this.mnuTools.Name = "mnuTools";
+            this.mnuTools.Size = new System.Drawing.Size(48, 20);
+            this.mnuTools.Text = "&Tools";
+            // 
+            // mnuUptoDate
+            // 
+            this.mnuUptoDate.MergeAction = System.Windows.Forms.MergeAction.Replace;
+            this.mnuUptoDate.Name = "mnuUptoDate";
+            this.mnuUptoDate.Size = new System.Drawing.Size(139, 22);
+            this.mnuUptoDate.Text = "&Up-to-Date...";
+            this.mnuUptoDate.Click += new System.EventHandler(this.btnUptoDate_Click);
             // 
             // bscSettings
             // 
@@ -718,6 +748,9 @@ namespace BudgetInterface
 		protected System.Windows.Forms.ToolStripMenuItem mnuReports;
 			private System.Windows.Forms.ToolStripMenuItem mnuRecordedList;
 		private System.Windows.Forms.ToolStripMenuItem mnuForecastList;
+		private System.Windows.Forms.ToolStripMenuItem mnuBalanceSheet;
+		private System.Windows.Forms.ToolStripMenuItem mnuTools;
+		private System.Windows.Forms.ToolStripMenuItem mnuUptoDate;
 		private System.Windows.Forms.TabPage tpgHistory;
 		private PaymentForecastGrid ctlForecastGrid;
 		private AccountBalances ctlAccountBalanceGrid;

@@ -249,7 +249,7 @@ namespace BudgetTests
                 Assert.Same(f.AccountingForm, f.ActiveMdiChild);
                 Assert.True(f.AccountingForm.UpdateEnabled);
                 Assert.False(f.BudgetForm.UpdateEnabled);
-                Assert.Equal(4, ReportItems(f.BudgetForm.MainMenuStrip, Budget).Length);
+                Assert.Equal(5, ReportItems(f.BudgetForm.MainMenuStrip, Budget).Length);
                 Assert.Empty(ReportItems(f.AccountingForm.MainMenuStrip, Budget));
                 Assert.DoesNotContain("mnuBudgetReport", ReportItems(f.MainMenuStrip, Budget));
                 Assert.Contains("mnuForecastList", ReportItems(f.MainMenuStrip, Budget));

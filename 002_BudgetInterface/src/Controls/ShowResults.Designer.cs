@@ -210,6 +210,7 @@ namespace BudgetInterface.Controls
             this.acc.ShowView = false;
             this.acc.Size = new System.Drawing.Size(371, 162);
             this.acc.TabIndex = 2;
+            this.acc.ImportNow += new System.EventHandler(this.acc_ImportNow);
             // 
             // btnRefresh
             // 

@@ -324,6 +324,15 @@ namespace BudgetInterface.Controls
         {
             ShowData();
         }
+        /// <summary>
+        /// Import of the account chosen in the balances: the account is shown in Accounting View
+        /// and imported there.
+        /// </summary>
+        private void acc_ImportNow(object sender, EventArgs e)
+        {
+            MainForm.ViewAccount(acc.CurrentAccount);
+            MainForm.ImportBankStatement();
+        }
         public void UpdateEnabled(bool Enable)
         {
             acc.UpdateEnabled = Enable;

@@ -1,0 +1,374 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BudgetBusiness;
+using BudgetInterface;
+using Xunit;
+
+namespace BudgetTests
+{
+    // The views of the main window on a small budget opened as Program.Main opens one, driven as a
+    // user drives them; dialogs are answered from timers. The budget: a main account reconciled at
+    // 1,000 ten days ago, rent of 800 monthly from five days ahead, groceries of 100 weekly from
+    // twenty days ago (generated up to today), a salary of 2,500 monthly from ten days ahead, an
+    // unconfirmed repair of 120 two days ago (an irregular category) and a confirmed grocery payment
+    // of 45 yesterday.
+    [Collection("UI")]
+    public class ViewTests : IDisposable
+    {
+        private static readonly DateTime Today = DateTime.Today;
+        private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
+            .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
+        private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
+            "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile" };
+        private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
+        private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
+        private readonly FrmMain f;
+        private static Exception HandlerError;
+        private static readonly HashSet<Form> Handled = new HashSet<Form>();
+
+        public ViewTests()
+        {
+            Settings["OpenPreviousBudget"] = false;
+            Settings["ShowSituationAtstart"] = false;
+            Settings["NewFeatureShown"] = 100000;
+            Settings["AllowMultipleAccounts"] = true;
+            Settings["ShowCashFlowView"] = true;
+            Settings["ShowPayPeriodView"] = false;
+            Settings["ShowSceduled"] = false;
+            Settings["PlanningColumns"] = null;
+            BudDS.CreateBudgetFile(file);
+            BudDS ds = new BudDS(file, true);
+            ds.CurrentSettings.HistoryMode = true;
+            ds.CurrentSettings.GeneratedDate = Today.AddDays(-21);
+            BudDS.AccountRow main = ds.Account.FindByAccountID(1);
+            main.ReconciledDate = Today.AddDays(-10);
+            main.ReconciledBalance = 1000;
+            BudDS.HeadingRow living = AddHeading(ds, "Living", "E", 1);
+            BudDS.HeadingRow income = AddHeading(ds, "Income", "A", 2);
+            AddItem(ds, AddCategory(ds, "Rent", living, "R"), -800, "M", Today.AddDays(5));
+            BudDS.CategoryRow food = AddCategory(ds, "Food", living, "R");
+            AddItem(ds, food, -100, "W", Today.AddDays(-20));
+            AddItem(ds, AddCategory(ds, "Salary", income, "R"), 2500, "M", Today.AddDays(10));
+            ds.Transaction.AddTransaction(EPaymentType.Expenses, AddCategory(ds, "Repairs", living, "I").CategoryID, false, 1, Today.AddDays(-2), -120);
+            ds.Transaction.AddTransaction(EPaymentType.Expenses, food.CategoryID, false, 1, Today.AddDays(-1), -45).TransactionRow.TranStatusID = "C";
+            ds.SaveDSAll();
+            ds.Disconnect();
+            f = new FrmMain();
+            f.Show();
+            Assert.True(f.OpenBudget(file, null));
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            f.CloseBudget(false);
+            f.Close();
+            foreach (KeyValuePair<string, object> kv in saved)
+                Settings[kv.Key] = kv.Value;
+            Settings.Save();
+            File.Delete(file);
+        }
+
+        private static BudDS.HeadingRow AddHeading(BudDS ds, string Heading, string PaymentTypeID, byte Seq)
+        {
+            BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
+            hr.Heading = Heading;
+            hr.PaymentTypeID = PaymentTypeID;
+            hr.Seq = Seq;
+            ds.Heading.AddHeadingRow(hr);
+            return hr;
+        }
+
+        private static BudDS.CategoryRow AddCategory(BudDS ds, string Category, BudDS.HeadingRow hr, string CategoryTypeID)
+        {
+            BudDS.CategoryRow cr = ds.Category.NewCategoryRow();
+            cr.Category = Category;
+            cr.HeadingID = hr.HeadingID;
+            cr.CategoryTypeID = CategoryTypeID;
+            cr.CategoryDebtID = "N";
+            cr.IsNet = false;
+            cr.DefaultAccountID = 1;
+            ds.Category.AddCategoryRow(cr);
+            return cr;
+        }
+
+        private static void AddItem(BudDS ds, BudDS.CategoryRow cr, float Amount, string Periodicity, DateTime NextDate)
+        {
+            BudDS.ScheduleDetailRow sd = ds.Schedule.AddSchedule(cr.CategoryID, true);
+            sd.Amount = Amount;
+            sd.ScheduleRow.Periodicity = Periodicity;
+            sd.ScheduleRow.NextDate = NextDate;
+        }
+
+        // Runs Act on the next modal form of that type to open, from the message loop; a failure
+        // closes the form and is thrown by Check.
+        private static void On(string Type, Action<Form> Act)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.GetType().Name == Type && d.Modal && d.Visible && !Handled.Contains(d));
+                if (dlg == null)
+                    return;
+                timer.Dispose();
+                Handled.Add(dlg);
+                dlg.BeginInvoke((Action)delegate
+                {
+                    try { Act(dlg); }
+                    catch (Exception ex) { HandlerError = ex; dlg.Close(); }
+                });
+            };
+            timer.Start();
+        }
+
+        private static void Check()
+        {
+            Exception ex = HandlerError;
+            HandlerError = null;
+            if (ex != null)
+                throw new Exception("In a dialog: " + ex.Message, ex);
+        }
+
+        private static object Field(object o, string Name)
+        {
+            return o.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static T Find<T>(Control Parent, string Name) where T : Control
+        {
+            return (T)Parent.Controls.Find(Name, true).First();
+        }
+
+        private static void Click(object Owner, string Item)
+        {
+            ((ToolStripItem)Field(Owner, Item)).PerformClick();
+            Application.DoEvents();
+            Check();
+        }
+
+        private void View(string Text)
+        {
+            TabControl tabs = Find<TabControl>(f, "tabViews");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(tp => tp.Text == Text);
+            Application.DoEvents();
+        }
+
+        private BudDS.CategoryRow Category(string Name)
+        {
+            return (BudDS.CategoryRow)f.CurrentDS.Category.Select("Category='" + Name + "'")[0];
+        }
+
+        // The value a user types into a box, committed as the box is left.
+        private static void Type(TextBox Box, string Text, Control Next)
+        {
+            Box.Focus();
+            Box.Text = Text;
+            Next.Focus();
+        }
+
+        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection Nodes)
+        {
+            foreach (TreeNode n in Nodes)
+            {
+                yield return n;
+                foreach (TreeNode c in ViewTests.Nodes(n.Nodes))
+                    yield return c;
+            }
+        }
+
+        // Tools > Edit Categories, Add in the categories of the selected group: the new category is
+        // in the Budget View's outline, in its group.
+        [Fact]
+        public void CategoryAddedInEditCategoriesShowsInTheBudgetViewTree()
+        {
+            On("FrmHeadings", frm =>
+            {
+                On("FrmNewCategory", nc =>
+                {
+                    Find<TextBox>(nc, "txtName").Text = "Petrol";
+                    Find<Button>(nc, "btnOK").PerformClick();
+                });
+                ((ToolStripItem)Field(frm, "btnAddCategory")).PerformClick();
+                frm.Close();
+            });
+            f.EditCategories(-1);
+            Application.DoEvents();
+            Check();
+            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
+            TreeNode petrol = Nodes(tree.Nodes).Single(n => n.Text == "Petrol");
+            Assert.Equal("Living", petrol.Parent.Text);
+        }
+
+        // Budget View, Food selected, Add: an item of 60 a month from the editor is in the Cash Flow
+        // View's Food row, in the month of its first payment.
+        [Fact]
+        public void BudgetItemForecastShowsInTheCashFlowView()
+        {
+            View("Budget View");
+            f.BudgetForm.SelectCategory(Category("Food"));
+            On("FrmEditDefinition", frm =>
+            {
+                Control ctl = (Control)Field(frm, "ctlpaymentSchedule");
+                ListControl cboPeriodicity = Find<ListControl>(ctl, "cboPeriodicity");
+                Type(Find<TextBox>(ctl, "txtAmountOut"), "60", cboPeriodicity);
+                cboPeriodicity.SelectedValue = "M";
+                Find<Button>(frm, "btnClose").PerformClick();
+            });
+            Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "navAddNewItem");
+            BudDS.ForecastRow first = Category("Food").GetForecastRows().Where(fr => fr.Amount == -60).OrderBy(fr => fr.TranDate).First();
+
+            View("Cash Flow View");
+            Cashflow cf = f.SpreadsheetForm.ctlCashflow;
+            DataGridView grd = (DataGridView)Field(cf, "grdSpreadsheet");
+            int col = cf.CurrentPlanningPeriods.FindLastIndex(d => d <= first.TranDate);
+            DateTime from = cf.CurrentPlanningPeriods[col], to = cf.CurrentPlanningPeriods[col + 1];
+            float expected = -Category("Food").GetForecastRows().Where(fr => fr.TranDate >= from && fr.TranDate < to).Sum(fr => fr.Amount);
+            // Period columns start after Group, Color, Category and Total.
+            DataGridViewRow food = grd.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == "Food");
+            Assert.Equal(expected, Convert.ToSingle(food.Cells[4 + col].Value));
+        }
+
+        // Accounting View, the main account selected, Add: a payment of 45 entered in the payment
+        // editor takes 45 off the account's balance.
+        [Fact]
+        public void PaymentRecordedInTheAccountingViewChangesItsBalance()
+        {
+            View("Accounting View");
+            BudDS.AccountRow main = f.CurrentDS.Account.FindByAccountID(1);
+            ((AccountTreeControl)Field(f.AccountingForm, "ctlAccountTree")).SelectNodeWithTag(main);
+            Application.DoEvents();
+            ToolStripItem total = (ToolStripItem)Field(Field(f.AccountingForm, "ctlAccountControl"), "lblTotal");
+            float before = main.BalanceToDate;
+            Assert.EndsWith(before.ToString("#,##0.00"), total.Text);
+            On("FrmEditPayment", frm =>
+            {
+                Control ctl = (Control)Field(frm, "ctlpaymentActual");
+                ListControl cboCategory = Find<ListControl>(ctl, "cboCategory");
+                cboCategory.Focus();
+                cboCategory.SelectedValue = Category("Rent").CategoryID;
+                Type(Find<TextBox>(ctl, "txtAmountOut"), "45", Find<TextBox>(ctl, "txtDescription"));
+                Find<Button>(frm, "btnClose").PerformClick();
+            });
+            Click(f.AccountingForm.ctlHistory, "btnAdd");
+            Assert.Equal(before - 45, main.BalanceToDate);
+            Assert.EndsWith((before - 45).ToString("#,##0.00"), total.Text);
+        }
+
+        // Budget View, Rent's item edited, Add Seasons: January weighted 2 of 13 with the year's
+        // amount kept doubles January's payment against the other months'.
+        [Fact]
+        public void SeasonsChangeABudgetItemsMonthlyAmounts()
+        {
+            View("Budget View");
+            f.BudgetForm.SelectCategory(Category("Rent"));
+            On("FrmEditDefinition", frm =>
+            {
+                On("FrmSeasons", fs =>
+                {
+                    DataGridView grd = Find<DataGridView>(fs, "grdSeasons");
+                    grd.CurrentCell = grd.Rows[0].Cells[1];
+                    grd.BeginEdit(true);
+                    grd.EditingControl.Text = "2";
+                    grd.CurrentCell = grd.Rows[0].Cells[2];
+                    Find<Button>(fs, "btnOK").PerformClick();
+                });
+                On("FrmEditDefinition", again => Find<Button>(again, "btnClose").PerformClick());
+                ((ToolStripItem)Field(frm, "btnSeasons")).PerformClick();
+            });
+            Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnEdit");
+            List<BudDS.ForecastRow> rent = Category("Rent").GetForecastRows().OrderBy(fr => fr.TranDate).ToList();
+            float january = rent.First(fr => fr.TranDate.Month == 1).Amount;
+            float other = rent.First(fr => fr.TranDate.Month == 3).Amount;
+            Assert.Equal(-9600f * 2 / 13, january, 2);
+            Assert.Equal(-9600f / 13, other, 2);
+        }
+
+        // Cash Flow View, Delay All to the latest date offered (tomorrow): the unconfirmed repair of
+        // two days ago moves to it; the confirmed grocery payment stays.
+        [Fact]
+        public void DelayAllMovesUncommittedPaymentsToTheChosenDate()
+        {
+            View("Cash Flow View");
+            On("FrmDelayNonReg", frm =>
+            {
+                On("MessageBoxForm", ask =>
+                {
+                    On("MessageBoxForm", done => done.DialogResult = DialogResult.OK);
+                    ask.DialogResult = DialogResult.OK;
+                });
+                ((FrmDelayNonReg)frm).dtm.Value = ((FrmDelayNonReg)frm).dtm.MaxDate;
+                Find<Button>(frm, "btnOK").PerformClick();
+            });
+            Click(f.SpreadsheetForm.ctlCashflow, "btnDelayNonReg");
+            Assert.Equal(Today.AddDays(1), Category("Repairs").GetTranDetailRows().Single().TranDate);
+            Assert.Equal(Today.AddDays(-1), Category("Food").GetTranDetailRows().Single(td => td.Amount == -45).TranDate);
+        }
+
+        // Tracking View with scheduled amounts shown, Food selected: the history of the category,
+        // with the payment recorded yesterday, is set against what was scheduled.
+        [Fact]
+        public void TrackingViewComparesARecordedPaymentWithItsBudget()
+        {
+            Settings["ShowSceduled"] = true;
+            View("Tracking View");
+            f.TrackingForm.SelectCategory(Category("Food"));
+            Application.DoEvents();
+            float history = -Category("Food").GetTranDetailRows().Sum(td => td.Amount);
+            Assert.Equal(345f, history);
+            string status = Find<StatusStrip>(f, "statusStrip").Items.Cast<ToolStripItem>().First().Text;
+            Assert.StartsWith("Food: History $345 vs $", status);
+            Assert.Contains(" scheduled", status);
+            Assert.StartsWith("History: ", Find<Label>(f.TrackingForm, "lblPct").Text);
+        }
+
+        // Tools > Situation: the Balance Sheet line gives the money in the accounts at the
+        // Track-To date.
+        [Fact]
+        public void SituationShowsTheCashPosition()
+        {
+            string balance = null;
+            On("FrmSituation", frm =>
+            {
+                DataGridView grd = (DataGridView)Field(frm, "grd");
+                DataGridViewRow row = grd.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value).Trim() == "Balance Sheet");
+                balance = Convert.ToString(row.Cells[2].Value).Trim();
+                Find<Button>(frm, "btnCancel").PerformClick();
+            });
+            f.GetType().GetMethod("ShowSituation", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Check();
+            Assert.Equal("$" + f.CurrentDS.Account.FindByAccountID(1).BalanceToDate.ToString("#,##0"), balance);
+        }
+
+        // Budget View, Copy, exported: the CSV file holds the grid's visible columns and a line
+        // per budget item, an amount with a thousands comma quoted.
+        [Fact]
+        public void ListCopiedAsCsvHoldsTheGridsRows()
+        {
+            string csv = Path.ChangeExtension(file, ".csv");
+            View("Budget View");
+            On("MessageBoxForm", ask =>
+            {
+                On("DialogForm", save =>
+                {
+                    On("MessageBoxForm", done => done.DialogResult = DialogResult.OK);
+                    save.Controls.OfType<ListControl>().First(c => c.Text.EndsWith("Budget Items")).Text = csv;
+                    save.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                });
+                ask.DialogResult = DialogResult.OK;
+            });
+            Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnCopyClip");
+            string[] lines = File.ReadAllLines(csv);
+            File.Delete(csv);
+            DataGridView grd = ((PaymentScheduleGrid)Field(f.BudgetForm, "ctlpaymentScheduleGrid")).DataGrid;
+            Assert.Equal(grd.Rows.Count + 1, lines.Length);
+            Assert.Contains("Category", lines[0].Split(','));
+            Assert.Contains(lines, l => l.Contains(",Salary,") && l.Contains(",\"2,500.00\","));
+            Assert.All(lines, l => Assert.Equal(lines[0].Split(',').Length, l.Replace("\"2,500.00\"", "").Split(',').Length));
+        }
+    }
+}
