@@ -332,7 +332,7 @@ namespace BudgetInterface
             { return; }
             if (this.txtRecentBalance.Text != "")
             {
-                if (this.ac.LastKnownBalance != float.Parse(this.txtRecentBalance.Text))
+                if (this.ac.IsLastKnownBalanceNull() || this.ac.LastKnownBalance != float.Parse(this.txtRecentBalance.Text))
                 {
                     // A new balance is refused when the recent date equals the reconciliation
                     // date; the row is left unchanged.
@@ -569,6 +569,7 @@ namespace BudgetInterface
             this.txtRecentBalance.TextChanged += new EventHandler(this.txtRecentBalance_TextChanged);
             this.txtRecentBalance.Validating += new CancelEventHandler(this.txtRecentBalance_Validating);
             this.txtRecentBalance.Validated += new EventHandler(this.txtRecentBalance_Validated);
+            this.txtRecentBalance.KeyDown += new KeyEventHandler(this.txtRecentBalance_KeyDown);
             // 
             // txtReconcilledBalance
             // 

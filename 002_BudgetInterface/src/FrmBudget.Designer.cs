@@ -334,6 +334,7 @@ namespace BudgetInterface
          this.ctlpaymentScheduleGrid.UpdateEnable += new System.EventHandler(this.ctlpaymentScheduleGrid_UpdateEnable);
          this.ctlpaymentScheduleGrid.UpdateDisable += new System.EventHandler(this.ctlpaymentScheduleGrid_UpdateDisable);
          this.ctlpaymentScheduleGrid.Preview += new System.EventHandler(this.ctlpaymentScheduleGrid_Preview);
+         this.ctlpaymentScheduleGrid.CategorySelect += new BudgetInterface.CategorySelectEventHandler(this.ctlpaymentScheduleGrid_CategorySelect);
          // 
          // tpgForecast
          // 
