@@ -862,6 +862,8 @@ namespace BudgetInterface
 			btnAppearance.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
 			btnAppearance.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			btnAppearance.ForeColor = Color.Maroon;
+			// Mono paints a button in the colour of its panel; the button's own colour keeps the maroon text readable.
+			btnAppearance.BackColor = SystemColors.Control;
 			btnAppearance.Location = new Point(627, 4);
 			btnAppearance.Name = "btnAppearance";
 			btnAppearance.Size = new Size(84, 33);

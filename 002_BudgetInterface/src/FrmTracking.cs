@@ -1509,6 +1509,8 @@ namespace BudgetInterface
             this.btnAppearance.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnAppearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnAppearance.ForeColor = System.Drawing.Color.Maroon;
+            // Mono paints a button in the colour of its panel; the button's own colour keeps the maroon text readable.
+            this.btnAppearance.BackColor = System.Drawing.SystemColors.Control;
             this.btnAppearance.Location = new System.Drawing.Point(546, 6);
             this.btnAppearance.Name = "btnAppearance";
             this.btnAppearance.Size = new System.Drawing.Size(84, 33);
