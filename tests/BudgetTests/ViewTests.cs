@@ -344,6 +344,29 @@ namespace BudgetTests
             Assert.Equal("$" + f.CurrentDS.Account.FindByAccountID(1).BalanceToDate.ToString("#,##0"), balance);
         }
 
+        // Budget View, Rent selected, Tools > Regenerate: the view's back-date item stands in the
+        // menu and opens the regenerate dialog on the selected category.
+        [Fact]
+        public void ToolsRegenerateFromTheBudgetViewBackDatesTheSelectedCategory()
+        {
+            View("Budget View");
+            f.BudgetForm.SelectCategory(Category("Rent"));
+            ToolStripMenuItem tools = f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Tools");
+            ToolStripItem regenerate = tools.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "&Regenerate...");
+            Assert.Equal("mnuBackdate", regenerate.Name);
+            RadioButton category = null;
+            On("FrmRefresh", frm =>
+            {
+                category = Find<RadioButton>(frm, "optCategory");
+                Find<Button>(frm, "btnCancel").PerformClick();
+            });
+            regenerate.PerformClick();
+            Application.DoEvents();
+            Check();
+            Assert.True(category.Checked);
+            Assert.Equal("Rent", category.Text);
+        }
+
         // Budget View, Copy, exported: the CSV file holds the grid's visible columns and a line
         // per budget item, an amount with a thousands comma quoted.
         [Fact]
