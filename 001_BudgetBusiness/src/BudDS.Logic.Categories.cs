@@ -327,12 +327,14 @@ namespace BudgetBusiness {
             /// <summary>
             /// Recorded payments of the category over Dates, added per period into MetaData.
             /// Confirmed counts confirmed payments only, Saving only savings and Expenditure no
-            /// savings; long carry-over amounts put aside are not payments. ToDate, when given,
-            /// ends the payments counted. Valid is set when a payment falls in the range.
+            /// savings; long carry-over amounts put aside are not payments. Forecast counts none
+            /// (the forecasts alone, from CalcForecastTotals). ToDate, when given, ends the
+            /// payments counted. Valid is set when a payment falls in the range.
             /// </summary>
             public float CalcActualTotals(List<DateTime> Dates, int DoSpread, ref float[] MetaData, DateTime ToDate, EDataType dt, ref bool Valid, string Filter, sbyte OneOff) {
                 if (MetaData == null || MetaData.Length < Dates.Count) { MetaData = new float[Dates.Count]; }
                 float Total = 0;
+                if (dt == EDataType.Forecast) { return Total; }
                 bool SavingRow;
                 bool SavingCategory = (dt == EDataType.Saving || dt == EDataType.Expenditure) && !IsIsSavingNull() && IsSaving;
                 foreach (DataRow dr in SelectRows(((BudDS)Table.DataSet).TranDetail, Filter)) {

@@ -18,7 +18,9 @@ namespace BudgetBusiness {
         /// including ToDate, so ToDate becomes the generated (planning) date. A from date on or
         /// after the to date generates nothing. Items in carry-over categories give carry-overs
         /// (source C), others scheduled payments (source S); all are generated (status G), except
-        /// on a first run, when those up to today are already confirmed.
+        /// on a first run, when those up to today are already confirmed. With DeleteFirst (the
+        /// planning date moving on, as at opening a file) the budgetted amounts of those dates
+        /// are made again as well; a regeneration (FrmRefresh, UI.Regenerate) leaves them.
         /// </summary>
         public void GenerateTransactions(DateTime FromDate, DateTime ToDate, bool DeleteFirst, bool Forecast, bool RecalcBalances, List<short> CategoryIDs, bool FirstRun, bool ExpireCarryOvers, bool SaveBeforeForecast = false) {
             if (DeleteFirst && FromDate < ToDate) {
@@ -58,6 +60,11 @@ namespace BudgetBusiness {
                 SwitchBackPayments(Active);
             }
             RelinkCarryOvers();
+            // What is budgetted for the new dates is kept too, to track the payments against.
+            if (DeleteFirst && FromDate < ToDate) {
+                DeleteBudgeted(FromDate, CategoryIDs);
+                GenerateBudgetted(FromDate, ToDate, CategoryIDs, FirstRun);
+            }
             if (CategoryIDs == null && Settings[0].GeneratedDate != ToDate) {
                 Settings[0].GeneratedDate = ToDate;
             }
@@ -237,6 +244,7 @@ namespace BudgetBusiness {
 
         public void DeleteGeneratedTransactions(DateTime FromDate, bool Confirmed, bool CarryOvers, bool Forecast, List<short> CategoryIDs) {
             DeleteGeneratedTransactions(FromDate, DateTime.MaxValue, Confirmed, CarryOvers, Forecast, CategoryIDs);
+            DeleteBudgeted(FromDate, CategoryIDs);
             // Nothing generated is left after FromDate, so generation starts again from there.
             if (CategoryIDs == null && Settings[0].GeneratedDate > FromDate) {
                 Settings[0].GeneratedDate = FromDate;

@@ -132,38 +132,51 @@ namespace BudgetBusiness {
         Indicator = 0,
     }
 
+    /// <summary>
+    /// What a total adds up. The order counts: the first three are recorded payments (the savings
+    /// section of a report shows a type below 3 as Recorded, Reporting.8.cs ShowSavings), payments
+    /// and forecasts run up to CashForecast (IncomeExpenseReport shows debt movement for those),
+    /// and the budget types start at BudgetByPeriod (UI.PieChart and GetComparisonOverall take
+    /// their savings from BudgetHistory for those). The snapshot budget at a date has the names
+    /// of BudgetCurrent and the budget averaged over a range those of BudgetAverage, since
+    /// Reporting.CalcBudget, which knows only those two, is given the others by the callers that
+    /// choose between them on Settings.AverageBudget. What was scheduled, the budgetted amounts
+    /// up to the planning date and the forecasts after it, is ScheduledForecast ("Scheduled" in
+    /// the reports), which the Tracking View names BudgetHistory and Transaction; Transactions
+    /// are the recorded payments.
+    /// </summary>
     public enum EDataType {
         Actual,
-        AvgBudgetted,
-        Budget,
-        BudgetAverage,
-        BudgetByPeriod,
-        BudgetCurrent,
-        Budgetted,
-        BudgetHistory,
-        BudgettedY1,
-        BudgetVariance,
-        CashForecast,
-        Confirmed,
-        DataTypeDollar,
-        DifferenceBudgetActual,
-        Expenditure,
-        ExpenditureAndSavings,
-        ExpenditureAndSavings_OneOffByPeriod,
-        Forecast,
-        History,
-        OneOff,
         Payment,
         Recorded,
+        Confirmed,
+        History,
+        Transactions,
+        Expenditure,
         Saving,
-        ScheduledForecast,
-        Spending,
+        OneOff,
         StartAmount,
-        Total,
-        Transaction,
-        Budgeted = Budgetted,
+        DataTypeDollar,
+        Forecast,
+        ScheduledForecast,
+        CashForecast,
+        BudgetAverage,
+        BudgetCurrent,
+        BudgettedY1,
+        BudgetVariance,
+        DifferenceBudgetActual,
+        BudgetByPeriod = BudgetAverage,
+        AvgBudgetted = BudgetAverage,
+        ExpenditureAndSavings_OneOffByPeriod = BudgetAverage,
+        Total = BudgetAverage,
+        Budget = BudgetCurrent,
+        Budgetted = BudgetCurrent,
+        Budgeted = BudgetCurrent,
+        ExpenditureAndSavings = BudgetCurrent,
+        BudgetHistory = ScheduledForecast,
+        Transaction = ScheduledForecast,
         Savings = Saving,
-        Transactions = Transaction,
+        Spending = Expenditure,
     }
 
     /// <summary>

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BudgetBusiness;
+using BudgetInterface;
+using Xunit;
+
+namespace BudgetTests
+{
+    // What the views total, on a budget opened as Program.Main opens one. The budget keeps history;
+    // it was last planned three months ago, so opening it generates Food's monthly payment of 100
+    // (from two months ago) and what was budgetted for those dates. From the budget date (the first
+    // of next month): a salary of 2,500 and rent of 800 monthly, savings of 200 monthly and a
+    // one-off repair of 300 within the three months ahead.
+    [Collection("UI")]
+    public class TrackingTests : IDisposable
+    {
+        private static readonly DateTime Today = DateTime.Today;
+        private static readonly DateTime BudgetDate = Today.AddDays(1 - Today.Day).AddMonths(1);
+        private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
+            .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
+        private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "LastBudgetFile",
+            "ShowSceduled", "ReportPerBudgetPeriod", "TrackingGraphIndex", "ExcludeOneOff" };
+        private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
+        private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
+        private FrmMain f;
+
+        public TrackingTests()
+        {
+            Settings["OpenPreviousBudget"] = false;
+            Settings["ShowSituationAtstart"] = false;
+            Settings["NewFeatureShown"] = 100000;
+            Settings["ShowSceduled"] = true;
+            Settings["ReportPerBudgetPeriod"] = false;
+            Settings["TrackingGraphIndex"] = 0;
+            Settings["ExcludeOneOff"] = false;
+        }
+
+        public void Dispose()
+        {
+            if (f != null)
+            {
+                f.CloseBudget(false);
+                f.Close();
+            }
+            foreach (KeyValuePair<string, object> kv in saved)
+                Settings[kv.Key] = kv.Value;
+            Settings.Save();
+            File.Delete(file);
+        }
+
+        private void Open(bool AverageBudget)
+        {
+            BudDS.CreateBudgetFile(file);
+            BudDS ds = new BudDS(file, true);
+            BudDS.SettingsRow st = ds.CurrentSettings;
+            st.HistoryMode = true;
+            st.UpdatePlanning = false;
+            st.GeneratedDate = Today.AddMonths(-3);
+            st.BudgetDate = BudgetDate;
+            st.nMonthsAhead = 3;
+            st.nMonthsHistory = 3;
+            st.BudgetPeriodicityID = "M";
+            st.AverageBudget = AverageBudget;
+            BudDS.HeadingRow living = AddHeading(ds, "Living", "E");
+            BudDS.HeadingRow income = AddHeading(ds, "Income", "A");
+            AddItem(ds, AddCategory(ds, "Food", living, "R"), -100, "M", Today.AddMonths(-2));
+            AddItem(ds, AddCategory(ds, "Rent", living, "R"), -800, "M", BudgetDate);
+            AddItem(ds, AddCategory(ds, "Savings", living, "U"), -200, "M", BudgetDate);
+            AddItem(ds, AddCategory(ds, "Repairs", living, "I"), -300, "O", BudgetDate.AddDays(10));
+            AddItem(ds, AddCategory(ds, "Salary", income, "R"), 2500, "M", BudgetDate);
+            ds.SaveDSAll();
+            ds.Disconnect();
+            f = new FrmMain();
+            f.Show();
+            Assert.True(f.OpenBudget(file, null));
+            Application.DoEvents();
+        }
+
+        private static BudDS.HeadingRow AddHeading(BudDS ds, string Heading, string PaymentTypeID)
+        {
+            BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
+            hr.Heading = Heading;
+            hr.PaymentTypeID = PaymentTypeID;
+            hr.Seq = (byte)ds.Heading.Rows.Count;
+            ds.Heading.AddHeadingRow(hr);
+            return hr;
+        }
+
+        private static BudDS.CategoryRow AddCategory(BudDS ds, string Category, BudDS.HeadingRow hr, string CategoryTypeID)
+        {
+            BudDS.CategoryRow cr = ds.Category.NewCategoryRow();
+            cr.Category = Category;
+            cr.HeadingID = hr.HeadingID;
+            cr.CategoryTypeID = CategoryTypeID;
+            cr.CategoryDebtID = "N";
+            cr.IsNet = false;
+            cr.DefaultAccountID = 1;
+            ds.Category.AddCategoryRow(cr);
+            return cr;
+        }
+
+        private static void AddItem(BudDS ds, BudDS.CategoryRow cr, float Amount, string Periodicity, DateTime NextDate)
+        {
+            BudDS.ScheduleDetailRow sd = ds.Schedule.AddSchedule(cr.CategoryID, true);
+            sd.Amount = Amount;
+            sd.ScheduleRow.Periodicity = Periodicity;
+            sd.ScheduleRow.NextDate = NextDate;
+        }
+
+        private void View(string Text)
+        {
+            TabControl tabs = (TabControl)f.Controls.Find("tabViews", true).First();
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(tp => tp.Text == Text);
+            Application.DoEvents();
+        }
+
+        private BudDS.CategoryRow Category(string Name)
+        {
+            return (BudDS.CategoryRow)f.CurrentDS.Category.Select("Category='" + Name + "'")[0];
+        }
+
+        private static object Field(object o, string Name)
+        {
+            return o.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        private string Status(string Label)
+        {
+            return ((ToolStripItem)Field(f, Label)).Text;
+        }
+
+        // Food's latest payment recorded at 110: the Tracking View sets Food's payments against
+        // what was budgetted for the same dates, 10 over the 300 budgetted.
+        [Fact]
+        public void RecordedPaymentAboveItsBudgetShowsOverInTheTrackingView()
+        {
+            Open(false);
+            Category("Food").GetTranDetailRows().OrderBy(td => td.TranDate).Last().Amount = -110;
+            View("Tracking View");
+            f.TrackingForm.SelectCategory(Category("Food"));
+            Application.DoEvents();
+            Assert.Equal("History: 3% Over", ((Label)f.TrackingForm.Controls.Find("lblPct", true).First()).Text);
+            Assert.EndsWith(": History $310 vs $300 scheduled (3% Over)", Status("lblStatus"));
+        }
+
+        // The Scheduled Payments tab of the Tracking View, Food selected: what was budgetted on
+        // each date Food's payments were generated for, as the budget item set it.
+        [Fact]
+        public void ScheduledPaymentsTabListsWhatWasBudgettedForTheTrackedDates()
+        {
+            Open(false);
+            View("Tracking View");
+            f.TrackingForm.SelectCategory(Category("Food"));
+            Application.DoEvents();
+            DataGridView grd = ((PaymentBudgettedGrid)Field(f.TrackingForm, "ctlpaymentBudgettedGrid")).DataGrid;
+            BudDS.BudgettedRow[] rows = grd.Rows.Cast<DataGridViewRow>().Select(r => (BudDS.BudgettedRow)((DataRowView)r.DataBoundItem).Row).ToArray();
+            Assert.Equal(Category("Food").GetTranDetailRows().Select(td => td.TranDate).OrderBy(d => d),
+                rows.Select(br => br.TranDate).OrderBy(d => d));
+            Assert.Equal(new[] { Today.AddMonths(-2), Today.AddMonths(-1), Today }, rows.Select(br => br.TranDate).OrderBy(d => d));
+            Assert.All(rows, br => Assert.Equal(-100f, br.Amount));
+        }
+
+        // Snapshot budget: the Budget View's status gives the budget per month at the budget date,
+        // income - expenses - savings; the one-off is not in a budget per month.
+        [Fact]
+        public void BudgetViewStatusGivesTheBudgetPerPeriodAtTheBudgetDate()
+        {
+            Open(false);
+            View("Budget View");
+            Assert.Equal("2,500 - 900 - 200 = $1,400", Status("lblStatus2"));
+        }
+
+        // Average budget: the budget per month averaged over the three months ahead, the one-off
+        // repair spread over them (100 a month).
+        [Fact]
+        public void BudgetViewStatusGivesTheBudgetPerPeriodAveragedOverTheMonthsAhead()
+        {
+            Open(true);
+            View("Budget View");
+            Assert.Equal("2,500 - 1,000 - 200 = $1,300", Status("lblStatus2"));
+        }
+    }
+}
