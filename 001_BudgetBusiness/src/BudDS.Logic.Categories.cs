@@ -326,8 +326,9 @@ namespace BudgetBusiness {
 
             /// <summary>
             /// Recorded payments of the category over Dates, added per period into MetaData.
-            /// Confirmed counts confirmed payments only, Saving only savings and Expenditure no
-            /// savings; long carry-over amounts put aside are not payments. Forecast counts none
+            /// Confirmed counts confirmed payments only, Saving and Recorded (the recorded savings
+            /// of a report's SAVINGS section) only savings and Expenditure no savings; long
+            /// carry-over amounts put aside are not payments. Forecast counts none
             /// (the forecasts alone, from CalcForecastTotals). ToDate, when given, ends the
             /// payments counted. Valid is set when a payment falls in the range.
             /// </summary>
@@ -336,14 +337,14 @@ namespace BudgetBusiness {
                 float Total = 0;
                 if (dt == EDataType.Forecast) { return Total; }
                 bool SavingRow;
-                bool SavingCategory = (dt == EDataType.Saving || dt == EDataType.Expenditure) && !IsIsSavingNull() && IsSaving;
+                bool SavingCategory = (dt == EDataType.Saving || dt == EDataType.Recorded || dt == EDataType.Expenditure) && !IsIsSavingNull() && IsSaving;
                 foreach (DataRow dr in SelectRows(((BudDS)Table.DataSet).TranDetail, Filter)) {
                     TranDetailRow td = (TranDetailRow)dr;
                     if (td.IsTranDateNull() || !PassesFlag(OneOff, td.OneOff)) { continue; }
                     if (!td.IsLongCOStatusNull() && td.LongCOStatus == 1) { continue; }
                     if (dt == EDataType.Confirmed && (td.IsTranStatusIDNull() || td.TranStatusID != "C")) { continue; }
                     SavingRow = SavingCategory && td.OneOff != 1;
-                    if ((dt == EDataType.Saving && !SavingRow) || (dt == EDataType.Expenditure && SavingRow)) { continue; }
+                    if (((dt == EDataType.Saving || dt == EDataType.Recorded) && !SavingRow) || (dt == EDataType.Expenditure && SavingRow)) { continue; }
                     DateTime Date = td.TranDate, EndDate = td.TranDate;
                     SpreadDates(DoSpread, td.TranDate, td.IsTranOrDueDateNull() ? td.TranDate : td.TranOrDueDate, td.OneOff, ref Date, ref EndDate,
                         delegate { return td.TransactionRow.EndDate; });

@@ -166,24 +166,46 @@ namespace BudgetTests
             Assert.All(rows, br => Assert.Equal(-100f, br.Amount));
         }
 
+        // A report's SAVINGS section takes the recorded payments as Recorded: 50 put in Savings
+        // yesterday, nothing of Food's payments.
+        [Fact]
+        public void RecordedSavingsAreThePaymentsOfTheSavingCategories()
+        {
+            Open(false);
+            f.CurrentDS.Transaction.AddTransaction(EPaymentType.Expenses, Category("Savings").CategoryID, false, 1, Today.AddDays(-1), -50);
+            List<DateTime> dates = new List<DateTime> { Today.AddMonths(-3), Today.AddDays(1) };
+            float[] meta = null;
+            bool valid = false;
+            Assert.Equal(0f, Category("Food").CalcActualTotals(dates, 0, ref meta, DateTime.MinValue, EDataType.Recorded, ref valid, "", -1));
+            Assert.False(valid);
+            Assert.Equal(-50f, Category("Savings").CalcActualTotals(dates, 0, ref meta, DateTime.MinValue, EDataType.Recorded, ref valid, "", -1));
+        }
+
         // Snapshot budget: the Budget View's status gives the budget per month at the budget date,
-        // income - expenses - savings; the one-off is not in a budget per month.
+        // income - expenses - savings (the one-off is not in a budget per month), and that of the
+        // category selected.
         [Fact]
         public void BudgetViewStatusGivesTheBudgetPerPeriodAtTheBudgetDate()
         {
             Open(false);
             View("Budget View");
             Assert.Equal("2,500 - 900 - 200 = $1,400", Status("lblStatus2"));
+            f.BudgetForm.SelectCategory(Category("Rent"));
+            Application.DoEvents();
+            Assert.Equal("Rent: -$800", Status("lblStatus"));
         }
 
         // Average budget: the budget per month averaged over the three months ahead, the one-off
-        // repair spread over them (100 a month).
+        // repair spread over them (100 a month), overall and for the category selected.
         [Fact]
         public void BudgetViewStatusGivesTheBudgetPerPeriodAveragedOverTheMonthsAhead()
         {
             Open(true);
             View("Budget View");
             Assert.Equal("2,500 - 1,000 - 200 = $1,300", Status("lblStatus2"));
+            f.BudgetForm.SelectCategory(Category("Repairs"));
+            Application.DoEvents();
+            Assert.Equal("Repairs: -$100", Status("lblStatus"));
         }
     }
 }
