@@ -734,7 +734,8 @@ namespace BudgetBusiness {
         public partial class ScheduleDataTable {
 
             /// <summary>
-            /// Keeps the effective last date in step with the dates and period of a schedule.
+            /// Keeps the effective last date in step with the dates and period of a schedule, and
+            /// its payments showing the schedule's dates, period and texts.
             /// </summary>
             protected override void OnColumnChanged(DataColumnChangeEventArgs e) {
                 base.OnColumnChanged(e);
@@ -744,6 +745,13 @@ namespace BudgetBusiness {
                     case "Periodicity":
                     case "nPeriods":
                         ((ScheduleRow)e.Row).CalcEffectiveLastDate();
+                        ((ScheduleRow)e.Row).CopyToDetails();
+                        break;
+                    case "FirstDate":
+                    case "Description":
+                    case "Reference":
+                    case "PartyID":
+                        ((ScheduleRow)e.Row).CopyToDetails();
                         break;
                 }
             }
@@ -950,6 +958,29 @@ namespace BudgetBusiness {
                 }
                 if (IsEffectiveLastDateNull() || EffectiveLastDate != d) {
                     EffectiveLastDate = d;
+                }
+            }
+
+            /// <summary>
+            /// Each payment takes the schedule's next date, period, texts and payee, and works out
+            /// its description of the period and its amount per budget period again. The payments'
+            /// own handlers do not copy them back (IsUpatingDetails).
+            /// </summary>
+            internal void CopyToDetails() {
+                if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted) {
+                    return;
+                }
+                bool WasUpdating = IsUpatingDetails;
+                IsUpatingDetails = true;
+                try {
+                    foreach (ScheduleDetailRow sd in GetScheduleDetailRows()) {
+                        if (sd.RowState != DataRowState.Deleted) {
+                            sd.CopyDataFromSchedule();
+                            sd.CalcAmountPerPeriod();
+                        }
+                    }
+                } finally {
+                    IsUpatingDetails = WasUpdating;
                 }
             }
 

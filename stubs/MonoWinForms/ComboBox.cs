@@ -4,6 +4,10 @@
 // it only once the form's binding context is asked for (as the form is shown), losing the selection,
 // and raises SelectedIndexChanged while filling, so a form's handlers ran before the other lists they
 // read were filled. This one is filled before an item is selected or read, and silently, as .NET's is.
+// An item clicked in the open list: .NET closes the list (DropDownClosed) and then raises
+// SelectedIndexChanged, so the program's handlers, which ignore changes while the list is open, take
+// the choice; Mono raises SelectedIndexChanged while the list is still open. This one raises it after
+// DropDownClosed, as .NET does.
 extern alias swf;
 
 namespace System.Windows.Forms
@@ -11,6 +15,7 @@ namespace System.Windows.Forms
     public class ComboBox : swf::System.Windows.Forms.ComboBox
     {
         private bool binding;
+        private bool changedOpen;
 
         public new object SelectedValue
         {
@@ -48,8 +53,22 @@ namespace System.Windows.Forms
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            if (!binding)
+            if (binding)
+                return;
+            if (DroppedDown)
+                changedOpen = true;
+            else
                 base.OnSelectedIndexChanged(e);
+        }
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            base.OnDropDownClosed(e);
+            if (changedOpen)
+            {
+                changedOpen = false;
+                base.OnSelectedIndexChanged(e);
+            }
         }
     }
 }

@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BudgetBusiness;
+using BudgetInterface;
+using Xunit;
+
+namespace BudgetTests
+{
+    // Day-to-day jobs walked as a user walks them, from the main window on a small tracked budget:
+    // a Cheque account reconciled at 1,000 and a Savings account at 5,000 thirteen days ago, groups
+    // Income and Living, a salary of 2,500 monthly from ten days ahead and rent of 800 monthly from
+    // five days ahead (both on Cheque), and Food and Repairs (irregular) with no budget items.
+    // Dialogs are answered from timers.
+    [Collection("UI")]
+    public class DailyWalkTests : IDisposable
+    {
+        private static readonly DateTime Today = DateTime.Today;
+        private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
+            .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
+        private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
+            "ShowCashFlowView", "ShowPayPeriodView", "ShowSplits", "FuturePayments", "SHowVsHistory", "LastBudgetFile" };
+        private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
+        private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
+        private readonly FrmMain f;
+        private static Exception HandlerError;
+        private static readonly HashSet<Form> Handled = new HashSet<Form>();
+
+        public DailyWalkTests()
+        {
+            Settings["OpenPreviousBudget"] = false;
+            Settings["ShowSituationAtstart"] = false;
+            Settings["NewFeatureShown"] = 100000;
+            Settings["AllowMultipleAccounts"] = true;
+            Settings["ShowCashFlowView"] = true;
+            Settings["ShowPayPeriodView"] = true;
+            Settings["ShowSplits"] = true;
+            Settings["FuturePayments"] = true;
+            Settings["SHowVsHistory"] = true;
+            BudDS.CreateBudgetFile(file);
+            BudDS ds = new BudDS(file, true);
+            ds.CurrentSettings.HistoryMode = true;
+            BudDS.AccountRow cheque = ds.Account.FindByAccountID(1);
+            cheque.Account = "Cheque";
+            cheque.ReconciledDate = Today.AddDays(-13);
+            cheque.ReconciledBalance = 1000;
+            BudDS.AccountRow savings = ds.Account.NewAccountRow();
+            savings.Account = "Savings";
+            savings.AccountTypeID = "B";
+            savings.ReconciledDate = Today.AddDays(-13);
+            savings.ReconciledBalance = 5000;
+            ds.Account.AddAccountRow(savings);
+            BudDS.HeadingRow income = AddHeading(ds, "Income", "A", 1);
+            BudDS.HeadingRow living = AddHeading(ds, "Living", "E", 2);
+            AddItem(ds, AddCategory(ds, "Salary", income, "R"), 2500, "M", Today.AddDays(10));
+            AddItem(ds, AddCategory(ds, "Rent", living, "R"), -800, "M", Today.AddDays(5));
+            AddCategory(ds, "Food", living, "R");
+            AddCategory(ds, "Repairs", living, "I");
+            ds.SaveDSAll();
+            ds.Disconnect();
+            f = new FrmMain();
+            f.Show();
+            Assert.True(f.OpenBudget(file, null));
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            f.CloseBudget(false);
+            f.Close();
+            foreach (KeyValuePair<string, object> kv in saved)
+                Settings[kv.Key] = kv.Value;
+            Settings.Save();
+            File.Delete(file);
+        }
+
+        private static BudDS.HeadingRow AddHeading(BudDS ds, string Heading, string PaymentTypeID, byte Seq)
+        {
+            BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
+            hr.Heading = Heading;
+            hr.PaymentTypeID = PaymentTypeID;
+            hr.Seq = Seq;
+            ds.Heading.AddHeadingRow(hr);
+            return hr;
+        }
+
+        private static BudDS.CategoryRow AddCategory(BudDS ds, string Category, BudDS.HeadingRow hr, string CategoryTypeID)
+        {
+            BudDS.CategoryRow cr = ds.Category.NewCategoryRow();
+            cr.Category = Category;
+            cr.HeadingID = hr.HeadingID;
+            cr.CategoryTypeID = CategoryTypeID;
+            cr.CategoryDebtID = "N";
+            cr.IsNet = false;
+            cr.DefaultAccountID = 1;
+            ds.Category.AddCategoryRow(cr);
+            return cr;
+        }
+
+        private static void AddItem(BudDS ds, BudDS.CategoryRow cr, float Amount, string Periodicity, DateTime NextDate)
+        {
+            BudDS.ScheduleDetailRow sd = ds.Schedule.AddSchedule(cr.CategoryID, true);
+            sd.Amount = Amount;
+            sd.ScheduleRow.Periodicity = Periodicity;
+            sd.ScheduleRow.NextDate = NextDate;
+        }
+
+        // Runs Act on the next modal form of that type to open, from the message loop; a failure
+        // closes the form and is thrown by Check.
+        private static void On(string Type, Action<Form> Act)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.GetType().Name == Type && d.Modal && d.Visible && !Handled.Contains(d));
+                if (dlg == null)
+                    return;
+                timer.Dispose();
+                Handled.Add(dlg);
+                dlg.BeginInvoke((Action)delegate
+                {
+                    try { Act(dlg); }
+                    catch (Exception ex) { HandlerError = ex; dlg.Close(); }
+                });
+            };
+            timer.Start();
+        }
+
+        private static void Check()
+        {
+            Exception ex = HandlerError;
+            HandlerError = null;
+            if (ex != null)
+                throw new Exception("In a dialog: " + ex.Message, ex);
+        }
+
+        private static object Field(object o, string Name)
+        {
+            return o.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static T Find<T>(Control Parent, string Name) where T : Control
+        {
+            return (T)Parent.Controls.Find(Name, true).First();
+        }
+
+        private static void Click(object Owner, string Item)
+        {
+            ((ToolStripItem)Field(Owner, Item)).PerformClick();
+            Application.DoEvents();
+            Check();
+        }
+
+        private void View(string Text)
+        {
+            TabControl tabs = Find<TabControl>(f, "tabViews");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(tp => tp.Text == Text);
+            Application.DoEvents();
+        }
+
+        private BudDS.CategoryRow Category(string Name)
+        {
+            return (BudDS.CategoryRow)f.CurrentDS.Category.Select("Category='" + Name + "'")[0];
+        }
+
+        // The value a user types into a box, committed as the box is left.
+        private static void Type(TextBox Box, string Text, Control Next)
+        {
+            Box.Focus();
+            Box.Text = Text;
+            Next.Focus();
+        }
+
+        // An item picked with the mouse from a drop-down list: the list opens, the item is chosen
+        // and the list closes.
+        private static void Pick(ListControl Combo, object Value)
+        {
+            PropertyInfo dropped = Combo.GetType().GetProperty("DroppedDown");
+            Combo.Focus();
+            dropped.SetValue(Combo, true, null);
+            Combo.SelectedValue = Value;
+            dropped.SetValue(Combo, false, null);
+            Application.DoEvents();
+        }
+
+        private DataGridViewRow GridRow(PaymentScheduleGrid grid, BudDS.ScheduleDetailRow sd)
+        {
+            return grid.DataGrid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem).Row == sd);
+        }
+
+        // Budget View, Food selected, Add: 100 out picked weekly from the list, next in two days.
+        // The item pays weekly, and its row in the list shows the new period, the monthly amount
+        // (100 x 52 / 12), the next date and the description.
+        [Fact]
+        public void BudgetItemAddedInTheEditorShowsItsPeriodInTheList()
+        {
+            View("Budget View");
+            f.BudgetForm.SelectCategory(Category("Food"));
+            On("FrmEditDefinition", frm =>
+            {
+                Control ctl = (Control)Field(frm, "ctlpaymentSchedule");
+                Type(Find<TextBox>(ctl, "txtDescription"), "Groceries", Find<TextBox>(ctl, "txtAmountOut"));
+                ListControl cboPeriodicity = Find<ListControl>(ctl, "cboPeriodicity");
+                Type(Find<TextBox>(ctl, "txtAmountOut"), "100", cboPeriodicity);
+                Pick(cboPeriodicity, "W");
+                DateTimePicker next = Find<DateTimePicker>(ctl, "dtmNextDate");
+                next.Focus();
+                next.Value = Today.AddDays(2);
+                Find<Button>(frm, "btnClose").PerformClick();
+            });
+            PaymentScheduleGrid grid = (PaymentScheduleGrid)Field(f.BudgetForm, "ctlpaymentScheduleGrid");
+            Click(grid, "navAddNewItem");
+            BudDS.ScheduleDetailRow sd = Category("Food").GetScheduleDetailRows().Single();
+            Assert.Equal("W", sd.ScheduleRow.Periodicity);
+            Assert.Equal(Today.AddDays(2), sd.ScheduleRow.NextDate);
+            DataGridViewRow row = GridRow(grid, sd);
+            Assert.Equal("1 Week", row.Cells["FreqDescription"].Value);
+            Assert.Equal(-433.33f, Convert.ToSingle(row.Cells["AmountPerPeriod"].Value), 2);
+            Assert.Equal(Today.AddDays(2), row.Cells["NextDate"].Value);
+            Assert.Equal("Groceries", row.Cells["colDescription"].Value);
+            Assert.Equal(new[] { 2, 9, 16 }.Select(d => Today.AddDays(d)),
+                Category("Food").GetForecastRows().Select(fr => fr.TranDate).OrderBy(d => d).Take(3));
+        }
+    }
+}
