@@ -380,8 +380,13 @@ namespace BudgetInterface
 
         #region Splitstuff
 
+        // Mono's CommitEdit raises CellValidated itself (.NET's does not), so the commit below would
+        // come back here without end.
+        private bool CommittingPart;
         private void grdPayment_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
+            if (CommittingPart) return;
+            CommittingPart = true;
             try
             {
                 // Commits only cells that are being edited, so moving between cells without typing
@@ -394,6 +399,10 @@ namespace BudgetInterface
             }
             catch
             {
+            }
+            finally
+            {
+                CommittingPart = false;
             }
         }
 

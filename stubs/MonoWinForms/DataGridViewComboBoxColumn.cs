@@ -1,6 +1,8 @@
 // Stand-in for the parts of .NET Framework's Windows Forms that Mono's build lacks: the grid combo
 // column the program's designer code creates. Mono's combo cells show the stored value (an ID); .NET's
-// show the DisplayMember of the item whose ValueMember is that value. This column's cells do.
+// show the DisplayMember of the item whose ValueMember is that value. This column's cells do. Mono's
+// cells also open their list on the first item and store the text picked; .NET's open it on the cell's
+// item and store the ValueMember of the item picked, and so do these.
 extern alias swf;
 using System.ComponentModel;
 
@@ -28,6 +30,30 @@ namespace System.Windows.Forms
                             return props[DisplayMember].GetValue(item);
                     }
                 return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                object source = DataSource is IListSource ? ((IListSource)DataSource).GetList() : DataSource;
+                if (formattedValue != null && source is Collections.IList && DisplayMember != "" && ValueMember != "")
+                    foreach (object item in (Collections.IList)source)
+                    {
+                        PropertyDescriptorCollection props = TypeDescriptor.GetProperties(item);
+                        if (props[ValueMember] != null && props[DisplayMember] != null
+                            && Convert.ToString(props[DisplayMember].GetValue(item)) == Convert.ToString(formattedValue))
+                            return props[ValueMember].GetValue(item);
+                    }
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                swf::System.Windows.Forms.ComboBox combo = DataGridView.EditingControl as swf::System.Windows.Forms.ComboBox;
+                object value = GetValue(rowIndex);
+                if (combo != null && DataSource != null && ValueMember != "" && value != null && !(value is DBNull))
+                    combo.SelectedValue = value;
             }
         }
     }

@@ -226,5 +226,43 @@ namespace BudgetTests
             Assert.Equal(new[] { 2, 9, 16 }.Select(d => Today.AddDays(d)),
                 Category("Food").GetForecastRows().Select(fr => fr.TranDate).OrderBy(d => d).Take(3));
         }
+
+        // Budget View, Rent's item edited, Split: in the parts list the second part's category
+        // list opens on Rent, Food is picked for it with 200 out and the first part becomes 600.
+        // The rent of 800 is then paid as 600 of Rent and 200 of Food.
+        [Fact]
+        public void BudgetItemSplitAcrossTwoCategoriesInThePartsList()
+        {
+            View("Budget View");
+            f.BudgetForm.SelectCategory(Category("Rent"));
+            object opened = null;
+            On("FrmEditDefinition", frm =>
+            {
+                ((ToolStripItem)Field(frm, "btnSplit")).PerformClick();
+                DataGridView grd = Find<DataGridView>((Control)Field(frm, "ctlpaymentSchedule"), "grdPayment");
+                grd.Focus();
+                grd.CurrentCell = grd.Rows[1].Cells["colCategory"];
+                grd.BeginEdit(true);
+                ListControl list = (ListControl)grd.EditingControl;
+                opened = list.SelectedValue;
+                list.SelectedValue = Category("Food").CategoryID;
+                grd.CurrentCell = grd.Rows[1].Cells["AmountOut"];
+                grd.BeginEdit(true);
+                grd.EditingControl.Text = "200";
+                grd.CurrentCell = grd.Rows[0].Cells["AmountOut"];
+                grd.BeginEdit(true);
+                grd.EditingControl.Text = "600";
+                grd.CurrentCell = grd.Rows[0].Cells["colCategory"];
+                Find<Button>(frm, "btnClose").PerformClick();
+            });
+            Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnEdit");
+            Assert.Equal(Category("Rent").CategoryID, opened);
+            BudDS.ScheduleDetailRow rent = Category("Rent").GetScheduleDetailRows().Single();
+            BudDS.ScheduleDetailRow food = Category("Food").GetScheduleDetailRows().Single();
+            Assert.Same(rent.ScheduleRow, food.ScheduleRow);
+            Assert.Equal(-600f, rent.Amount);
+            Assert.Equal(-200f, food.Amount);
+            Assert.Equal(-200f, Category("Food").GetForecastRows().OrderBy(fr => fr.TranDate).First().Amount);
+        }
     }
 }
