@@ -22,6 +22,8 @@ namespace BudgetTests
         private readonly int featureShown = (int)Settings["NewFeatureShown"];
         private readonly string lastFile = (string)Settings["LastBudgetFile"];
         private readonly string template = (string)Settings["NewBudgetTemplate"];
+        private readonly string[] viewSettings = { "AllowMultipleAccounts", "ShowCashFlowView", "ShowPayPeriodView" };
+        private readonly bool[] views;
 
         public MainWindowTests()
         {
@@ -30,6 +32,10 @@ namespace BudgetTests
             Settings["ShowSituationAtstart"] = false;
             Settings["NewFeatureShown"] = 100000;
             Settings["NewBudgetTemplate"] = "";
+            // The optional views start hidden, as in a new installation.
+            views = viewSettings.Select(v => (bool)Settings[v]).ToArray();
+            foreach (string v in viewSettings)
+                Settings[v] = false;
         }
 
         public void Dispose()
@@ -39,6 +45,8 @@ namespace BudgetTests
             Settings["NewFeatureShown"] = featureShown;
             Settings["LastBudgetFile"] = lastFile;
             Settings["NewBudgetTemplate"] = template;
+            for (int i = 0; i < viewSettings.Length; i++)
+                Settings[viewSettings[i]] = views[i];
             Settings.Save();
             Directory.Delete(folder, true);
         }
