@@ -13,10 +13,10 @@ using Xunit;
 namespace BudgetTests
 {
     // What the views total, on a budget opened as Program.Main opens one. The budget keeps history;
-    // it was last planned three months ago, so opening it generates Food's monthly payment of 100
-    // (from two months ago) and what was budgetted for those dates. From the budget date (the first
-    // of next month): a salary of 2,500 and rent of 800 monthly, savings of 200 monthly and a
-    // one-off repair of 300 within the three months ahead.
+    // it was last planned three months ago, so opening it generates the payments since then and
+    // what was budgetted for them: Food's monthly 100 from two months ago, and the monthly salary
+    // of 2,500, rent of 800 and savings of 200, next due on the budget date (the first of next
+    // month). A one-off repair of 300 is due within the three months ahead.
     [Collection("UI")]
     public class TrackingTests : IDisposable
     {
@@ -166,19 +166,21 @@ namespace BudgetTests
             Assert.All(rows, br => Assert.Equal(-100f, br.Amount));
         }
 
-        // A report's SAVINGS section takes the recorded payments as Recorded: 50 put in Savings
-        // yesterday, nothing of Food's payments.
+        // A report's SAVINGS section takes the recorded payments as Recorded: Savings' payments (50
+        // put in yesterday with those generated), nothing of Food's.
         [Fact]
         public void RecordedSavingsAreThePaymentsOfTheSavingCategories()
         {
             Open(false);
             f.CurrentDS.Transaction.AddTransaction(EPaymentType.Expenses, Category("Savings").CategoryID, false, 1, Today.AddDays(-1), -50);
+            float saved = f.CurrentDS.TranDetail.Select("CategoryID=" + Category("Savings").CategoryID).Sum(r => ((BudDS.TranDetailRow)r).Amount);
             List<DateTime> dates = new List<DateTime> { Today.AddMonths(-3), Today.AddDays(1) };
             float[] meta = null;
             bool valid = false;
             Assert.Equal(0f, Category("Food").CalcActualTotals(dates, 0, ref meta, DateTime.MinValue, EDataType.Recorded, ref valid, "", -1));
             Assert.False(valid);
-            Assert.Equal(-50f, Category("Savings").CalcActualTotals(dates, 0, ref meta, DateTime.MinValue, EDataType.Recorded, ref valid, "", -1));
+            Assert.Equal(saved, Category("Savings").CalcActualTotals(dates, 0, ref meta, DateTime.MinValue, EDataType.Recorded, ref valid, "", -1));
+            Assert.True(saved <= -50);
         }
 
         // Snapshot budget: the Budget View's status gives the budget per month at the budget date,
