@@ -211,12 +211,26 @@ namespace BudgetBusiness {
             }
 
             /// <summary>
+            /// The categories a null list stands for, as the views pass it for All Categories:
+            /// every category but the fixed ones (ID 0 or less).
+            /// </summary>
+            private List<CategoryRow> AllIfNull(List<CategoryRow> Categories) {
+                if (Categories != null) { return Categories; }
+                List<CategoryRow> All = new List<CategoryRow>();
+                foreach (CategoryRow ct in this.Rows) {
+                    if (ct.RowState != DataRowState.Deleted && ct.CategoryID > 0) { All.Add(ct); }
+                }
+                return All;
+            }
+
+            /// <summary>
             /// The budget per month of the categories at BudgetDate (a twelfth of the annual
             /// budget), expenses negative.
             /// </summary>
             public double GetMonthlyBudget(List<CategoryRow> Categories, DateTime BudgetDate) {
                 double Total = 0;
                 double AnnualBudget;
+                Categories = AllIfNull(Categories);
                 foreach (CategoryRow ct in Categories) {
                     if (ct.AnnualBudget(BudgetDate, out AnnualBudget)) { Total += AnnualBudget; }
                 }
@@ -232,6 +246,7 @@ namespace BudgetBusiness {
                 float[] ActualData = new float[Dates.Count];
                 float[] BudgetData = new float[Dates.Count];
                 bool Valid = false;
+                Categories = AllIfNull(Categories);
                 foreach (CategoryRow ct in Categories) {
                     ct.CalcActualTotals(Dates, DoSpread, ref ActualData, DateTime.MinValue, DataType, ref Valid, "", OneOff);
                     if (Scheduled) {

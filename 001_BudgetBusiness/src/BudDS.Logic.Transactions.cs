@@ -1816,6 +1816,8 @@ namespace BudgetBusiness {
                     case "LastKnownDate":
                     case "LastKnownBalance":
                         ((AccountRow)e.Row).RecalculateFrom(DateTime.MinValue);
+                        // The balances to date and today that the views show follow at once.
+                        ReCalcBalances();
                         break;
                 }
             }
@@ -1963,6 +1965,9 @@ namespace BudgetBusiness {
                 }
                 finally {
                     this.RecordedPending = false;
+                    // An adjustment added above may have had the forecast balances worked out
+                    // from the balances before it: they go on from these.
+                    this.ForecastPending = true;
                     this.Calculating = false;
                 }
             }

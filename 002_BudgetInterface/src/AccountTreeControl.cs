@@ -406,6 +406,9 @@ namespace BudgetInterface
             // shows.
             if (favNode.Nodes.Count > 0) { All.Nodes.Add(favNode); }
             All.Expand();
+            // .NET's EnsureVisible creates the tree's handle, so selecting below raises AfterSelect
+            // even while the tree is hidden; Mono's does not, so the handle is made here.
+            if (!tvwAccountTree.IsHandleCreated) { tvwAccountTree.Handle.ToString(); }
             chosenNode.EnsureVisible();
             // The flag is cleared before chosenNode is selected, so AfterSelect raises
             // AccountSelected for the final choice. Errors while selecting are ignored.

@@ -1389,14 +1389,7 @@ namespace BudgetInterface
             MenuStrip Source = Child.MainMenuStrip;
             if (Source == null)
             {
-                foreach (Control c in Child.Controls)
-                {
-                    if (c is MenuStrip)
-                    {
-                        Source = (MenuStrip)c;
-                        break;
-                    }
-                }
+                Source = FirstMenuStrip(Child.Controls);
             }
             if (Source == null)
             {
@@ -1404,6 +1397,29 @@ namespace BudgetInterface
             }
             MergedChild = Child;
             MergeItems(Source.Items, menuStrip.Items);
+        }
+
+        // As .NET finds a form's menu when it names none: the first menu strip among the
+        // controls, then among their controls in turn (the Cash Flow View keeps its menu in a
+        // hidden panel).
+        private static MenuStrip FirstMenuStrip(Control.ControlCollection Controls)
+        {
+            foreach (Control c in Controls)
+            {
+                if (c is MenuStrip)
+                {
+                    return (MenuStrip)c;
+                }
+            }
+            foreach (Control c in Controls)
+            {
+                MenuStrip Inner = FirstMenuStrip(c.Controls);
+                if (Inner != null)
+                {
+                    return Inner;
+                }
+            }
+            return null;
         }
 
         private void MergeItems(ToolStripItemCollection Source, ToolStripItemCollection Target)

@@ -412,7 +412,7 @@ namespace BudgetInterface
             // 
             this.mnuComparisonReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuTrackingPayPeriod,
-            this.mnuIncomeExpensesPayPeriod});
+            this.mnuSpendingPayPeriod});
             this.mnuComparisonReports.MergeAction = System.Windows.Forms.MergeAction.MatchOnly;
             this.mnuComparisonReports.Name = "mnuComparisonReports";
             this.mnuComparisonReports.Size = new System.Drawing.Size(164, 22);

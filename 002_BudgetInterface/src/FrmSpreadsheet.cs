@@ -687,6 +687,13 @@ namespace BudgetInterface
 			ctlCashflow.PrintSpreadsheet(false);
 		}
 
+		// The view's Cash Flow Report stands in the Reports menu in place of the main window's,
+		// so it previews the spreadsheet as the view shows it.
+		private void mnuCashFlowReport_Click(object sender, EventArgs e)
+		{
+			PrintSpreadsheet();
+		}
+
 		private void FrmSpreadsheet_HelpRequested(object sender, HelpEventArgs hlpevent)
 		{
 			MainForm.ProvideHelp("Cash Flow View");
@@ -928,6 +935,7 @@ namespace BudgetInterface
 			mnuCashFlowReport.Name = "mnuCashFlowReport";
 			mnuCashFlowReport.Size = new Size(229, 22);
 			mnuCashFlowReport.Text = "Cash Flow Report";
+			mnuCashFlowReport.Click += mnuCashFlowReport_Click;
 			mnuPaymentFormPayPeriod.MergeAction = MergeAction.Replace;
 			mnuPaymentFormPayPeriod.Name = "mnuPaymentFormPayPeriod";
 			mnuPaymentFormPayPeriod.Size = new Size(229, 22);

@@ -1,3 +1,5 @@
+extern alias bi;
+
 using System;
 using System.IO;
 using System.Reflection;
@@ -5,6 +7,7 @@ using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using Button = bi::System.Windows.Forms.Button;
 
 namespace BudgetTests
 {

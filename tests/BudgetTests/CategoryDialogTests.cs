@@ -8,6 +8,7 @@ using Timer = System.Windows.Forms.Timer;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using Button = bi::System.Windows.Forms.Button;
 
 namespace BudgetTests
 {

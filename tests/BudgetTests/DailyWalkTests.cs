@@ -1,3 +1,5 @@
+extern alias bi;
+
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -9,6 +11,7 @@ using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using Button = bi::System.Windows.Forms.Button;
 
 namespace BudgetTests
 {
@@ -263,6 +266,32 @@ namespace BudgetTests
             Assert.Equal(-600f, rent.Amount);
             Assert.Equal(-200f, food.Amount);
             Assert.Equal(-200f, Category("Food").GetForecastRows().OrderBy(fr => fr.TranDate).First().Amount);
+        }
+
+        // Accounting View, Cheque (1,000, nothing paid since), recent balance dated today and set
+        // to 990: the balance today is 990, and so is the balance the forecasts go on from (the
+        // balance at the end of the forecasts is 990 + 3 x 2,500 - 3 x 800 in the 94 days ahead).
+        [Fact]
+        public void RecentBalanceIsWhereTheForecastBalancesStart()
+        {
+            View("Accounting View");
+            BudDS.AccountRow cheque = f.CurrentDS.Account.FindByAccountID(1);
+            f.ViewAccount(cheque);
+            Application.DoEvents();
+            AccountControl ctl = (AccountControl)Field(f.AccountingForm, "ctlAccountControl");
+            CheckBox dated = Find<CheckBox>(ctl, "cbxBalanceDate");
+            dated.Focus();
+            dated.Checked = true;
+            TextBox txt = Find<TextBox>(ctl, "txtRecentBalance");
+            txt.Focus();
+            txt.Text = "990";
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(txt, new object[] { new KeyEventArgs(Keys.Return) });
+            Application.DoEvents();
+            Assert.Equal(Today, cheque.LastKnownDate);
+            Assert.Equal(990f, cheque.BalanceToDate);
+            DateTime end = Today.AddDays(94);
+            Assert.Equal(3, cheque.GetForecastRows().Count(fr => fr.Amount == 2500 && fr.TranDate < end));
+            Assert.Equal(990f + 3 * 2500 - 3 * 800, f.CurrentDS.Account.GetOpenBalance(new List<BudDS.AccountRow> { cheque }, end));
         }
     }
 }

@@ -1,3 +1,5 @@
+extern alias bi;
+
 using System;
 using System.IO;
 using System.Linq;
@@ -6,6 +8,7 @@ using BudgetBusiness;
 using BudgetInterface;
 using System.Configuration;
 using Xunit;
+using Button = bi::System.Windows.Forms.Button;
 
 namespace BudgetTests
 {

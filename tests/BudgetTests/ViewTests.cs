@@ -1,3 +1,5 @@
+extern alias bi;
+
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -8,6 +10,7 @@ using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using Button = bi::System.Windows.Forms.Button;
 
 namespace BudgetTests
 {
@@ -24,7 +27,7 @@ namespace BudgetTests
         private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
             .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
-            "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile" };
+            "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile", "NewBudgetTemplate" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly FrmMain f;
@@ -204,6 +207,57 @@ namespace BudgetTests
             Assert.Equal("Living", petrol.Parent.Text);
         }
 
+        // File > New (a blank budget), Tools > Edit Categories, group Add, OK with no name (the
+        // dialog stays open), then "Household", then category Add "Rent" in it: the group grid
+        // counts the group, and the category is in the Budget View's outline under it.
+        [Fact]
+        public void GroupAndCategoryAddedToANewBudget()
+        {
+            string blank = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
+            Settings["NewBudgetTemplate"] = "";
+            f.CloseBudget(false);
+            Assert.True(f.NewBudget(blank));
+            Application.DoEvents();
+            string groups = null;
+            bool stillOpen = false;
+            On("FrmHeadings", frm =>
+            {
+                On("FrmNewHeading", nh =>
+                {
+                    Find<Button>(nh, "btnOK").PerformClick();
+                    Timer later = new Timer { Interval = 300 };
+                    later.Tick += (s, e) =>
+                    {
+                        later.Dispose();
+                        stillOpen = nh.Visible;
+                        if (!stillOpen)
+                            return;
+                        Find<TextBox>(nh, "txtHeading").Text = "Household";
+                        Find<Button>(nh, "btnOK").PerformClick();
+                    };
+                    later.Start();
+                });
+                Click(frm, "btnAddHeading");
+                groups = ((ToolStripItem)Field(frm, "bindingNavigatorCountItem")).Text;
+                On("FrmNewCategory", nc =>
+                {
+                    Find<TextBox>(nc, "txtName").Text = "Rent";
+                    Find<Button>(nc, "btnOK").PerformClick();
+                });
+                Click(frm, "btnAddCategory");
+                frm.Close();
+            });
+            f.EditCategories(-1);
+            Application.DoEvents();
+            Check();
+            Assert.True(stillOpen);
+            Assert.StartsWith("1 ", groups);
+            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
+            Assert.Equal("Household", Nodes(tree.Nodes).Single(n => n.Text == "Rent").Parent.Text);
+            f.CloseBudget(false);
+            File.Delete(blank);
+        }
+
         // Budget View, Food selected, Add: an item of 60 a month from the editor is in the Cash Flow
         // View's Food row, in the month of its first payment.
         [Fact]
@@ -380,7 +434,7 @@ namespace BudgetTests
                 {
                     On("MessageBoxForm", done => done.DialogResult = DialogResult.OK);
                     save.Controls.OfType<ListControl>().First(c => c.Text.EndsWith("Budget Items")).Text = csv;
-                    save.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    ((IButtonControl)save.Controls.OfType<ButtonBase>().First(b => b.Text == "Save")).PerformClick();
                 });
                 ask.DialogResult = DialogResult.OK;
             });
