@@ -421,6 +421,31 @@ namespace BudgetTests
             Assert.Equal("Rent", category.Text);
         }
 
+        // Pay Period View switched on and opened: it shows the pay period holding today, named in
+        // its list by its first and last days, the period before ending the day before; Previous
+        // (if the repair of two days ago is before it) goes back a period; the payment list holds
+        // the payments of the period shown, the unconfirmed repair among them.
+        [Fact]
+        public void PayPeriodViewListsThePaymentsOfThePayPeriod()
+        {
+            Settings["ShowPayPeriodView"] = true;
+            f.HideShowTabs();
+            View("Pay Period View");
+            FrmSpending ps = f.SpendingForm;
+            Assert.Equal("Current Pay Period", Find<TextBox>(ps, "txtPeriod").Text);
+            Assert.InRange(Today, ps.StartDate, ps.EndDate);
+            if (ps.StartDate > Today.AddDays(-2))
+                Find<Button>(ps, "btnPrevious").PerformClick();
+            bi::System.Windows.Forms.ComboBox dates = Find<bi::System.Windows.Forms.ComboBox>(ps, "cboDates");
+            Assert.Equal(ps.StartDate.ToString(BudDS.DateFormat) + "-" + ps.EndDate.ToString(BudDS.DateFormat), dates.Text);
+            Assert.EndsWith("-" + ps.StartDate.AddDays(-1).ToString(BudDS.DateFormat), (string)dates.Items[dates.SelectedIndex + 1]);
+            DataGridView grd = ((PaymentActualGrid)Field(ps, "ctlPaymentActualGrid")).DataGrid;
+            List<BudDS.TranDetailRow> listed = grd.Rows.Cast<DataGridViewRow>().Select(r => (BudDS.TranDetailRow)((System.Data.DataRowView)r.DataBoundItem).Row).ToList();
+            Assert.Equal(f.CurrentDS.TranDetail.Cast<BudDS.TranDetailRow>().Where(td => td.TranDate >= ps.StartDate && td.TranDate <= ps.EndDate).Select(td => td.DetailID).OrderBy(d => d),
+                listed.Select(td => td.DetailID).OrderBy(d => d));
+            Assert.Contains(listed, td => td.Amount == -120 && td.TransactionRow.TranStatusID != "C");
+        }
+
         // Budget View, Copy, exported: the CSV file holds the grid's visible columns and a line
         // per budget item, an amount with a thousands comma quoted.
         [Fact]
