@@ -27,7 +27,8 @@ namespace BudgetTests
         private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
             .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
-            "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile", "NewBudgetTemplate" };
+            "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile", "NewBudgetTemplate",
+            "AllowScenarios", "ShowOptions", "ShowOptionsOnly" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly FrmMain f;
@@ -471,6 +472,68 @@ namespace BudgetTests
             Assert.Contains("Category", lines[0].Split(','));
             Assert.Contains(lines, l => l.Contains(",Salary,") && l.Contains(",\"2,500.00\","));
             Assert.All(lines, l => Assert.Equal(lines[0].Split(',').Length, l.Replace("\"2,500.00\"", "").Split(',').Length));
+        }
+
+        // Tools > Scenarios (full version) with Rent's item in an active scenario: the scenario
+        // made inactive and applied takes Rent's item out of the budget and its forecast payments.
+        [Fact]
+        public void ScenarioMadeInactiveTakesItsItemsOutOfTheBudget()
+        {
+            bool fullVersion = FrmMain.FullVersion;
+            FrmMain.FullVersion = true;
+            try
+            {
+                Settings["AllowScenarios"] = true;
+                f.UpdateUI();
+                BudDS.ScenarioRow sc = f.CurrentDS.Scenario.NewScenarioRow();
+                sc.ScenarioID = 1;
+                sc.Scenario = "Move house";
+                sc.Include = true;
+                f.CurrentDS.Scenario.AddScenarioRow(sc);
+                Category("Rent").GetScheduleDetailRows()[0].ScenarioID = 1;
+                Assert.NotEmpty(Category("Rent").GetForecastRows());
+                Click(f, "scenariosToolStripMenuItem");
+                Form frm = (Form)Field(f, "ScenarioForm");
+                DataGridView grd = Find<DataGridView>(frm, "grdScenario");
+                grd.CurrentCell = grd.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[3].Value) == "Move house").Cells[0];
+                ((DataGridViewCheckBoxCell)grd.CurrentCell).EditingCellFormattedValue = false;
+                grd.NotifyCurrentCellDirty(true);
+                Find<Button>(frm, "btnApply").PerformClick();
+                Application.DoEvents();
+                frm.Close();
+            }
+            finally
+            {
+                FrmMain.FullVersion = fullVersion;
+            }
+            double annual;
+            Assert.False(Category("Rent").AnnualBudget(Today, out annual));
+            Assert.Empty(Category("Rent").GetForecastRows());
+        }
+
+        // A start with the features seen up to 200 of the program's list: the New Features window
+        // lists the newer ones, newest first; closed with "Show this message next time" cleared, it
+        // records them all as seen.
+        [Fact]
+        public void NewFeaturesShownAtStartAreRecordedAsSeen()
+        {
+            Settings["NewFeatureShown"] = 200;
+            string listed = null;
+            On("FrmNewFeatures", frm =>
+            {
+                listed = Find<RichTextBox>(frm, "txtFeatures").Text;
+                Find<CheckBox>(frm, "cbsRemind").Checked = false;
+                Find<Button>(frm, "btnCancel").PerformClick();
+            });
+            FrmMain g = new FrmMain();
+            g.Show();
+            Application.DoEvents();
+            g.Close();
+            Check();
+            Assert.StartsWith("A warning column during Importing", listed);
+            Assert.Contains("Draft Budget report shows accounts", listed);
+            Assert.DoesNotContain("side-by-side payment list", listed);
+            Assert.Equal(203, Settings["NewFeatureShown"]);
         }
     }
 }
