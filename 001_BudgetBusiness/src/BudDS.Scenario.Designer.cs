@@ -162,6 +162,8 @@ namespace BudgetBusiness {
                                 this.columnScenarioID}, true));
                 this.columnScenario.MaxLength = 20;
                 this.columnDescription.MaxLength = 100;
+                this.columnScenarioID.AutoIncrement = true;
+                this.columnScenarioID.AutoIncrementSeed = 1;
                 this.columnScenarioID.AllowDBNull = false;
                 this.columnScenarioID.Unique = true;
             }

@@ -474,8 +474,8 @@ namespace BudgetTests
             Assert.All(lines, l => Assert.Equal(lines[0].Split(',').Length, l.Replace("\"2,500.00\"", "").Split(',').Length));
         }
 
-        // Tools > Scenarios (full version) with Rent's item in an active scenario: the scenario
-        // made inactive and applied takes Rent's item out of the budget and its forecast payments.
+        // Tools > Scenarios (full version) with Rent's item in an active scenario: Add makes a
+        // scenario with the next ID; the scenario made inactive and applied takes Rent's item out of the budget and its forecast payments.
         [Fact]
         public void ScenarioMadeInactiveTakesItsItemsOutOfTheBudget()
         {
@@ -495,6 +495,8 @@ namespace BudgetTests
                 Click(f, "scenariosToolStripMenuItem");
                 Form frm = (Form)Field(f, "ScenarioForm");
                 DataGridView grd = Find<DataGridView>(frm, "grdScenario");
+                ((ToolStripItem)Field(frm, "btnAdd")).PerformClick();
+                Assert.NotNull(f.CurrentDS.Scenario.FindByScenarioID(2));
                 grd.CurrentCell = grd.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[3].Value) == "Move house").Cells[0];
                 ((DataGridViewCheckBoxCell)grd.CurrentCell).EditingCellFormattedValue = false;
                 grd.NotifyCurrentCellDirty(true);
