@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
 
 namespace BudgetTests
@@ -24,15 +25,11 @@ namespace BudgetTests
     public class DailyWalkTests : IDisposable
     {
         private static readonly DateTime Today = DateTime.Today;
-        private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
-            .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
             "ShowCashFlowView", "ShowPayPeriodView", "ShowSplits", "FuturePayments", "SHowVsHistory", "LastBudgetFile" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly FrmMain f;
-        private static Exception HandlerError;
-        private static readonly HashSet<Form> Handled = new HashSet<Form>();
 
         public DailyWalkTests()
         {
@@ -82,103 +79,6 @@ namespace BudgetTests
             File.Delete(file);
         }
 
-        private static BudDS.HeadingRow AddHeading(BudDS ds, string Heading, string PaymentTypeID, byte Seq)
-        {
-            BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
-            hr.Heading = Heading;
-            hr.PaymentTypeID = PaymentTypeID;
-            hr.Seq = Seq;
-            ds.Heading.AddHeadingRow(hr);
-            return hr;
-        }
-
-        private static BudDS.CategoryRow AddCategory(BudDS ds, string Category, BudDS.HeadingRow hr, string CategoryTypeID)
-        {
-            BudDS.CategoryRow cr = ds.Category.NewCategoryRow();
-            cr.Category = Category;
-            cr.HeadingID = hr.HeadingID;
-            cr.CategoryTypeID = CategoryTypeID;
-            cr.CategoryDebtID = "N";
-            cr.IsNet = false;
-            cr.DefaultAccountID = 1;
-            ds.Category.AddCategoryRow(cr);
-            return cr;
-        }
-
-        private static void AddItem(BudDS ds, BudDS.CategoryRow cr, float Amount, string Periodicity, DateTime NextDate)
-        {
-            BudDS.ScheduleDetailRow sd = ds.Schedule.AddSchedule(cr.CategoryID, true);
-            sd.Amount = Amount;
-            sd.ScheduleRow.Periodicity = Periodicity;
-            sd.ScheduleRow.NextDate = NextDate;
-        }
-
-        // Runs Act on the next modal form of that type to open, from the message loop; a failure
-        // closes the form and is thrown by Check.
-        private static void On(string Type, Action<Form> Act)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.GetType().Name == Type && d.Modal && d.Visible && !Handled.Contains(d));
-                if (dlg == null)
-                    return;
-                timer.Dispose();
-                Handled.Add(dlg);
-                dlg.BeginInvoke((Action)delegate
-                {
-                    try { Act(dlg); }
-                    catch (Exception ex) { HandlerError = ex; dlg.Close(); }
-                });
-            };
-            timer.Start();
-        }
-
-        private static void Check()
-        {
-            Exception ex = HandlerError;
-            HandlerError = null;
-            if (ex != null)
-                throw new Exception("In a dialog: " + ex.Message, ex);
-        }
-
-        private static object Field(object o, string Name)
-        {
-            return o.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static T Find<T>(Control Parent, string Name) where T : Control
-        {
-            return (T)Parent.Controls.Find(Name, true).First();
-        }
-
-        private static void Click(object Owner, string Item)
-        {
-            ((ToolStripItem)Field(Owner, Item)).PerformClick();
-            Application.DoEvents();
-            Check();
-        }
-
-        private void View(string Text)
-        {
-            TabControl tabs = Find<TabControl>(f, "tabViews");
-            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(tp => tp.Text == Text);
-            Application.DoEvents();
-        }
-
-        private BudDS.CategoryRow Category(string Name)
-        {
-            return (BudDS.CategoryRow)f.CurrentDS.Category.Select("Category='" + Name + "'")[0];
-        }
-
-        // The value a user types into a box, committed as the box is left.
-        private static void Type(TextBox Box, string Text, Control Next)
-        {
-            Box.Focus();
-            Box.Text = Text;
-            Next.Focus();
-        }
-
         // An item picked with the mouse from a drop-down list: the list opens, the item is chosen
         // and the list closes.
         private static void Pick(ListControl Combo, object Value)
@@ -202,8 +102,8 @@ namespace BudgetTests
         [Fact]
         public void BudgetItemAddedInTheEditorShowsItsPeriodInTheList()
         {
-            View("Budget View");
-            f.BudgetForm.SelectCategory(Category("Food"));
+            View(f, "Budget View");
+            f.BudgetForm.SelectCategory(Category(f, "Food"));
             On("FrmEditDefinition", frm =>
             {
                 Control ctl = (Control)Field(frm, "ctlpaymentSchedule");
@@ -218,7 +118,7 @@ namespace BudgetTests
             });
             PaymentScheduleGrid grid = (PaymentScheduleGrid)Field(f.BudgetForm, "ctlpaymentScheduleGrid");
             Click(grid, "navAddNewItem");
-            BudDS.ScheduleDetailRow sd = Category("Food").GetScheduleDetailRows().Single();
+            BudDS.ScheduleDetailRow sd = Category(f, "Food").GetScheduleDetailRows().Single();
             Assert.Equal("W", sd.ScheduleRow.Periodicity);
             Assert.Equal(Today.AddDays(2), sd.ScheduleRow.NextDate);
             DataGridViewRow row = GridRow(grid, sd);
@@ -227,7 +127,7 @@ namespace BudgetTests
             Assert.Equal(Today.AddDays(2), row.Cells["NextDate"].Value);
             Assert.Equal("Groceries", row.Cells["colDescription"].Value);
             Assert.Equal(new[] { 2, 9, 16 }.Select(d => Today.AddDays(d)),
-                Category("Food").GetForecastRows().Select(fr => fr.TranDate).OrderBy(d => d).Take(3));
+                Category(f, "Food").GetForecastRows().Select(fr => fr.TranDate).OrderBy(d => d).Take(3));
         }
 
         // Budget View, Rent's item edited, Split: in the parts list the second part's category
@@ -236,8 +136,8 @@ namespace BudgetTests
         [Fact]
         public void BudgetItemSplitAcrossTwoCategoriesInThePartsList()
         {
-            View("Budget View");
-            f.BudgetForm.SelectCategory(Category("Rent"));
+            View(f, "Budget View");
+            f.BudgetForm.SelectCategory(Category(f, "Rent"));
             object opened = null;
             On("FrmEditDefinition", frm =>
             {
@@ -248,7 +148,7 @@ namespace BudgetTests
                 grd.BeginEdit(true);
                 ListControl list = (ListControl)grd.EditingControl;
                 opened = list.SelectedValue;
-                list.SelectedValue = Category("Food").CategoryID;
+                list.SelectedValue = Category(f, "Food").CategoryID;
                 grd.CurrentCell = grd.Rows[1].Cells["AmountOut"];
                 grd.BeginEdit(true);
                 grd.EditingControl.Text = "200";
@@ -259,13 +159,13 @@ namespace BudgetTests
                 Find<Button>(frm, "btnClose").PerformClick();
             });
             Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnEdit");
-            Assert.Equal(Category("Rent").CategoryID, opened);
-            BudDS.ScheduleDetailRow rent = Category("Rent").GetScheduleDetailRows().Single();
-            BudDS.ScheduleDetailRow food = Category("Food").GetScheduleDetailRows().Single();
+            Assert.Equal(Category(f, "Rent").CategoryID, opened);
+            BudDS.ScheduleDetailRow rent = Category(f, "Rent").GetScheduleDetailRows().Single();
+            BudDS.ScheduleDetailRow food = Category(f, "Food").GetScheduleDetailRows().Single();
             Assert.Same(rent.ScheduleRow, food.ScheduleRow);
             Assert.Equal(-600f, rent.Amount);
             Assert.Equal(-200f, food.Amount);
-            Assert.Equal(-200f, Category("Food").GetForecastRows().OrderBy(fr => fr.TranDate).First().Amount);
+            Assert.Equal(-200f, Category(f, "Food").GetForecastRows().OrderBy(fr => fr.TranDate).First().Amount);
         }
 
         // Accounting View, Cheque (1,000, nothing paid since), recent balance dated today and set
@@ -274,7 +174,7 @@ namespace BudgetTests
         [Fact]
         public void RecentBalanceIsWhereTheForecastBalancesStart()
         {
-            View("Accounting View");
+            View(f, "Accounting View");
             BudDS.AccountRow cheque = f.CurrentDS.Account.FindByAccountID(1);
             f.ViewAccount(cheque);
             Application.DoEvents();

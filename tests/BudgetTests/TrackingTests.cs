@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using static BudgetTests.UiTest;
 
 namespace BudgetTests
 {
@@ -22,8 +23,6 @@ namespace BudgetTests
     {
         private static readonly DateTime Today = DateTime.Today;
         private static readonly DateTime BudgetDate = Today.AddDays(1 - Today.Day).AddMonths(1);
-        private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
-            .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "LastBudgetFile",
             "ShowSceduled", "ReportPerBudgetPeriod", "TrackingGraphIndex", "ExcludeOneOff" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
@@ -92,44 +91,6 @@ namespace BudgetTests
             return hr;
         }
 
-        private static BudDS.CategoryRow AddCategory(BudDS ds, string Category, BudDS.HeadingRow hr, string CategoryTypeID)
-        {
-            BudDS.CategoryRow cr = ds.Category.NewCategoryRow();
-            cr.Category = Category;
-            cr.HeadingID = hr.HeadingID;
-            cr.CategoryTypeID = CategoryTypeID;
-            cr.CategoryDebtID = "N";
-            cr.IsNet = false;
-            cr.DefaultAccountID = 1;
-            ds.Category.AddCategoryRow(cr);
-            return cr;
-        }
-
-        private static void AddItem(BudDS ds, BudDS.CategoryRow cr, float Amount, string Periodicity, DateTime NextDate)
-        {
-            BudDS.ScheduleDetailRow sd = ds.Schedule.AddSchedule(cr.CategoryID, true);
-            sd.Amount = Amount;
-            sd.ScheduleRow.Periodicity = Periodicity;
-            sd.ScheduleRow.NextDate = NextDate;
-        }
-
-        private void View(string Text)
-        {
-            TabControl tabs = (TabControl)f.Controls.Find("tabViews", true).First();
-            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(tp => tp.Text == Text);
-            Application.DoEvents();
-        }
-
-        private BudDS.CategoryRow Category(string Name)
-        {
-            return (BudDS.CategoryRow)f.CurrentDS.Category.Select("Category='" + Name + "'")[0];
-        }
-
-        private static object Field(object o, string Name)
-        {
-            return o.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
         private string Status(string Label)
         {
             return ((ToolStripItem)Field(f, Label)).Text;
@@ -141,9 +102,9 @@ namespace BudgetTests
         public void RecordedPaymentAboveItsBudgetShowsOverInTheTrackingView()
         {
             Open(false);
-            Category("Food").GetTranDetailRows().OrderBy(td => td.TranDate).Last().Amount = -110;
-            View("Tracking View");
-            f.TrackingForm.SelectCategory(Category("Food"));
+            Category(f, "Food").GetTranDetailRows().OrderBy(td => td.TranDate).Last().Amount = -110;
+            View(f, "Tracking View");
+            f.TrackingForm.SelectCategory(Category(f, "Food"));
             Application.DoEvents();
             Assert.Equal("History: 3% Over", ((Label)f.TrackingForm.Controls.Find("lblPct", true).First()).Text);
             Assert.EndsWith(": History $310 vs $300 scheduled (3% Over)", Status("lblStatus"));
@@ -155,12 +116,12 @@ namespace BudgetTests
         public void ScheduledPaymentsTabListsWhatWasBudgettedForTheTrackedDates()
         {
             Open(false);
-            View("Tracking View");
-            f.TrackingForm.SelectCategory(Category("Food"));
+            View(f, "Tracking View");
+            f.TrackingForm.SelectCategory(Category(f, "Food"));
             Application.DoEvents();
             DataGridView grd = ((PaymentBudgettedGrid)Field(f.TrackingForm, "ctlpaymentBudgettedGrid")).DataGrid;
             BudDS.BudgettedRow[] rows = grd.Rows.Cast<DataGridViewRow>().Select(r => (BudDS.BudgettedRow)((DataRowView)r.DataBoundItem).Row).ToArray();
-            Assert.Equal(Category("Food").GetTranDetailRows().Select(td => td.TranDate).OrderBy(d => d),
+            Assert.Equal(Category(f, "Food").GetTranDetailRows().Select(td => td.TranDate).OrderBy(d => d),
                 rows.Select(br => br.TranDate).OrderBy(d => d));
             Assert.Equal(new[] { Today.AddMonths(-2), Today.AddMonths(-1), Today }, rows.Select(br => br.TranDate).OrderBy(d => d));
             Assert.All(rows, br => Assert.Equal(-100f, br.Amount));
@@ -172,14 +133,14 @@ namespace BudgetTests
         public void RecordedSavingsAreThePaymentsOfTheSavingCategories()
         {
             Open(false);
-            f.CurrentDS.Transaction.AddTransaction(EPaymentType.Expenses, Category("Savings").CategoryID, false, 1, Today.AddDays(-1), -50);
-            float saved = f.CurrentDS.TranDetail.Select("CategoryID=" + Category("Savings").CategoryID).Sum(r => ((BudDS.TranDetailRow)r).Amount);
+            f.CurrentDS.Transaction.AddTransaction(EPaymentType.Expenses, Category(f, "Savings").CategoryID, false, 1, Today.AddDays(-1), -50);
+            float saved = f.CurrentDS.TranDetail.Select("CategoryID=" + Category(f, "Savings").CategoryID).Sum(r => ((BudDS.TranDetailRow)r).Amount);
             List<DateTime> dates = new List<DateTime> { Today.AddMonths(-3), Today.AddDays(1) };
             float[] meta = null;
             bool valid = false;
-            Assert.Equal(0f, Category("Food").CalcActualTotals(dates, 0, ref meta, DateTime.MinValue, EDataType.Recorded, ref valid, "", -1));
+            Assert.Equal(0f, Category(f, "Food").CalcActualTotals(dates, 0, ref meta, DateTime.MinValue, EDataType.Recorded, ref valid, "", -1));
             Assert.False(valid);
-            Assert.Equal(saved, Category("Savings").CalcActualTotals(dates, 0, ref meta, DateTime.MinValue, EDataType.Recorded, ref valid, "", -1));
+            Assert.Equal(saved, Category(f, "Savings").CalcActualTotals(dates, 0, ref meta, DateTime.MinValue, EDataType.Recorded, ref valid, "", -1));
             Assert.True(saved <= -50);
         }
 
@@ -190,9 +151,9 @@ namespace BudgetTests
         public void BudgetViewStatusGivesTheBudgetPerPeriodAtTheBudgetDate()
         {
             Open(false);
-            View("Budget View");
+            View(f, "Budget View");
             Assert.Equal("2,500 - 900 - 200 = $1,400", Status("lblStatus2"));
-            f.BudgetForm.SelectCategory(Category("Rent"));
+            f.BudgetForm.SelectCategory(Category(f, "Rent"));
             Application.DoEvents();
             Assert.Equal("Rent: -$800", Status("lblStatus"));
         }
@@ -203,9 +164,9 @@ namespace BudgetTests
         public void BudgetViewStatusGivesTheBudgetPerPeriodAveragedOverTheMonthsAhead()
         {
             Open(true);
-            View("Budget View");
+            View(f, "Budget View");
             Assert.Equal("2,500 - 1,000 - 200 = $1,300", Status("lblStatus2"));
-            f.BudgetForm.SelectCategory(Category("Repairs"));
+            f.BudgetForm.SelectCategory(Category(f, "Repairs"));
             Application.DoEvents();
             Assert.Equal("Repairs: -$100", Status("lblStatus"));
         }

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
 
 namespace BudgetTests
@@ -24,16 +25,12 @@ namespace BudgetTests
     public class ViewTests : IDisposable
     {
         private static readonly DateTime Today = DateTime.Today;
-        private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
-            .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
             "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile", "NewBudgetTemplate",
             "AllowScenarios", "ShowOptions", "ShowOptionsOnly" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly FrmMain f;
-        private static Exception HandlerError;
-        private static readonly HashSet<Form> Handled = new HashSet<Form>();
 
         public ViewTests()
         {
@@ -76,113 +73,6 @@ namespace BudgetTests
                 Settings[kv.Key] = kv.Value;
             Settings.Save();
             File.Delete(file);
-        }
-
-        private static BudDS.HeadingRow AddHeading(BudDS ds, string Heading, string PaymentTypeID, byte Seq)
-        {
-            BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
-            hr.Heading = Heading;
-            hr.PaymentTypeID = PaymentTypeID;
-            hr.Seq = Seq;
-            ds.Heading.AddHeadingRow(hr);
-            return hr;
-        }
-
-        private static BudDS.CategoryRow AddCategory(BudDS ds, string Category, BudDS.HeadingRow hr, string CategoryTypeID)
-        {
-            BudDS.CategoryRow cr = ds.Category.NewCategoryRow();
-            cr.Category = Category;
-            cr.HeadingID = hr.HeadingID;
-            cr.CategoryTypeID = CategoryTypeID;
-            cr.CategoryDebtID = "N";
-            cr.IsNet = false;
-            cr.DefaultAccountID = 1;
-            ds.Category.AddCategoryRow(cr);
-            return cr;
-        }
-
-        private static void AddItem(BudDS ds, BudDS.CategoryRow cr, float Amount, string Periodicity, DateTime NextDate)
-        {
-            BudDS.ScheduleDetailRow sd = ds.Schedule.AddSchedule(cr.CategoryID, true);
-            sd.Amount = Amount;
-            sd.ScheduleRow.Periodicity = Periodicity;
-            sd.ScheduleRow.NextDate = NextDate;
-        }
-
-        // Runs Act on the next modal form of that type to open, from the message loop; a failure
-        // closes the form and is thrown by Check.
-        private static void On(string Type, Action<Form> Act)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.GetType().Name == Type && d.Modal && d.Visible && !Handled.Contains(d));
-                if (dlg == null)
-                    return;
-                timer.Dispose();
-                Handled.Add(dlg);
-                dlg.BeginInvoke((Action)delegate
-                {
-                    try { Act(dlg); }
-                    catch (Exception ex) { HandlerError = ex; dlg.Close(); }
-                });
-            };
-            timer.Start();
-        }
-
-        private static void Check()
-        {
-            Exception ex = HandlerError;
-            HandlerError = null;
-            if (ex != null)
-                throw new Exception("In a dialog: " + ex.Message, ex);
-        }
-
-        private static object Field(object o, string Name)
-        {
-            return o.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static T Find<T>(Control Parent, string Name) where T : Control
-        {
-            return (T)Parent.Controls.Find(Name, true).First();
-        }
-
-        private static void Click(object Owner, string Item)
-        {
-            ((ToolStripItem)Field(Owner, Item)).PerformClick();
-            Application.DoEvents();
-            Check();
-        }
-
-        private void View(string Text)
-        {
-            TabControl tabs = Find<TabControl>(f, "tabViews");
-            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(tp => tp.Text == Text);
-            Application.DoEvents();
-        }
-
-        private BudDS.CategoryRow Category(string Name)
-        {
-            return (BudDS.CategoryRow)f.CurrentDS.Category.Select("Category='" + Name + "'")[0];
-        }
-
-        // The value a user types into a box, committed as the box is left.
-        private static void Type(TextBox Box, string Text, Control Next)
-        {
-            Box.Focus();
-            Box.Text = Text;
-            Next.Focus();
-        }
-
-        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection Nodes)
-        {
-            foreach (TreeNode n in Nodes)
-            {
-                yield return n;
-                foreach (TreeNode c in ViewTests.Nodes(n.Nodes))
-                    yield return c;
-            }
         }
 
         // Tools > Edit Categories, Add in the categories of the selected group: the new category is
@@ -264,8 +154,8 @@ namespace BudgetTests
         [Fact]
         public void BudgetItemForecastShowsInTheCashFlowView()
         {
-            View("Budget View");
-            f.BudgetForm.SelectCategory(Category("Food"));
+            View(f, "Budget View");
+            f.BudgetForm.SelectCategory(Category(f, "Food"));
             On("FrmEditDefinition", frm =>
             {
                 Control ctl = (Control)Field(frm, "ctlpaymentSchedule");
@@ -275,14 +165,14 @@ namespace BudgetTests
                 Find<Button>(frm, "btnClose").PerformClick();
             });
             Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "navAddNewItem");
-            BudDS.ForecastRow first = Category("Food").GetForecastRows().Where(fr => fr.Amount == -60).OrderBy(fr => fr.TranDate).First();
+            BudDS.ForecastRow first = Category(f, "Food").GetForecastRows().Where(fr => fr.Amount == -60).OrderBy(fr => fr.TranDate).First();
 
-            View("Cash Flow View");
+            View(f, "Cash Flow View");
             Cashflow cf = f.SpreadsheetForm.ctlCashflow;
             DataGridView grd = (DataGridView)Field(cf, "grdSpreadsheet");
             int col = cf.CurrentPlanningPeriods.FindLastIndex(d => d <= first.TranDate);
             DateTime from = cf.CurrentPlanningPeriods[col], to = cf.CurrentPlanningPeriods[col + 1];
-            float expected = -Category("Food").GetForecastRows().Where(fr => fr.TranDate >= from && fr.TranDate < to).Sum(fr => fr.Amount);
+            float expected = -Category(f, "Food").GetForecastRows().Where(fr => fr.TranDate >= from && fr.TranDate < to).Sum(fr => fr.Amount);
             // Period columns start after Group, Color, Category and Total.
             DataGridViewRow food = grd.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == "Food");
             Assert.Equal(expected, Convert.ToSingle(food.Cells[4 + col].Value));
@@ -293,7 +183,7 @@ namespace BudgetTests
         [Fact]
         public void PaymentRecordedInTheAccountingViewChangesItsBalance()
         {
-            View("Accounting View");
+            View(f, "Accounting View");
             BudDS.AccountRow main = f.CurrentDS.Account.FindByAccountID(1);
             ((AccountTreeControl)Field(f.AccountingForm, "ctlAccountTree")).SelectNodeWithTag(main);
             Application.DoEvents();
@@ -305,7 +195,7 @@ namespace BudgetTests
                 Control ctl = (Control)Field(frm, "ctlpaymentActual");
                 ListControl cboCategory = Find<ListControl>(ctl, "cboCategory");
                 cboCategory.Focus();
-                cboCategory.SelectedValue = Category("Rent").CategoryID;
+                cboCategory.SelectedValue = Category(f, "Rent").CategoryID;
                 Type(Find<TextBox>(ctl, "txtAmountOut"), "45", Find<TextBox>(ctl, "txtDescription"));
                 Find<Button>(frm, "btnClose").PerformClick();
             });
@@ -319,8 +209,8 @@ namespace BudgetTests
         [Fact]
         public void SeasonsChangeABudgetItemsMonthlyAmounts()
         {
-            View("Budget View");
-            f.BudgetForm.SelectCategory(Category("Rent"));
+            View(f, "Budget View");
+            f.BudgetForm.SelectCategory(Category(f, "Rent"));
             On("FrmEditDefinition", frm =>
             {
                 On("FrmSeasons", fs =>
@@ -336,7 +226,7 @@ namespace BudgetTests
                 ((ToolStripItem)Field(frm, "btnSeasons")).PerformClick();
             });
             Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnEdit");
-            List<BudDS.ForecastRow> rent = Category("Rent").GetForecastRows().OrderBy(fr => fr.TranDate).ToList();
+            List<BudDS.ForecastRow> rent = Category(f, "Rent").GetForecastRows().OrderBy(fr => fr.TranDate).ToList();
             float january = rent.First(fr => fr.TranDate.Month == 1).Amount;
             float other = rent.First(fr => fr.TranDate.Month == 3).Amount;
             Assert.Equal(-9600f * 2 / 13, january, 2);
@@ -348,7 +238,7 @@ namespace BudgetTests
         [Fact]
         public void DelayAllMovesUncommittedPaymentsToTheChosenDate()
         {
-            View("Cash Flow View");
+            View(f, "Cash Flow View");
             On("FrmDelayNonReg", frm =>
             {
                 On("MessageBoxForm", ask =>
@@ -360,8 +250,8 @@ namespace BudgetTests
                 Find<Button>(frm, "btnOK").PerformClick();
             });
             Click(f.SpreadsheetForm.ctlCashflow, "btnDelayNonReg");
-            Assert.Equal(Today.AddDays(1), Category("Repairs").GetTranDetailRows().Single().TranDate);
-            Assert.Equal(Today.AddDays(-1), Category("Food").GetTranDetailRows().Single(td => td.Amount == -45).TranDate);
+            Assert.Equal(Today.AddDays(1), Category(f, "Repairs").GetTranDetailRows().Single().TranDate);
+            Assert.Equal(Today.AddDays(-1), Category(f, "Food").GetTranDetailRows().Single(td => td.Amount == -45).TranDate);
         }
 
         // Tracking View with scheduled amounts shown, Food selected: the history of the category,
@@ -370,10 +260,10 @@ namespace BudgetTests
         public void TrackingViewComparesARecordedPaymentWithItsBudget()
         {
             Settings["ShowSceduled"] = true;
-            View("Tracking View");
-            f.TrackingForm.SelectCategory(Category("Food"));
+            View(f, "Tracking View");
+            f.TrackingForm.SelectCategory(Category(f, "Food"));
             Application.DoEvents();
-            float history = -Category("Food").GetTranDetailRows().Sum(td => td.Amount);
+            float history = -Category(f, "Food").GetTranDetailRows().Sum(td => td.Amount);
             Assert.Equal(345f, history);
             string status = Find<StatusStrip>(f, "statusStrip").Items.Cast<ToolStripItem>().First().Text;
             Assert.StartsWith("Food: History $345 vs $", status);
@@ -404,8 +294,8 @@ namespace BudgetTests
         [Fact]
         public void ToolsRegenerateFromTheBudgetViewBackDatesTheSelectedCategory()
         {
-            View("Budget View");
-            f.BudgetForm.SelectCategory(Category("Rent"));
+            View(f, "Budget View");
+            f.BudgetForm.SelectCategory(Category(f, "Rent"));
             ToolStripMenuItem tools = f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Tools");
             ToolStripItem regenerate = tools.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "&Regenerate...");
             Assert.Equal("mnuBackdate", regenerate.Name);
@@ -431,7 +321,7 @@ namespace BudgetTests
         {
             Settings["ShowPayPeriodView"] = true;
             f.HideShowTabs();
-            View("Pay Period View");
+            View(f, "Pay Period View");
             FrmSpending ps = f.SpendingForm;
             Assert.Equal("Current Pay Period", Find<TextBox>(ps, "txtPeriod").Text);
             Assert.InRange(Today, ps.StartDate, ps.EndDate);
@@ -453,7 +343,7 @@ namespace BudgetTests
         public void ListCopiedAsCsvHoldsTheGridsRows()
         {
             string csv = Path.ChangeExtension(file, ".csv");
-            View("Budget View");
+            View(f, "Budget View");
             On("MessageBoxForm", ask =>
             {
                 On("DialogForm", save =>
@@ -490,8 +380,8 @@ namespace BudgetTests
                 sc.Scenario = "Move house";
                 sc.Include = true;
                 f.CurrentDS.Scenario.AddScenarioRow(sc);
-                Category("Rent").GetScheduleDetailRows()[0].ScenarioID = 1;
-                Assert.NotEmpty(Category("Rent").GetForecastRows());
+                Category(f, "Rent").GetScheduleDetailRows()[0].ScenarioID = 1;
+                Assert.NotEmpty(Category(f, "Rent").GetForecastRows());
                 Click(f, "scenariosToolStripMenuItem");
                 Form frm = (Form)Field(f, "ScenarioForm");
                 DataGridView grd = Find<DataGridView>(frm, "grdScenario");
@@ -509,8 +399,8 @@ namespace BudgetTests
                 FrmMain.FullVersion = fullVersion;
             }
             double annual;
-            Assert.False(Category("Rent").AnnualBudget(Today, out annual));
-            Assert.Empty(Category("Rent").GetForecastRows());
+            Assert.False(Category(f, "Rent").AnnualBudget(Today, out annual));
+            Assert.Empty(Category(f, "Rent").GetForecastRows());
         }
 
         // A start with the features seen up to 200 of the program's list: the New Features window

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BudgetBusiness;
+using BudgetInterface;
+
+namespace BudgetTests
+{
+    /// <summary>
+    /// What the tests of the main window share: the program's settings, the rows of the small
+    /// budgets they make, and driving the window as a user does; dialogs are answered from timers.
+    /// </summary>
+    public static class UiTest
+    {
+        public static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
+            .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
+        private static Exception HandlerError;
+        private static readonly HashSet<Form> Handled = new HashSet<Form>();
+
+        public static BudDS.HeadingRow AddHeading(BudDS ds, string Heading, string PaymentTypeID, byte Seq)
+        {
+            BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
+            hr.Heading = Heading;
+            hr.PaymentTypeID = PaymentTypeID;
+            hr.Seq = Seq;
+            ds.Heading.AddHeadingRow(hr);
+            return hr;
+        }
+
+        public static BudDS.CategoryRow AddCategory(BudDS ds, string Category, BudDS.HeadingRow hr, string CategoryTypeID)
+        {
+            BudDS.CategoryRow cr = ds.Category.NewCategoryRow();
+            cr.Category = Category;
+            cr.HeadingID = hr.HeadingID;
+            cr.CategoryTypeID = CategoryTypeID;
+            cr.CategoryDebtID = "N";
+            cr.IsNet = false;
+            cr.DefaultAccountID = 1;
+            ds.Category.AddCategoryRow(cr);
+            return cr;
+        }
+
+        public static void AddItem(BudDS ds, BudDS.CategoryRow cr, float Amount, string Periodicity, DateTime NextDate)
+        {
+            BudDS.ScheduleDetailRow sd = ds.Schedule.AddSchedule(cr.CategoryID, true);
+            sd.Amount = Amount;
+            sd.ScheduleRow.Periodicity = Periodicity;
+            sd.ScheduleRow.NextDate = NextDate;
+        }
+
+        // Runs Act on the next modal form of that type to open, from the message loop; a failure
+        // closes the form and is thrown by Check.
+        public static void On(string Type, Action<Form> Act)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.GetType().Name == Type && d.Modal && d.Visible && !Handled.Contains(d));
+                if (dlg == null)
+                    return;
+                timer.Dispose();
+                Handled.Add(dlg);
+                dlg.BeginInvoke((Action)delegate
+                {
+                    try { Act(dlg); }
+                    catch (Exception ex) { HandlerError = ex; dlg.Close(); }
+                });
+            };
+            timer.Start();
+        }
+
+        public static void Check()
+        {
+            Exception ex = HandlerError;
+            HandlerError = null;
+            if (ex != null)
+                throw new Exception("In a dialog: " + ex.Message, ex);
+        }
+
+        public static object Field(object o, string Name)
+        {
+            return o.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static T Find<T>(Control Parent, string Name) where T : Control
+        {
+            return (T)Parent.Controls.Find(Name, true).First();
+        }
+
+        public static void Click(object Owner, string Item)
+        {
+            ((ToolStripItem)Field(Owner, Item)).PerformClick();
+            Application.DoEvents();
+            Check();
+        }
+
+        public static void View(FrmMain f, string Text)
+        {
+            TabControl tabs = Find<TabControl>(f, "tabViews");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(tp => tp.Text == Text);
+            Application.DoEvents();
+        }
+
+        public static BudDS.CategoryRow Category(FrmMain f, string Name)
+        {
+            return (BudDS.CategoryRow)f.CurrentDS.Category.Select("Category='" + Name + "'")[0];
+        }
+
+        // The value a user types into a box, committed as the box is left.
+        public static void Type(TextBox Box, string Text, Control Next)
+        {
+            Box.Focus();
+            Box.Text = Text;
+            Next.Focus();
+        }
+
+        public static IEnumerable<TreeNode> Nodes(TreeNodeCollection Nodes)
+        {
+            foreach (TreeNode n in Nodes)
+            {
+                yield return n;
+                foreach (TreeNode c in UiTest.Nodes(n.Nodes))
+                    yield return c;
+            }
+        }
+    }
+}
