@@ -8,6 +8,7 @@ using BudgetBusiness;
 using BudgetInterface;
 using System.Configuration;
 using Xunit;
+using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
 
 namespace BudgetTests
@@ -17,8 +18,6 @@ namespace BudgetTests
     public class MainWindowTests : IDisposable
     {
         // The program's user settings (Properties.Settings.Default, internal to the program).
-        private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
-            .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
         private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         private readonly bool openPrevious = (bool)Settings["OpenPreviousBudget"];
         private readonly bool showSituation = (bool)Settings["ShowSituationAtstart"];

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using static BudgetTests.UiTest;
 
 namespace BudgetTests
 {
@@ -144,12 +145,6 @@ namespace BudgetTests
         private static double Amount(string[] row, int column)
         {
             return double.Parse(row[column]);
-        }
-
-        // The program's settings (an internal class of the program).
-        private static System.Configuration.ApplicationSettingsBase Settings
-        {
-            get { return (System.Configuration.ApplicationSettingsBase)typeof(FrmMain).Assembly.GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null); }
         }
 
         private static T Field<T>(object o, string name)

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using static BudgetTests.UiTest;
 
 namespace BudgetTests
 {
@@ -14,8 +15,6 @@ namespace BudgetTests
     // main window on a budget with tracking, and groceries (Food) and rent (Rent) items.
     public class WiringTests : IDisposable
     {
-        private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(FrmMain).Assembly
-            .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly object[] saved;
         private static readonly string[] Names = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "LastBudgetFile" };
