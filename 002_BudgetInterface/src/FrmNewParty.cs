@@ -28,13 +28,7 @@ namespace BudgetInterface
                 // The selection is cleared while the dialog runs; the new ID reaches the caller
                 // only through the return value, as with FrmNewCategory.CheckIfNewCategory.
                 cbo.SelectedIndex = -1;
-                FrmNewParty frm = new FrmNewParty(ds);
-                DialogResult dlgResult = frm.ShowDialog();
-                // Shown again while the last name was a duplicate (-2) and the user did not
-                // cancel.
-                while (frm.NewPartyID == -2 && dlgResult != DialogResult.Cancel)
-                    dlgResult = frm.ShowDialog();
-                return dlgResult == DialogResult.Cancel || frm.NewPartyID < 0 ? (short)-1 : frm.NewPartyID;
+                return AddParty(ds);
             }
             try
             {
@@ -42,6 +36,20 @@ namespace BudgetInterface
                 return (short)cbo.SelectedValue;
             }
             catch { return -1; }
+        }
+
+        /// <summary>
+        /// Opens the form for a new payee; returns its ID, or -1 when none was added.
+        /// </summary>
+        public static short AddParty(BudDS ds)
+        {
+            FrmNewParty frm = new FrmNewParty(ds);
+            DialogResult dlgResult = frm.ShowDialog();
+            // Shown again while the last name was a duplicate (-2) and the user did not
+            // cancel.
+            while (frm.NewPartyID == -2 && dlgResult != DialogResult.Cancel)
+                dlgResult = frm.ShowDialog();
+            return dlgResult == DialogResult.Cancel || frm.NewPartyID < 0 ? (short)-1 : frm.NewPartyID;
         }
 
         public FrmNewParty(BudDS ds)

@@ -24,13 +24,10 @@ namespace BudgetInterface
         private void btnAdd_Click(object sender, EventArgs e)
         {
             grdParty.EndEdit();
-            FrmNewParty frm = new FrmNewParty(CurrentDS);
-            DialogResult res;
-            // Shown again while the last name was a duplicate (-2), until the user cancels.
-            for (res = frm.ShowDialog(); frm.NewPartyID == -2 && res != DialogResult.Cancel; res = frm.ShowDialog()) { }
-            if (frm.NewPartyID > 0)
+            short NewPartyID = FrmNewParty.AddParty(CurrentDS);
+            if (NewPartyID > 0)
             {
-                bscParty.Position = bscParty.Find("PartyID", frm.NewPartyID);
+                bscParty.Position = bscParty.Find("PartyID", NewPartyID);
             }
         }
 

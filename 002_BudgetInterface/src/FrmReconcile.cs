@@ -113,8 +113,11 @@ namespace BudgetInterface
             float Payments = ac.CalcTransBetween(OpenDate == DateTime.MinValue ? OpenDate : OpenDate.AddDays(1), NewDate);
             txtPayments.Text = Payments.ToString("#,##0.00");
             txtCalculated.Text = (Opening + Payments).ToString("#,##0.00");
-            txtDifference.Text = txtBalance.Text == "" ? "" : Difference.ToString("#,##0.00");
-            txtDifference.ForeColor = txtBalance.Text != "" && Difference != 0 ? System.Drawing.Color.Red : System.Drawing.SystemColors.WindowText;
+            float Statement = 0;
+            float.TryParse(txtBalance.Text, out Statement);
+            float Diff = (float)Math.Round(Statement - (Opening + Payments), 2);
+            txtDifference.Text = txtBalance.Text == "" ? "" : Diff.ToString("#,##0.00");
+            txtDifference.ForeColor = txtBalance.Text != "" && Diff != 0 ? System.Drawing.Color.Red : System.Drawing.SystemColors.WindowText;
             btnFinish.Enabled = txtBalance.Text != "";
         }
 
