@@ -47,8 +47,8 @@ namespace BudgetInterface
 
         private FrmScenario ScenarioForm;
         private bool ShowEdit;
-        // Set while the tabs or toolbar are being brought in line with the data, so their change
-        // handlers do not act on it.
+        // Set while the tabs or the smoothing list are being brought in line with the data, so
+        // their change handlers do not act on it.
         private bool Syncing;
         private bool SituationPending;
         // The view whose figures the status bar shows.
@@ -120,13 +120,13 @@ namespace BudgetInterface
                 BudDS.DateFormat = Settings.Default.DateFormat;
             }
             HideShowTabs();
-            if (Settings.Default.OpenPreviousBudget && Settings.Default.LastBudgetFile != ""
-                && File.Exists(Settings.Default.LastBudgetFile))
+            // A budget opened brings the menus and suggested tasks up to date itself.
+            if (!(Settings.Default.OpenPreviousBudget && Settings.Default.LastBudgetFile != ""
+                && File.Exists(Settings.Default.LastBudgetFile) && OpenBudget(Settings.Default.LastBudgetFile, null)))
             {
-                OpenBudget(Settings.Default.LastBudgetFile, null);
+                UpdateUI();
+                RefreshAllSteps();
             }
-            UpdateUI();
-            RefreshAllSteps();
         }
 
         private void FrmMain_Shown(object sender, EventArgs e)
@@ -869,14 +869,12 @@ namespace BudgetInterface
             importToolStripMenuItem.Visible = !Open || CurrentDS.HistoryMode;
             editAccountsToolStripMenuItem.Visible = Settings.Default.AllowMultipleAccounts;
 
-            Syncing = true;
             tbbSummaryOnly.Checked = Settings.Default.SummaryOnly;
             tbbPerBudgetPeriod.Checked = Settings.Default.ReportPerBudgetPeriod;
             tbbGrid.Checked = Settings.Default.ShowGridLines;
             tbbInactive.Checked = Settings.Default.ReportInactives;
             tbbAcBalances.Checked = Settings.Default.CashFlowGraphIndex == 0;
             tbbSnapshot.Checked = Open && !CurrentDS.CurrentSettings.AverageBudget;
-            Syncing = false;
             tbbSnapshot.Visible = ActiveView == EView.Budget;
             tbbAcBalances.Visible = ActiveView == EView.CashFlow;
             SHowHideSmooth();
@@ -1863,13 +1861,9 @@ namespace BudgetInterface
             if (CurrentDS != null && CurrentDS.HistoryMode && CurrentDS.CurrentSettings.IsFirstDataDateNull())
             {
                 DateTime Old = DateTime.Today.AddMonths(-CurrentDS.CurrentSettings.nMonthsHistory - 12);
-                foreach (BudDS.TransactionRow tr in CurrentDS.Transaction)
+                if (CurrentDS.EarliestDate < Old)
                 {
-                    if (tr.RowState != System.Data.DataRowState.Deleted && tr.TranDate < Old)
-                    {
-                        AddStep("Set a data start date in Customise: there are payments before " + Old.ToString(BudDS.DateFormat) + ".", false, "Customise");
-                        break;
-                    }
+                    AddStep("Set a data start date in Customise: there are payments before " + Old.ToString(BudDS.DateFormat) + ".", false, "Customise");
                 }
             }
             EndSteps();
