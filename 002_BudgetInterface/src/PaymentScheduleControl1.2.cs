@@ -373,7 +373,7 @@ namespace BudgetInterface
                 if (currentDetail.ScheduleRow.IsPartyIDNull() || currentDetail.ScheduleRow.PartyID != partyid)
                     currentDetail.ScheduleRow.PartyID = partyid;
 
-                if ((short)cboParty.SelectedValue != partyid)
+                if (!partyid.Equals(cboParty.SelectedValue))
                     cboParty.SelectedValue = partyid;
             }
             else if (partyid == 0)

@@ -27,7 +27,7 @@ namespace BudgetTests
         private static readonly DateTime Today = DateTime.Today;
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
             "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile", "NewBudgetTemplate",
-            "AllowScenarios", "ShowOptions", "ShowOptionsOnly" };
+            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "Payees" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly FrmMain f;
@@ -202,6 +202,34 @@ namespace BudgetTests
             Click(f.AccountingForm.ctlHistory, "btnAdd");
             Assert.Equal(before - 45, main.BalanceToDate);
             Assert.EndsWith((before - 45).ToString("#,##0.00"), total.Text);
+        }
+
+        // Budget View, Rent's item edited, Payee "(New Payee)" picked and "Landlord" added: the
+        // item's payee is the new one, selected in the editor.
+        [Fact]
+        public void PayeeAddedFromABudgetItemIsSelectedOnIt()
+        {
+            Settings["Payees"] = true;
+            View(f, "Budget View");
+            f.BudgetForm.SelectCategory(Category(f, "Rent"));
+            string shown = null;
+            On("FrmEditDefinition", frm =>
+            {
+                On("FrmNewParty", np =>
+                {
+                    Find<TextBox>(np, "txtParty").Text = "Landlord";
+                    Find<Button>(np, "btnOK").PerformClick();
+                });
+                ListControl cboParty = Find<ListControl>((Control)Field(frm, "ctlpaymentSchedule"), "cboParty");
+                cboParty.Focus();
+                cboParty.SelectedValue = (short)-1;
+                cboParty.GetType().GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cboParty, new object[] { EventArgs.Empty });
+                shown = cboParty.Text;
+                Find<Button>(frm, "btnClose").PerformClick();
+            });
+            Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnEdit");
+            Assert.Equal("Landlord", Category(f, "Rent").GetScheduleDetailRows()[0].ScheduleRow.PartyRow.Party);
+            Assert.Equal("Landlord", shown);
         }
 
         // Budget View, Rent's item edited, Add Seasons: January weighted 2 of 13 with the year's
