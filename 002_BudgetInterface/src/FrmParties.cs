@@ -46,11 +46,17 @@ namespace BudgetInterface
         }
 
         /// <summary>
-        /// A payee still named by a payment, budget item, category, bank payment or import rule
-        /// is kept: deleting it would leave those without their payee (or delete the rules).
+        /// The fixed "(None)" row (0) is kept, and so is a payee still named by a payment, budget
+        /// item, category, bank payment or import rule: deleting it would leave those without
+        /// their payee (or delete the rules).
         /// </summary>
         private bool CanDelete(BudDS.PartyRow pr)
         {
+            if (pr.PartyID <= 0)
+            {
+                MessageBox.Show("Payee '" + pr.Party + "' cannot be deleted", "Delete Payee", MessageBoxButtons.OK);
+                return false;
+            }
             int Uses = pr.GetTransactionRows().Length + pr.GetScheduleRows().Length + pr.GetCategoryRows().Length
                 + pr.GetBankPaymentRows().Length + pr.GetImportMatchRows().Length;
             if (Uses == 0) return true;

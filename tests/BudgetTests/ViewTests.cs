@@ -98,6 +98,32 @@ namespace BudgetTests
             Assert.Equal("Living", petrol.Parent.Text);
         }
 
+        // Tools > Edit Categories > Payees, "(None)" selected, Delete: it is kept, with a word.
+        [Fact]
+        public void NoPayeeIsKeptWhenDeletedInPayees()
+        {
+            BudDS.PartyRow none = f.CurrentDS.Party.FindByPartyID(0);
+            bool told = false;
+            On("FrmHeadings", frm =>
+            {
+                On("FrmParties", fp =>
+                {
+                    On("MessageBoxForm", msg => { told = true; msg.DialogResult = DialogResult.OK; });
+                    bi::System.Windows.Forms.BindingSource bsc = (bi::System.Windows.Forms.BindingSource)Field(fp, "bscParty");
+                    bsc.Position = bsc.Find("PartyID", none.PartyID);
+                    Click(fp, "btnDelete");
+                    fp.Close();
+                });
+                Click(frm, "btnPayees");
+                frm.Close();
+            });
+            f.EditCategories(-1);
+            Application.DoEvents();
+            Check();
+            Assert.True(told);
+            Assert.Equal(System.Data.DataRowState.Unchanged, none.RowState);
+        }
+
         // File > New (a blank budget), Tools > Edit Categories, group Add, OK with no name (the
         // dialog stays open), then "Household", then category Add "Rent" in it: the group grid
         // counts the group, and the category is in the Budget View's outline under it.
