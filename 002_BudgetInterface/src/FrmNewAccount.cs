@@ -77,6 +77,8 @@ namespace BudgetInterface
                 row.LastKnownDate = dtmBalance.Value.Date;
             }
             ac = row;
+            // The views' account outlines are rebuilt with it.
+            CurrentDS.Account.NotifyChange();
         }
     }
 }

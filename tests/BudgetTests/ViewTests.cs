@@ -230,6 +230,22 @@ namespace BudgetTests
             Assert.EndsWith((before - 45).ToString("#,##0.00"), total.Text);
         }
 
+        // Accounting View, Add a second bank account: the Budget View's account outline lists it.
+        [Fact]
+        public void AccountAddedInTheAccountingViewShowsInTheBudgetViewTree()
+        {
+            View(f, "Accounting View");
+            On("FrmNewAccount", frm =>
+            {
+                Find<TextBox>(frm, "txtName").Text = "Savings";
+                Find<Button>(frm, "btnOK").PerformClick();
+            });
+            Click(Field(f.AccountingForm, "ctlAccountBalanceGrid"), "btnAdd");
+            View(f, "Budget View");
+            TreeView tree = (TreeView)Field(Field(f.BudgetForm, "ctlAccountTree"), "tvwAccountTree");
+            Assert.Contains(Nodes(tree.Nodes), n => n.Text == "Savings");
+        }
+
         // Budget View, Rent's item edited, Payee "(New Payee)" picked and "Landlord" added: the
         // item's payee is the new one, selected in the editor.
         [Fact]
