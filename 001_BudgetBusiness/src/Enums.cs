@@ -94,7 +94,7 @@ namespace BudgetBusiness {
         InterestOnly = DebtInterestOnly,
         DebtRegular = Debt,
         Liability = Debt,
-        Investment = Asset,
+        Investment = 12,
         _5Loan = Loan,
     }
 

@@ -27,7 +27,7 @@ namespace BudgetTests
         private static readonly DateTime Today = DateTime.Today;
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
             "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile", "NewBudgetTemplate",
-            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "Payees" };
+            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "Payees", "AllowDebts", "ShowBudgetGraph" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly FrmMain f;
@@ -272,6 +272,51 @@ namespace BudgetTests
             Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnEdit");
             Assert.Equal("Landlord", Category(f, "Rent").GetScheduleDetailRows()[0].ScheduleRow.PartyRow.Party);
             Assert.Equal("Landlord", shown);
+        }
+
+        // Budget View (full version, debts and assets on), the tree's Group > Add: the debt or asset
+        // of that balance, its budget item set as Budget gives in the budget editor that follows.
+        private void AddDebtOrAsset(string Group, string Name, string Balance, Action<BudDS.ScheduleDetailRow> Budget)
+        {
+            bool fullVersion = FrmMain.FullVersion;
+            FrmMain.FullVersion = true;
+            try
+            {
+                Settings["AllowDebts"] = true;
+                Settings["ShowBudgetGraph"] = true;
+                View(f, "Budget View");
+                // As Customise's "Debts and assets" box does.
+                f.UpdateAccounts();
+                f.Redisplay();
+                AccountTreeControl tree = (AccountTreeControl)Field(f.BudgetForm, "ctlAccountTree");
+                On("FrmNewCategory", nc =>
+                {
+                    On("FrmCategoryBudget", cb =>
+                    {
+                        Budget(Category(f, Name).GetScheduleDetailRows()[0]);
+                        cb.Close();
+                    });
+                    Find<TextBox>(nc, "txtName").Text = Name;
+                    Find<TextBox>(nc, "txtBalance").Text = Balance;
+                    Find<Button>(nc, "btnOK").PerformClick();
+                });
+                tree.AddAccount(Nodes(((TreeView)Field(tree, "tvwAccountTree")).Nodes).Single(n => n.Text == Group));
+                Application.DoEvents();
+                Check();
+            }
+            finally
+            {
+                FrmMain.FullVersion = fullVersion;
+            }
+        }
+
+        // Assets > Add an Asset "Term deposit" of 5,000: it is under the tree's Assets at once.
+        [Fact]
+        public void AssetAddedShowsUnderTheTreesAssets()
+        {
+            AddDebtOrAsset("Assets", "Term deposit", "5000", sd => { });
+            TreeView tree = (TreeView)Field(Field(f.BudgetForm, "ctlAccountTree"), "tvwAccountTree");
+            Assert.Equal("Assets", Nodes(tree.Nodes).Single(n => n.Text == "Term deposit").Parent.Text);
         }
 
         // Budget View, Rent's item edited, Add Seasons: January weighted 2 of 13 with the year's
