@@ -1523,7 +1523,12 @@ namespace BudgetBusiness {
                     if (fr.RowState == DataRowState.Deleted || fr.TranDate < Start || fr.TranDate >= ToExcl) {
                         continue;
                     }
-                    if (fr.AccountRow == null || (Accounts != null && !Accounts.Contains(fr.AccountRow))) {
+                    // A payment in a debt's or asset's category from another account moves that
+                    // account too, less its interest part, as in CalcForecastBalances.
+                    AccountRow Debt = fr.CategoryRow == null || !fr.CategoryRow.IsDebtOrInvest ? null : fr.CategoryRow.AccountRowByAccount_CategoryOther;
+                    bool Own = fr.AccountRow != null && (Accounts == null || Accounts.Contains(fr.AccountRow));
+                    bool ToDebt = Debt != null && Debt != fr.AccountRow && (Accounts == null || Accounts.Contains(Debt));
+                    if (!Own && !ToDebt) {
                         continue;
                     }
                     DateTime d = fr.TranDate.Date;
@@ -1533,7 +1538,7 @@ namespace BudgetBusiness {
                     if (!Changes.ContainsKey(d)) {
                         Changes.Add(d, 0);
                     }
-                    Changes[d] += fr.Amount;
+                    Changes[d] += (Own ? fr.Amount : 0) + (ToDebt ? -fr.Amount + (fr.IsAmountIntNull() ? 0 : fr.AmountInt) : 0);
                 }
                 foreach (KeyValuePair<DateTime, float> Change in Changes) {
                     Balance += Change.Value;

@@ -319,6 +319,26 @@ namespace BudgetTests
             Assert.Equal("Assets", Nodes(tree.Nodes).Single(n => n.Text == "Term deposit").Parent.Text);
         }
 
+        // Debts > Add a Debt "Car loan" of -8,000 with a budget item of 350 a month at 6.5%: its
+        // Future Balances graph rises by the repayment less the month's interest.
+        [Fact]
+        public void DebtGraphRisesWithItsRepayments()
+        {
+            AddDebtOrAsset("Debts", "Car loan", "-8000", sd =>
+            {
+                sd.Amount = -350;
+                sd.InterestRate = 6.5f;
+                sd.ScheduleRow.Periodicity = "M";
+                sd.ScheduleRow.NextDate = Today.AddDays(5);
+            });
+            ZedGraph.GraphPane pane = ((ZedGraph.ZedGraphControl)Field(f.BudgetForm, "CurrentGraph")).GraphPane;
+            Assert.Equal("Future Balances: Car loan", pane.Title.Text);
+            ZedGraph.IPointList debt = pane.CurveList.Single(c => c.Label.Text == "Debts").Points;
+            List<double> balances = Enumerable.Range(0, debt.Count).Select(i => debt[i].Y).Distinct().ToList();
+            Assert.Equal(-8000, balances[0], 2);
+            Assert.Equal(-8000 + 350 - 8000 * 0.065 / 12, balances[1], 1);
+        }
+
         // Budget View, Rent's item edited, Add Seasons: January weighted 2 of 13 with the year's
         // amount kept doubles January's payment against the other months'.
         [Fact]
