@@ -1502,6 +1502,8 @@ namespace BudgetInterface
             GotoRow = null;
             bscScheduleDetail.Filter = strFilter;
             grdSchedule.DataSource = bscScheduleDetail;
+            // So is the cell the grid opens on binding (EditOnEnter), which moving to column c would write back.
+            grdSchedule.CancelEdit();
             try
             {
                 grdSchedule.CurrentCell = grdSchedule.Rows[0].Cells[c];

@@ -75,10 +75,8 @@ namespace BudgetTests
             File.Delete(file);
         }
 
-        // Tools > Edit Categories, Add in the categories of the selected group: the new category is
-        // in the Budget View's outline, in its group.
-        [Fact]
-        public void CategoryAddedInEditCategoriesShowsInTheBudgetViewTree()
+        // Tools > Edit Categories, Add "Petrol" in the categories of the selected group, Close.
+        private void AddPetrolInEditCategories()
         {
             On("FrmHeadings", frm =>
             {
@@ -93,9 +91,42 @@ namespace BudgetTests
             f.EditCategories(-1);
             Application.DoEvents();
             Check();
+        }
+
+        // Tools > Edit Categories, Add in the categories of the selected group: the new category is
+        // in the Budget View's outline, in its group.
+        [Fact]
+        public void CategoryAddedInEditCategoriesShowsInTheBudgetViewTree()
+        {
+            AddPetrolInEditCategories();
             TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
             TreeNode petrol = Nodes(tree.Nodes).Single(n => n.Text == "Petrol");
             Assert.Equal("Living", petrol.Parent.Text);
+        }
+
+        // Budget View with an item's amount cell in edit mode, then a category added in Tools > Edit
+        // Categories: the outline is rebuilt and the list refiltered without writing the unchanged
+        // cell back, so no item changes and nothing regenerates (before, every refilter wrote the
+        // cell the grid opened and regenerated, and re-entered the refresh).
+        [Fact]
+        public void EditCategoriesWithAnItemCellInEditModeRegeneratesNothing()
+        {
+            View(f, "Budget View");
+            DataGridView grd = (DataGridView)Field(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "grdSchedule");
+            grd.CurrentCell = grd.Rows[0].Cells["AmountOut"];
+            grd.BeginEdit(false);
+            int regenerations = 0, writes = 0;
+            ((ToolStripItem)Field(f, "lblStatus")).TextChanged += (s, e) => regenerations += ((ToolStripItem)s).Text == "Regenerating..." ? 1 : 0;
+            // Item writes that go on without end are refused here, so such a loop fails rather than hangs.
+            f.CurrentDS.ScheduleDetail.ColumnChanging += (s, e) =>
+            {
+                if (++writes > 30)
+                    throw new InvalidOperationException("Writing items without end");
+            };
+            AddPetrolInEditCategories();
+            Assert.Equal(0, regenerations);
+            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
+            Assert.Contains(Nodes(tree.Nodes), n => n.Text == "Petrol");
         }
 
         // File > New (a blank budget), Tools > Edit Categories, group Add, OK with no name (the
