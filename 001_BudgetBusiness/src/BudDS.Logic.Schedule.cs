@@ -114,7 +114,7 @@ namespace BudgetBusiness {
         }
 
         /// <summary>
-        /// Finds one period of the dates: the span from the first to the second date. Whole
+        /// Finds the periods of the dates: the span from the first to the last date. Whole
         /// years, then whole months, then whole fortnights and weeks are tried; anything else is
         /// a number of days. Fewer than two dates leave the values as they are.
         /// </summary>
@@ -123,7 +123,7 @@ namespace BudgetBusiness {
                 return;
             }
             DateTime d0 = Dates[0];
-            DateTime d1 = Dates[1];
+            DateTime d1 = Dates[Dates.Count - 1];
             int Months = (d1.Year - d0.Year) * 12 + d1.Month - d0.Month;
             if (Months > 0 && d0.AddMonths(Months) == d1) {
                 if (Months % 12 == 0) {

@@ -6,7 +6,7 @@ namespace BudgetBusiness {
     /// <summary>
     /// A span of dates from StartDate up to EndDateExcl, optionally broken into period
     /// boundaries (Dates). A range made from a single date is that point in time: it starts and
-    /// ends on the date. Periodicity and nPeriods describe one period of the range; when not
+    /// ends on the date. Periodicity and nPeriods describe the span of the whole range; when not
     /// given they are found from the dates the first time they are read.
     /// </summary>
     public partial class DateRange {

@@ -343,6 +343,19 @@ namespace BudgetTests
             Assert.Equal(Amount(Row(rows, "|Rent"), 5) + food, Amount(Row(rows, "TOTAL EXPENSES"), 7), 2);
         }
 
+        // Per Budget Period: Recorded/mth is the history's total divided by its months (within 2%
+        // as the span is counted in weeks, days or months), from the first of the month three
+        // months back to today.
+        [Fact]
+        public void SpendingReportPerBudgetPeriodGivesTheMonthlyAverage()
+        {
+            double total = Amount(Row(Report(Tracking, "Spending Report"), "|Rent"), 5);
+            Settings["ReportPerBudgetPeriod"] = true;
+            double perMonth = Amount(Row(Report(Tracking, "Spending Report"), "|Rent"), 5);
+            DateTime first = Today.AddMonths(-3).AddDays(1 - Today.AddMonths(-3).Day);
+            Assert.InRange(perMonth / total * (Today.AddDays(1) - first).Days * 12 / 365, 0.98, 1.02);
+        }
+
         [Fact]
         public void TrackingReportComparesPaymentsWithTheBudget()
         {

@@ -27,7 +27,7 @@ namespace BudgetTests
         private static readonly DateTime Today = DateTime.Today;
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
             "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile", "NewBudgetTemplate",
-            "AllowScenarios", "ShowOptions", "ShowOptionsOnly" };
+            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "ReportPerBudgetPeriod" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly FrmMain f;
@@ -254,12 +254,13 @@ namespace BudgetTests
             Assert.Equal(Today.AddDays(-1), Category(f, "Food").GetTranDetailRows().Single(td => td.Amount == -45).TranDate);
         }
 
-        // Tracking View with scheduled amounts shown, Food selected: the history of the category,
-        // with the payment recorded yesterday, is set against what was scheduled.
+        // Tracking View with scheduled amounts shown as totals, Food selected: the history of the
+        // category, with the payment recorded yesterday, is set against what was scheduled.
         [Fact]
         public void TrackingViewComparesARecordedPaymentWithItsBudget()
         {
             Settings["ShowSceduled"] = true;
+            Settings["ReportPerBudgetPeriod"] = false;
             View(f, "Tracking View");
             f.TrackingForm.SelectCategory(Category(f, "Food"));
             Application.DoEvents();
