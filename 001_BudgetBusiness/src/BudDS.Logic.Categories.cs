@@ -256,9 +256,9 @@ namespace BudgetBusiness {
                         ct.CalcForecastTotals(Dates, DoSpread, DataType, ref ActualData, DateTime.MinValue, ref Valid, "", -1, OneOff);
                     }
                 }
-                Actuals = new double[Dates.Count];
-                Budgets = new double[Dates.Count];
-                for (int i = 0; i < Dates.Count; i++) {
+                Actuals = new double[Dates.Count - 1];
+                Budgets = new double[Dates.Count - 1];
+                for (int i = 0; i < Dates.Count - 1; i++) {
                     Actuals[i] = ActualData[i];
                     Budgets[i] = BudgetData[i];
                 }

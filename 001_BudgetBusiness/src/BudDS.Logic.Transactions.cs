@@ -18,9 +18,8 @@ namespace BudgetBusiness {
         /// including ToDate, so ToDate becomes the generated (planning) date. A from date on or
         /// after the to date generates nothing. Items in carry-over categories give carry-overs
         /// (source C), others scheduled payments (source S); all are generated (status G), except
-        /// on a first run, when those up to today are already confirmed. With DeleteFirst (the
-        /// planning date moving on, as at opening a file) the budgetted amounts of those dates
-        /// are made again as well; a regeneration (FrmRefresh, UI.Regenerate) leaves them.
+        /// on a first run, when those up to today are already confirmed. The budgetted amounts
+        /// of those dates are made again as well, for the same days as the payments.
         /// </summary>
         public void GenerateTransactions(DateTime FromDate, DateTime ToDate, bool DeleteFirst, bool Forecast, bool RecalcBalances, List<short> CategoryIDs, bool FirstRun, bool ExpireCarryOvers, bool SaveBeforeForecast = false) {
             if (DeleteFirst && FromDate < ToDate) {
@@ -61,7 +60,7 @@ namespace BudgetBusiness {
             }
             RelinkCarryOvers();
             // What is budgetted for the new dates is kept too, to track the payments against.
-            if (DeleteFirst && FromDate < ToDate) {
+            if (FromDate < ToDate) {
                 DeleteBudgeted(FromDate, CategoryIDs);
                 GenerateBudgetted(FromDate, ToDate, CategoryIDs, FirstRun);
             }

@@ -53,6 +53,7 @@ namespace BudgetBusiness {
                 switch (e.Column.ColumnName) {
                     case "nMonthsHistory":
                     case "nPreviousPeriods":
+                    case "FirstDataDate":
                         handler = this.db;
                         break;
                     case "nMonthsAhead":

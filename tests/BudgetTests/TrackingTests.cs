@@ -127,6 +127,27 @@ namespace BudgetTests
             Assert.All(rows, br => Assert.Equal(-100f, br.Amount));
         }
 
+        // Tracking View on Food with data from a month ago; Data from moved back to the first
+        // history month (Customise regenerates from there): Food's payment of three months ago is
+        // generated, the Scheduled Payments tab lists what was budgetted on each of Food's payment
+        // days and the graph sets Food's history against what was scheduled per pay period.
+        [Fact]
+        public void PaymentsRegeneratedFromAnEarlierDataDateAreListedAsScheduled()
+        {
+            Open(false);
+            f.CurrentDS.Settings[0].FirstDataDate = Today.AddMonths(-1);
+            View(f, "Tracking View");
+            f.TrackingForm.SelectCategory(Category(f, "Food"));
+            f.CurrentDS.Settings[0].FirstDataDate = Today.AddMonths(-3).AddDays(1 - Today.AddMonths(-3).Day);
+            f.ApplyBudget(false, null, null, null, 0, true);
+            Application.DoEvents();
+            DataGridView grd = ((PaymentBudgettedGrid)Field(f.TrackingForm, "ctlpaymentBudgettedGrid")).DataGrid;
+            List<DateTime> dates = Category(f, "Food").GetTranDetailRows().Select(td => td.TranDate).OrderBy(d => d).ToList();
+            Assert.Equal(4, dates.Count);
+            Assert.Equal(dates, grd.Rows.Cast<DataGridViewRow>().Select(r => ((BudDS.BudgettedRow)((DataRowView)r.DataBoundItem).Row).TranDate).OrderBy(d => d));
+            Assert.Contains(((ZedGraph.ZedGraphControl)Field(f.TrackingForm, "CurrentGraph")).GraphPane.CurveList, c => c.Label.Text == "Scheduled" && c.Points.Count > 0);
+        }
+
         // A report's SAVINGS section takes the recorded payments as Recorded: Savings' payments (50
         // put in yesterday with those generated), nothing of Food's.
         [Fact]
