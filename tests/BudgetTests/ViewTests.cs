@@ -338,6 +338,31 @@ namespace BudgetTests
             Assert.Contains(listed, td => td.Amount == -120 && td.TransactionRow.TranStatusID != "C");
         }
 
+        // Pay Period View, Customise: Plan ahead 3 pay periods. Next steps from the current pay
+        // period through the two after it, the last ending on the planning date.
+        [Fact]
+        public void PayPeriodViewStepsThroughThePeriodsPlannedAhead()
+        {
+            Settings["ShowPayPeriodView"] = true;
+            f.HideShowTabs();
+            View(f, "Pay Period View");
+            FrmSpending ps = f.SpendingForm;
+            On("FrmBudgetSetting", dlg =>
+            {
+                Find<CheckBox>(dlg, "cbxPlanningDate").Checked = true;
+                Find<NumericUpDown>(dlg, "numPayPeriods").Value = 3;
+                dlg.Close();
+            });
+            Find<Button>(ps, "btnAppearance").PerformClick();
+            Check();
+            DateTime start = ps.StartDate;
+            Find<Button>(ps, "btnNext").PerformClick();
+            Find<Button>(ps, "btnNext").PerformClick();
+            Assert.Equal(start.AddMonths(2), ps.StartDate);
+            Assert.Equal(f.CurrentDS.PlanningDate, ps.EndDate);
+            Assert.False(Find<Button>(ps, "btnNext").Enabled);
+        }
+
         // Budget View, Copy, exported: the CSV file holds the grid's visible columns and a line
         // per budget item, an amount with a thousands comma quoted.
         [Fact]
