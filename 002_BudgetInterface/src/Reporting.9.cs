@@ -154,7 +154,7 @@ namespace BudgetInterface
                             if (ShowDetail)
                             {
                                 rowno = AddRow(rd, ESummaryColumn.Category, FcRow.TranDate.ToString(BudDS.DateFormat), 3); // Day and amount
-                                AddRowValue(rd, rowno, ESummaryColumn.Amount2, FcRow.Amount);
+                                AddRowValue(rd, rowno, ESummaryColumn.Amount3, FcRow.Amount);
                             }
                             leftover += FcRow.Amount;
                             // Here the carry-over flag comes from the category, while transactions

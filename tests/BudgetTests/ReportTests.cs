@@ -333,6 +333,19 @@ namespace BudgetTests
             Assert.Equal("2000", Row(rows, "TOTAL INCOME")[8]);
         }
 
+        // Pay period from yesterday: the groceries forecast in three days is a row of the period,
+        // under Remaining with the payments not yet made.
+        [Fact]
+        public void PayPeriodPositionListsForecastsUnderRemaining()
+        {
+            BudDS ds = new BudDS(file, true);
+            ds.Settings[0].PeriodicityDate = Today.AddDays(-1);
+            ds.SaveDSAll();
+            ds.Disconnect();
+            string[] forecast = Row(Report(Payments, "Pay Period Position"), "|" + Today.AddDays(3).ToString(BudDS.DateFormat));
+            Assert.Equal(new[] { "", "-50" }, new[] { forecast[5], forecast[7] });
+        }
+
         // The history holds the payments generated since sixty days ago and the 45 recorded.
         [Fact]
         public void SpendingReportTotalsTheHistory()
