@@ -153,7 +153,7 @@ namespace BudgetInterface{
               // main reminder caption leaves out.
               if (diff < 14) {
                   description = "Payments that you need to arrange soon.\n(Mark budget items or payments as Reference=Remind if you want to be reminded when to arrange payment.)";
-                  string extraDescription2 = " AND " + BudDS.GetDateFilter(DateTime.Today, DateTime.Today.AddDays(30.0));
+                  string extraDescription2 = " AND " + BudDS.GetDateFilter(DateTime.Today, DateTime.Today.AddDays(14.0));
                   if (Properties.Settings.Default.RemindRegular) {
                       extraDescription2 = "(Reference='remind' or IsRegular)" + extraDescription2;
                   } else {

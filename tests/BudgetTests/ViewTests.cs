@@ -27,7 +27,7 @@ namespace BudgetTests
         private static readonly DateTime Today = DateTime.Today;
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
             "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile", "NewBudgetTemplate",
-            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "ReportPerBudgetPeriod" };
+            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "ReportPerBudgetPeriod", "RemindRegular" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly FrmMain f;
@@ -361,6 +361,24 @@ namespace BudgetTests
             Assert.Equal(start.AddMonths(2), ps.StartDate);
             Assert.Equal(f.CurrentDS.PlanningDate, ps.EndDate);
             Assert.False(Find<Button>(ps, "btnNext").Enabled);
+        }
+
+        // Situation with all regular payments reminded: the forecast reminders count those of the
+        // next 14 days, groceries in 1 and 8 days, rent in 5 and the salary in 10.
+        [Fact]
+        public void SituationRemindsOfTheForecastsOfTheNext14Days()
+        {
+            Settings["RemindRegular"] = true;
+            object count = null;
+            On("FrmSituation", frm =>
+            {
+                DataGridView grd = (DataGridView)Field(Field(frm, "res"), "grd");
+                count = grd.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == "Forecast Payment Reminders 2-14 days").Cells[1].Value;
+                Find<Button>(frm, "btnCancel").PerformClick();
+            });
+            f.GetType().GetMethod("ShowSituation", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Check();
+            Assert.Equal(4, count);
         }
 
         // Budget View, Copy, exported: the CSV file holds the grid's visible columns and a line
