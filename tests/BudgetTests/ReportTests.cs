@@ -333,6 +333,19 @@ namespace BudgetTests
             Assert.Equal("2000", Row(rows, "TOTAL INCOME")[8]);
         }
 
+        // Pay period from yesterday: the groceries forecast in three days is a row of the period,
+        // under Remaining with the payments not yet made.
+        [Fact]
+        public void PayPeriodPositionListsForecastsUnderRemaining()
+        {
+            BudDS ds = new BudDS(file, true);
+            ds.Settings[0].PeriodicityDate = Today.AddDays(-1);
+            ds.SaveDSAll();
+            ds.Disconnect();
+            string[] forecast = Row(Report(Payments, "Pay Period Position"), "|" + Today.AddDays(3).ToString(BudDS.DateFormat));
+            Assert.Equal(new[] { "", "-50" }, new[] { forecast[5], forecast[7] });
+        }
+
         // The history holds the payments generated since sixty days ago and the 45 recorded.
         [Fact]
         public void SpendingReportTotalsTheHistory()
@@ -341,6 +354,19 @@ namespace BudgetTests
             double food = Amount(Row(rows, "|Food"), 5);
             Assert.Equal(45, food % 50, 2);
             Assert.Equal(Amount(Row(rows, "|Rent"), 5) + food, Amount(Row(rows, "TOTAL EXPENSES"), 7), 2);
+        }
+
+        // Per Budget Period: Recorded/mth is the history's total divided by its months (within 2%
+        // as the span is counted in weeks, days or months), from the first of the month three
+        // months back to today.
+        [Fact]
+        public void SpendingReportPerBudgetPeriodGivesTheMonthlyAverage()
+        {
+            double total = Amount(Row(Report(Tracking, "Spending Report"), "|Rent"), 5);
+            Settings["ReportPerBudgetPeriod"] = true;
+            double perMonth = Amount(Row(Report(Tracking, "Spending Report"), "|Rent"), 5);
+            DateTime first = Today.AddMonths(-3).AddDays(1 - Today.AddMonths(-3).Day);
+            Assert.InRange(perMonth / total * (Today.AddDays(1) - first).Days * 12 / 365, 0.98, 1.02);
         }
 
         [Fact]

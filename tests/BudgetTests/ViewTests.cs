@@ -27,7 +27,7 @@ namespace BudgetTests
         private static readonly DateTime Today = DateTime.Today;
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
             "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile", "NewBudgetTemplate",
-            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "Payees", "AllowDebts", "ShowBudgetGraph" };
+            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "Payees", "AllowDebts", "ShowBudgetGraph", "ReportPerBudgetPeriod", "RemindRegular" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly FrmMain f;
@@ -420,12 +420,13 @@ namespace BudgetTests
             Assert.Equal(Today.AddDays(-1), Category(f, "Food").GetTranDetailRows().Single(td => td.Amount == -45).TranDate);
         }
 
-        // Tracking View with scheduled amounts shown, Food selected: the history of the category,
-        // with the payment recorded yesterday, is set against what was scheduled.
+        // Tracking View with scheduled amounts shown as totals, Food selected: the history of the
+        // category, with the payment recorded yesterday, is set against what was scheduled.
         [Fact]
         public void TrackingViewComparesARecordedPaymentWithItsBudget()
         {
             Settings["ShowSceduled"] = true;
+            Settings["ReportPerBudgetPeriod"] = false;
             View(f, "Tracking View");
             f.TrackingForm.SelectCategory(Category(f, "Food"));
             Application.DoEvents();
@@ -501,6 +502,49 @@ namespace BudgetTests
             Assert.Equal(f.CurrentDS.TranDetail.Cast<BudDS.TranDetailRow>().Where(td => td.TranDate >= ps.StartDate && td.TranDate <= ps.EndDate).Select(td => td.DetailID).OrderBy(d => d),
                 listed.Select(td => td.DetailID).OrderBy(d => d));
             Assert.Contains(listed, td => td.Amount == -120 && td.TransactionRow.TranStatusID != "C");
+        }
+
+        // Pay Period View, Customise: Plan ahead 3 pay periods. Next steps from the current pay
+        // period through the two after it, the last ending on the planning date.
+        [Fact]
+        public void PayPeriodViewStepsThroughThePeriodsPlannedAhead()
+        {
+            Settings["ShowPayPeriodView"] = true;
+            f.HideShowTabs();
+            View(f, "Pay Period View");
+            FrmSpending ps = f.SpendingForm;
+            On("FrmBudgetSetting", dlg =>
+            {
+                Find<CheckBox>(dlg, "cbxPlanningDate").Checked = true;
+                Find<NumericUpDown>(dlg, "numPayPeriods").Value = 3;
+                dlg.Close();
+            });
+            Find<Button>(ps, "btnAppearance").PerformClick();
+            Check();
+            DateTime start = ps.StartDate;
+            Find<Button>(ps, "btnNext").PerformClick();
+            Find<Button>(ps, "btnNext").PerformClick();
+            Assert.Equal(start.AddMonths(2), ps.StartDate);
+            Assert.Equal(f.CurrentDS.PlanningDate, ps.EndDate);
+            Assert.False(Find<Button>(ps, "btnNext").Enabled);
+        }
+
+        // Situation with all regular payments reminded: the forecast reminders count those of the
+        // next 14 days, groceries in 1 and 8 days, rent in 5 and the salary in 10.
+        [Fact]
+        public void SituationRemindsOfTheForecastsOfTheNext14Days()
+        {
+            Settings["RemindRegular"] = true;
+            object count = null;
+            On("FrmSituation", frm =>
+            {
+                DataGridView grd = (DataGridView)Field(Field(frm, "res"), "grd");
+                count = grd.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == "Forecast Payment Reminders 2-14 days").Cells[1].Value;
+                Find<Button>(frm, "btnCancel").PerformClick();
+            });
+            f.GetType().GetMethod("ShowSituation", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Check();
+            Assert.Equal(4, count);
         }
 
         // Budget View, Copy, exported: the CSV file holds the grid's visible columns and a line
