@@ -404,6 +404,7 @@ namespace BudgetBusiness {
                                 this.columnCategoryID}, true));
                 this.columnCategoryID.AllowDBNull = false;
                 this.columnCategoryID.Unique = true;
+                this.columnCategory.MaxLength = 255;
                 this.columnCategoryTypeID.MaxLength = 1;
                 this.columnCategoryDebtID.MaxLength = 1;
                 this.columnPeriodicity.MaxLength = 1;

@@ -164,6 +164,7 @@ namespace BudgetBusiness {
                 this.columnHeadingID.AutoIncrementSeed = 1;
                 this.columnHeadingID.AllowDBNull = false;
                 this.columnHeadingID.Unique = true;
+                this.columnHeading.MaxLength = 255;
                 this.columnPaymentTypeID.MaxLength = 1;
             }
 

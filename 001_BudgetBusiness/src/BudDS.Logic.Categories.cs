@@ -571,7 +571,7 @@ namespace BudgetBusiness {
                 foreach (ScheduleDetailRow sd in GetScheduleDetailRows()) {
                     if (sd.RowState == DataRowState.Deleted) { continue; }
                     if (sd.ScheduleRow != null && OnlyThisCategory(sd.ScheduleRow.GetScheduleDetailRows())) {
-                        if (!itmList.Contains(sd.ScheduleRow)) { itmList.Add(sd.ScheduleRow); }
+                        ds.Schedule.DeleteScedule(sd.ScheduleRow);
                     } else {
                         itmList.Add(sd);
                     }

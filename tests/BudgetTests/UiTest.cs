@@ -63,13 +63,17 @@ namespace BudgetTests
                     return;
                 timer.Dispose();
                 Handled.Add(dlg);
-                dlg.BeginInvoke((Action)delegate
-                {
-                    try { Act(dlg); }
-                    catch (Exception ex) { HandlerError = ex; dlg.Close(); }
-                });
+                dlg.BeginInvoke((Action)(() => Guard(dlg, () => Act(dlg))));
             };
             timer.Start();
+        }
+
+        // Runs Act on a dialog from the message loop; a failure closes the dialog and is thrown by
+        // Check.
+        public static void Guard(Form Dlg, Action Act)
+        {
+            try { Act(); }
+            catch (Exception ex) { HandlerError = ex; Dlg.Close(); }
         }
 
         public static void Check()
@@ -115,6 +119,16 @@ namespace BudgetTests
             Box.Focus();
             Box.Text = Text;
             Next.Focus();
+        }
+
+        // Characters typed into a box, each reaching it as a key typed on the keyboard does.
+        public static void TypeKeys(Control Box, string Text)
+        {
+            foreach (char c in Text)
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Box, new object[] { Message.Create(Box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+            if (Box.Text != Text)
+                throw new Exception("'" + Text + "' typed into " + Box.Name + " gave '" + Box.Text + "'");
         }
 
         public static IEnumerable<TreeNode> Nodes(TreeNodeCollection Nodes)

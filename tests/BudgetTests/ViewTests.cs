@@ -99,8 +99,8 @@ namespace BudgetTests
         }
 
         // File > New (a blank budget), Tools > Edit Categories, group Add, OK with no name (the
-        // dialog stays open), then "Household", then category Add "Rent" in it: the group grid
-        // counts the group, and the category is in the Budget View's outline under it.
+        // dialog stays open), then "Household" typed, then category Add with "Rent" typed in it:
+        // the group grid counts the group, and the category is in the Budget View's outline under it.
         [Fact]
         public void GroupAndCategoryAddedToANewBudget()
         {
@@ -123,8 +123,11 @@ namespace BudgetTests
                         stillOpen = nh.Visible;
                         if (!stillOpen)
                             return;
-                        Find<TextBox>(nh, "txtHeading").Text = "Household";
-                        Find<Button>(nh, "btnOK").PerformClick();
+                        Guard(nh, () =>
+                        {
+                            TypeKeys(Find<TextBox>(nh, "txtHeading"), "Household");
+                            Find<Button>(nh, "btnOK").PerformClick();
+                        });
                     };
                     later.Start();
                 });
@@ -132,7 +135,7 @@ namespace BudgetTests
                 groups = ((ToolStripItem)Field(frm, "bindingNavigatorCountItem")).Text;
                 On("FrmNewCategory", nc =>
                 {
-                    Find<TextBox>(nc, "txtName").Text = "Rent";
+                    TypeKeys(Find<TextBox>(nc, "txtName"), "Rent");
                     Find<Button>(nc, "btnOK").PerformClick();
                 });
                 Click(frm, "btnAddCategory");
@@ -147,6 +150,37 @@ namespace BudgetTests
             Assert.Equal("Household", Nodes(tree.Nodes).Single(n => n.Text == "Rent").Parent.Text);
             f.CloseBudget(false);
             File.Delete(blank);
+        }
+
+        // Tools > Edit Categories, Food (a budget item and a confirmed payment) deleted, OK to both
+        // questions: one Delete takes Food and what belongs to it; saved and read back, none is left.
+        [Fact]
+        public void CategoryDeletedInOneGoWithItsItemAndPayment()
+        {
+            BudDS.CategoryRow food = Category(f, "Food");
+            short id = food.CategoryID;
+            On("FrmHeadings", frm =>
+            {
+                On("MessageBoxForm", ask =>
+                {
+                    On("MessageBoxForm", sure => sure.DialogResult = DialogResult.OK);
+                    ask.DialogResult = DialogResult.OK;
+                });
+                bi::System.Windows.Forms.BindingSource bsc = (bi::System.Windows.Forms.BindingSource)Field(frm, "bscHeadingCategory");
+                bsc.Position = bsc.Find("Category", "Food");
+                Click(frm, "btnDeleteCategory");
+                frm.Close();
+            });
+            f.EditCategories(food.HeadingID);
+            Application.DoEvents();
+            Check();
+            f.SaveBudget();
+            f.CloseBudget(false);
+            BudDS ds = new BudDS(file, true);
+            Assert.Null(ds.Category.FindByCategoryID(id));
+            Assert.Empty(ds.ScheduleDetail.Select("CategoryID=" + id));
+            Assert.Empty(ds.TranDetail.Select("CategoryID=" + id));
+            ds.Disconnect();
         }
 
         // Budget View, Food selected, Add: an item of 60 a month from the editor is in the Cash Flow
