@@ -403,7 +403,7 @@ namespace BudgetBusiness {
 		public void SaveAs(String NewFilename, bool blnSwitchToThisFile, bool SaveDataNow)
 		{	
 
-			if (NewFilename==Filename) return;
+			if (NewFilename==Filename) { if (SaveDataNow) SaveDSAll(); return; }
 			try
 			{
 				if (System.IO.File.Exists(NewFilename))

@@ -1055,6 +1055,7 @@ namespace BudgetInterface
             {
                 using (FrmHeadings frm = new FrmHeadings(CurrentDS, HeadingID, true, this))
                 {
+                    frm.HelpRequested += new HelpEventHandler(OnHelpRequested);
                     frm.ShowDialog(this);
                 }
             }
@@ -1202,6 +1203,7 @@ namespace BudgetInterface
                     using (FrmRefresh frm = new FrmRefresh(CurrentDS, CurrentHeadingTitle ?? "", CategoryIDs, CurrentCategory, Select,
                         CurrentDS.RegenFromDate(true), this, AssignFirstDate))
                     {
+                        frm.HelpRequested += new HelpEventHandler(OnHelpRequested);
                         frm.ShowDialog(this);
                     }
                 }
@@ -1586,6 +1588,7 @@ namespace BudgetInterface
             }
             using (FrmSituation frm = new FrmSituation())
             {
+                frm.HelpRequested += new HelpEventHandler(OnHelpRequested);
                 frm.SetData(CurrentDS, this, false, false, true);
                 frm.ShowDialog(this);
             }

@@ -155,6 +155,20 @@ namespace BudgetTests
             Stop(f);
         }
 
+        // File > Save As onto the budget's own file saves the budget there.
+        [Fact]
+        public void SaveAsOntoItsOwnFileSavesTheChanges()
+        {
+            FrmMain f = Start();
+            f.NewBudget(InFolder("a.wmb"));
+            AddHeading(f, "Holidays");
+            Assert.True(f.SaveBudgetAs(InFolder("a.wmb")));
+            f.CloseBudget(false);
+            Assert.True(f.OpenBudget(InFolder("a.wmb"), null));
+            Assert.True(HasHeading(f, "Holidays"));
+            Stop(f);
+        }
+
         [Fact]
         public void BackupThenRestoreBringsBackTheBackedUpFile()
         {

@@ -289,6 +289,33 @@ namespace BudgetTests
             Assert.Equal("$" + f.CurrentDS.Account.FindByAccountID(1).BalanceToDate.ToString("#,##0"), balance);
         }
 
+        // The help buttons of Tools > Edit Categories, the Situation and Tools > Regenerate: the
+        // main window shows the dialog's help topic.
+        [Fact]
+        public void HelpButtonsOfTheDialogsShowTheirTopics()
+        {
+            List<string> shown = new List<string>();
+            Action<string, string> help = (Dialog, Button) => On(Dialog, frm =>
+            {
+                On("MessageBoxForm", mb => { shown.Add((string)Field(mb, "msgbox_text")); mb.DialogResult = DialogResult.OK; });
+                object button = Field(frm, Button);
+                if (button is ToolStripItem)
+                    ((ToolStripItem)button).PerformClick();
+                else
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+                frm.Close();
+            });
+            help("FrmHeadings", "toolStripButton5");
+            f.EditCategories(-1);
+            help("FrmSituation", "pictureBox1");
+            f.GetType().GetMethod("ShowSituation", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            help("FrmRefresh", "imgHelp");
+            f.Regenerate();
+            Application.DoEvents();
+            Check();
+            Assert.Equal(new[] { "Edit Categories", "Situation", "Regenerate Payments" }.Select(t => "Help topic: " + t + "\n\nThe help file is not installed."), shown);
+        }
+
         // Budget View, Rent selected, Tools > Regenerate: the view's back-date item stands in the
         // menu and opens the regenerate dialog on the selected category.
         [Fact]
