@@ -281,6 +281,9 @@ namespace BudgetInterface
 
             // The bank payments are cleared and accepted after the balance check, which still
             // needs them to find uncategorised lines.
+            // No payment is current after that, so the boxes validated as the form closes read no
+            // bank row that is gone.
+            CurrentImport = null;
             CurrentDS.BankPayment.Clear();
             CurrentDS.BankPayment.AcceptChanges();
 

@@ -78,7 +78,12 @@ namespace System.Windows.Forms
 
         protected override void OnListChanged(ListChangedEventArgs e)
         {
+            int position = e.ListChangedType == ListChangedType.ItemDeleted ? Position : -1;
             base.OnListChanged(e);
+            // Mono's grid moves past the current item as it drops out of the list, and leaves the
+            // grid's row behind; the item that takes its place becomes current, as in .NET.
+            if (e.ListChangedType == ListChangedType.ItemDeleted && e.NewIndex == position && position < Count)
+                Position = position;
             if (e.ListChangedType == ListChangedType.Reset && !string.IsNullOrEmpty(wanted) && base.Sort != Spelt(wanted))
                 ApplySort();
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BudgetBusiness;
@@ -107,8 +108,9 @@ namespace BudgetTests
         }
 
         // What ReadFile does once the user has picked the file in its OpenFileDialog.
-        private FrmImportNew Open()
+        private FrmImportNew Open(string file = null)
         {
+            file = file ?? qif;
             FrmImportNew frm = null;
             Answering(() =>
             {
@@ -116,8 +118,8 @@ namespace BudgetTests
                 BudDS.PaymentMatch.ImportAccount = cheque;
                 BudDS.PaymentMatch.StartDate = DateTime.MinValue;
                 string importType = "";
-                Dictionary<short, List<BudDS.PaymentMatch>> matches = ds.BankPayment.ReadBankStatement(qif, cheque, ref importType);
-                frm = new FrmImportNew(ds, null, matches, qif);
+                Dictionary<short, List<BudDS.PaymentMatch>> matches = ds.BankPayment.ReadBankStatement(file, cheque, ref importType);
+                frm = new FrmImportNew(ds, null, matches, file);
             });
             Assert.True(frm.OK);
             return frm;
@@ -286,6 +288,50 @@ namespace BudgetTests
             BudDS.TranDetailRow shop = (BudDS.TranDetailRow)Assert.Single(ds.TranDetail.Select("CategoryID=4 AND IsImported"));
             Assert.Equal(-30f, shop.Amount);
             Assert.Equal(-70f, carryOver.Amount);
+        }
+
+        // A CSV statement shown as the Accounting View shows it: the user picks the second
+        // uncategorised line, clicks Clothes, then Car for the line highlighted next, selects a line
+        // to import and clicks Import: the import ends without an error, each line in the category
+        // picked for it, the rest in Food.
+        [Fact]
+        public void CsvLinesCategorisedOneByOneAreImportedInTheirCategories()
+        {
+            BudDS.HeadingRow living = ds.Category.FindByCategoryID(1).HeadingRow;
+            AddCategory(ds, 4, "Clothes", living, cheque, null);
+            AddCategory(ds, 5, "Car", living, cheque, null);
+            string csv = Path.Combine(folder, "statement.csv");
+            File.WriteAllText(csv, string.Join("\n", new[] { "-9,-45.50,POWER CO", "-6,-12.00,CAFE", "-5,-80.00,SHOES", "-4,-60.00,GARAGE", "-3,-25.00,FLORIST" }
+                .Select(l => Today.AddDays(int.Parse(l.Split(',')[0])).ToString("yyyy-MM-dd") + l.Substring(l.IndexOf(',')))));
+            BudDS.BankPaymentDataTable.ColDate = BudDS.BankPaymentDataTable.ColAmount = BudDS.BankPaymentDataTable.ColCategory = BudDS.BankPaymentDataTable.ColExclude = BudDS.BankPaymentDataTable.ColAccount = "";
+            FrmImportNew frm = Open(csv);
+            UiTest.On("FrmImportNew", dlg =>
+            {
+                DataGridView unknown = Control<DataGridView>(frm, "grdUnknown");
+                unknown.CurrentCell = unknown[0, 1];
+                foreach (string category in new[] { "Clothes", "Car" })
+                {
+                    Assert.Equal(unknown.CurrentRow.Cells[0].Value, Control<Label>(frm, "lblCurrentUnknown").Text);
+                    ListBox list = Control<ListBox>(frm, "lstCategoryUnknownPayment");
+                    list.SelectedIndex = list.FindStringExact(category);
+                    UiTest.On("FrmNewMatch", match => ((IButtonControl)UiTest.Find<Control>(match, "btnNo")).PerformClick());
+                    Handler(frm, "lstCategoryUnknownPayment_Click");
+                }
+                Control<TabControl>(frm, "tabIMport").SelectedTab = Control<TabPage>(frm, "tpgCategory");
+                Select(frm, pm => pm.HasBank);
+                ((IButtonControl)Control<Control>(frm, "btnOK")).PerformClick();
+            });
+            List<Exception> unhandled = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler report = (s, e) => unhandled.Add(e.Exception);
+            Application.ThreadException += report;
+            Answering(() => frm.ShowDialog());
+            Application.ThreadException -= report;
+            UiTest.Check();
+
+            Assert.Empty(unhandled);
+            Assert.Equal(new[] { "Import" }, answered);
+            Assert.Equal(new[] { "CAFE 3", "FLORIST 3", "GARAGE 5", "POWER CO 1", "SHOES 4" },
+                ds.TranDetail.Select("IsImported", "CategoryID").Cast<BudDS.TranDetailRow>().Select(td => td.TransactionRow.ImportText + " " + td.CategoryID).OrderBy(t => t));
         }
 
         // Add on a bank payment matched to a planned payment imports it as a new payment and
