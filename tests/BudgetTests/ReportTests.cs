@@ -2,10 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
@@ -430,6 +433,52 @@ namespace BudgetTests
                 cpp => pages = Pages(cpp).Count);
             Assert.True(pages > 1);
             Assert.Equal(150, printed.Count);
+        }
+
+        // A list of several landscape pages, printed from the preview to the PDF printer: every
+        // page of the PDF is landscape and upright, as the first one.
+        [Fact]
+        public void LandscapePagesPrintUpright()
+        {
+            FrmMain main = new FrmMain();
+            string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            DateTime start = DateTime.Now;
+            int pages = 0;
+            main.pgSettings.Landscape = true;
+            try
+            {
+                WhilePreviewing(main, () => main.PreviewGrd(Grid(150), new List<string> { "Grid List", "", "" }), cpp =>
+                {
+                    pages = Pages(cpp).Count;
+                    Field<ToolStripButton>(cpp, "btnPrint").PerformClick();
+                });
+            }
+            finally
+            {
+                main.pgSettings.Landscape = false;
+            }
+            Assert.True(pages > 1);
+            string text = "";
+            for (int i = 0; i < 300 && !text.TrimEnd().EndsWith("%%EOF"); i++, System.Threading.Thread.Sleep(100))
+            {
+                string pdf = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").FirstOrDefault(f => File.GetLastWriteTime(f) >= start) : null;
+                text = pdf == null ? "" : File.ReadAllText(pdf, Encoding.GetEncoding(28591));
+            }
+            // Each page's content draws its image with a matrix that neither turns nor stands it up.
+            byte[] data = Encoding.GetEncoding(28591).GetBytes(text);
+            List<double[]> drawn = new List<double[]>();
+            foreach (Match m in Regex.Matches(text, @"/FlateDecode>>\s*stream\r?\n"))
+            {
+                int from = m.Index + m.Length;
+                using (StreamReader r = new StreamReader(new DeflateStream(new MemoryStream(data, from + 2, text.IndexOf("endstream", from) - from - 2), CompressionMode.Decompress), Encoding.GetEncoding(28591)))
+                {
+                    Match cm = Regex.Match(r.ReadToEnd(), @"([-\d. ]+) cm\s*/\w+ Do");
+                    if (cm.Success)
+                        drawn.Add(cm.Groups[1].Value.Trim().Split(' ').Select(double.Parse).ToArray());
+                }
+            }
+            Assert.Equal(pages, drawn.Count);
+            Assert.All(drawn, v => Assert.True(v[1] == 0 && v[2] == 0 && v[0] > v[3]));
         }
 
         [Fact]
