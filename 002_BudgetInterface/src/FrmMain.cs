@@ -721,9 +721,10 @@ namespace BudgetInterface
         }
 
         /// <summary>
-        /// The newly active view switches itself on from its Activated event; the others are
-        /// switched off, so they bring themselves up to date when shown again. The view's hidden
-        /// menus are merged into the main menu.
+        /// The newly active view is switched on (Mono raises a view's Activated only when it is
+        /// first shown, not when it is brought back); the others are switched off, so they bring
+        /// themselves up to date when shown again. The view's hidden menus are merged into the
+        /// main menu.
         /// </summary>
         private void FrmMain_MdiChildActivate(object sender, EventArgs e)
         {
@@ -734,10 +735,7 @@ namespace BudgetInterface
             Form active = ActiveMdiChild;
             foreach (Form view in OpenViews())
             {
-                if (view != active)
-                {
-                    SetUpdateEnabled(view, false);
-                }
+                SetUpdateEnabled(view, view == active);
             }
             Syncing = true;
             foreach (TabPage tp in tabViews.TabPages)

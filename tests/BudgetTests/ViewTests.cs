@@ -565,8 +565,9 @@ namespace BudgetTests
             Assert.Contains(listed, td => td.Amount == -120 && td.TransactionRow.TranStatusID != "C");
         }
 
-        // Pay Period View, Customise: Plan ahead 3 pay periods. Next steps from the current pay
-        // period through the two after it, the last ending on the planning date.
+        // Pay Period View opened, then in the Budget View Customise: Plan ahead 3 pay periods.
+        // Back in the Pay Period View, Next steps from the current pay period through the two
+        // after it, the last ending on the planning date.
         [Fact]
         public void PayPeriodViewStepsThroughThePeriodsPlannedAhead()
         {
@@ -574,14 +575,16 @@ namespace BudgetTests
             f.HideShowTabs();
             View(f, "Pay Period View");
             FrmSpending ps = f.SpendingForm;
+            View(f, "Budget View");
             On("FrmBudgetSetting", dlg =>
             {
                 Find<CheckBox>(dlg, "cbxPlanningDate").Checked = true;
                 Find<NumericUpDown>(dlg, "numPayPeriods").Value = 3;
                 dlg.Close();
             });
-            Find<Button>(ps, "btnAppearance").PerformClick();
+            Find<Button>(f.BudgetForm, "btnAppearance").PerformClick();
             Check();
+            View(f, "Pay Period View");
             DateTime start = ps.StartDate;
             Find<Button>(ps, "btnNext").PerformClick();
             Find<Button>(ps, "btnNext").PerformClick();
