@@ -441,7 +441,8 @@ namespace BudgetTests
         public void LandscapePagesPrintUpright()
         {
             FrmMain main = new FrmMain();
-            string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            // cups-pdf writes to the PDF folder of the user's home as the system knows it.
+            string folder = Path.Combine(File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(u => u[0] == Environment.UserName)[5], "PDF");
             DateTime start = DateTime.Now;
             int pages = 0;
             main.pgSettings.Landscape = true;
