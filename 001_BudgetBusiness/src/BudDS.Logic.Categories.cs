@@ -906,10 +906,11 @@ namespace BudgetBusiness {
         public partial class PeriodicitiesDataTable {
 
             /// <summary>
-            /// The periodicity stored as its letter ("M" monthly).
+            /// The periodicity stored as its letter ("M" monthly), in either case as the database
+            /// compares it ("m" is monthly too).
             /// </summary>
             public static EPeriodicity Periodicity(string PeriodicityID) {
-                return (EPeriodicity)PeriodicityID[0];
+                return (EPeriodicity)char.ToUpperInvariant(PeriodicityID[0]);
             }
         }
     }

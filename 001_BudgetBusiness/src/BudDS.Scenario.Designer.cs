@@ -161,6 +161,8 @@ namespace BudgetBusiness {
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnScenarioID}, true));
                 this.columnScenario.MaxLength = 20;
+                this.columnScenario.Unique = true;
+                this.columnInclude.DefaultValue = true;
                 this.columnDescription.MaxLength = 100;
                 this.columnScenarioID.AutoIncrement = true;
                 this.columnScenarioID.AutoIncrementSeed = 1;

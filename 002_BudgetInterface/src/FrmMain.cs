@@ -1260,11 +1260,16 @@ namespace BudgetInterface
             {
                 return;
             }
+            // Each item keeps its amount per year (150 a week becomes 650 a month), worked out
+            // before any period changes, as the parts of one budget item follow each other.
+            List<float> Amounts = Details.ConvertAll(sd => sd.ScheduleRow.OnceOnly ? sd.Amount
+                : sd.Amount * sd.ScheduleRow.nPeriodsPerYear * nPeriods / BudDS.Period_nPeriodsPerYear(Periodicity));
             EnableChildForms(false);
             try
             {
                 foreach (BudDS.ScheduleDetailRow sd in Details)
                 {
+                    sd.Amount = Amounts[Details.IndexOf(sd)];
                     sd.Periodicity = PeriodicityID;
                     sd.nPeriods = nPeriods;
                 }

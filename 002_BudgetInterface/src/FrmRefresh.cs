@@ -217,7 +217,10 @@ namespace BudgetInterface
                 // Pulls TrackToDate back to the day before the picked date, so tracking ends
                 // before the regenerated range begins.
                 if (CurrentDS.Settings[0].TrackToDate >= dtmRecorded.Value)
+                {
                     CurrentDS.Settings[0].TrackToDate = dtmRecorded.Value.AddDays(-1);
+                    CurrentDS.Settings[0].TrackToDateTemp = CurrentDS.Settings[0].TrackToDate;
+                }
             }
 
             CurrentDS.ForecastTransactions(filter, true);

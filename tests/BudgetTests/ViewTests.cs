@@ -364,30 +364,42 @@ namespace BudgetTests
             Assert.All(lines, l => Assert.Equal(lines[0].Split(',').Length, l.Replace("\"2,500.00\"", "").Split(',').Length));
         }
 
-        // Tools > Scenarios (full version) with Rent's item in an active scenario: Add makes a
-        // scenario with the next ID; the scenario made inactive and applied takes Rent's item out of the budget and its forecast payments.
+        // Tools > Scenarios (full version): Add makes a scenario with the next ID, named in the
+        // grid; a second one given the same name is refused with the form's message. Rent's item
+        // put in the new scenario, the scenario made inactive and applied takes Rent's item out of
+        // the budget and its forecast payments.
         [Fact]
-        public void ScenarioMadeInactiveTakesItsItemsOutOfTheBudget()
+        public void ScenarioAddedAndMadeInactiveTakesItsItemsOutOfTheBudget()
         {
             bool fullVersion = FrmMain.FullVersion;
             FrmMain.FullVersion = true;
+            string refused = null;
             try
             {
                 Settings["AllowScenarios"] = true;
                 f.UpdateUI();
-                BudDS.ScenarioRow sc = f.CurrentDS.Scenario.NewScenarioRow();
-                sc.ScenarioID = 1;
-                sc.Scenario = "Move house";
-                sc.Include = true;
-                f.CurrentDS.Scenario.AddScenarioRow(sc);
-                Category(f, "Rent").GetScheduleDetailRows()[0].ScenarioID = 1;
-                Assert.NotEmpty(Category(f, "Rent").GetForecastRows());
                 Click(f, "scenariosToolStripMenuItem");
                 Form frm = (Form)Field(f, "ScenarioForm");
                 DataGridView grd = Find<DataGridView>(frm, "grdScenario");
-                ((ToolStripItem)Field(frm, "btnAdd")).PerformClick();
-                Assert.NotNull(f.CurrentDS.Scenario.FindByScenarioID(2));
-                grd.CurrentCell = grd.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[3].Value) == "Move house").Cells[0];
+                Func<short, DataGridViewRow> row = id => grd.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt16(r.Cells[2].Value) == id);
+                Action<short, string> name = (id, text) =>
+                {
+                    grd.CurrentCell = row(id).Cells[3];
+                    grd.BeginEdit(false);
+                    grd.EditingControl.Text = text;
+                    grd.EndEdit();
+                    Application.DoEvents();
+                };
+                ToolStripItem add = (ToolStripItem)Field(frm, "btnAdd");
+                add.PerformClick();
+                name(1, "Move house");
+                add.PerformClick();
+                On("MessageBoxForm", msg => { refused = msg.Text; msg.Close(); });
+                name(2, "Move house");
+                name(2, "Move flat");
+                Category(f, "Rent").GetScheduleDetailRows()[0].ScenarioID = 1;
+                Assert.NotEmpty(Category(f, "Rent").GetForecastRows());
+                grd.CurrentCell = row(1).Cells[0];
                 ((DataGridViewCheckBoxCell)grd.CurrentCell).EditingCellFormattedValue = false;
                 grd.NotifyCurrentCellDirty(true);
                 Find<Button>(frm, "btnApply").PerformClick();
@@ -398,9 +410,72 @@ namespace BudgetTests
             {
                 FrmMain.FullVersion = fullVersion;
             }
+            Assert.Equal("Scenario Name", refused);
+            Assert.Single(f.CurrentDS.Scenario.Select("Scenario='Move house'"));
             double annual;
             Assert.False(Category(f, "Rent").AnnualBudget(Today, out annual));
             Assert.Empty(Category(f, "Rent").GetForecastRows());
+        }
+
+        // Customise, budget period Year: the Budget View's status is per year, the salary's 2,500
+        // a month as 30,000 a year.
+        [Fact]
+        public void BudgetPeriodYearShowsTheBudgetPerYear()
+        {
+            View(f, "Budget View");
+            On("FrmBudgetSetting", dlg =>
+            {
+                Find<RadioButton>(dlg, "optYear").Checked = true;
+                dlg.Close();
+            });
+            f.Customise();
+            Check();
+            Application.DoEvents();
+            Assert.StartsWith("Per Yearly Budget", ((ToolStripItem)Field(f, "lblContext")).Text);
+            Assert.Equal(30000, Category(f, "Salary").GetScheduleDetailRows()[0].AmountPerPeriod);
+        }
+
+        // Tools > Regenerate of all categories with recorded payments from two months back, then
+        // Customise: it opens, the tracking date on the day before.
+        [Fact]
+        public void CustomiseOpensAfterRegeneratingFromTwoMonthsBack()
+        {
+            On("FrmRefresh", frm =>
+            {
+                Find<DateTimePicker>(frm, "dtmRecorded").Value = Today.AddMonths(-2);
+                Find<Button>(frm, "btnReapply").PerformClick();
+            });
+            f.Regenerate();
+            Check();
+            DateTime tracking = DateTime.MinValue;
+            On("FrmBudgetSetting", dlg =>
+            {
+                tracking = Find<DateTimePicker>(dlg, "dtmTracking").Value;
+                dlg.Close();
+            });
+            f.Customise();
+            Check();
+            Assert.Equal(Today.AddMonths(-2).AddDays(-1), tracking);
+        }
+
+        // Tools > Edit Categories > Synchronize with a short carry-over item of 150 a week and
+        // monthly pay periods: the item is budgeted monthly and keeps its 7,800 a year.
+        [Fact]
+        public void SynchronisedItemKeepsItsAmountPerYear()
+        {
+            BudDS.CategoryRow fuel = AddCategory(f.CurrentDS, "Fuel", Category(f, "Rent").HeadingRow, "P");
+            AddItem(f.CurrentDS, fuel, -150, "W", Today.AddDays(3));
+            On("FrmHeadings", frm =>
+            {
+                On("MessageBoxForm", ask => ask.DialogResult = DialogResult.OK);
+                ((ToolStripItem)Field(frm, "tbbSynchronise")).PerformClick();
+                frm.Close();
+            });
+            f.EditCategories(-1);
+            Check();
+            BudDS.ScheduleDetailRow sd = fuel.GetScheduleDetailRows()[0];
+            Assert.Equal("M", sd.Periodicity);
+            Assert.Equal(-650, sd.Amount, 2);
         }
 
         // A start with the features seen up to 200 of the program's list: the New Features window
