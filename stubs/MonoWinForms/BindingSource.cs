@@ -4,15 +4,21 @@
 // row), never applies a sort given before its list was made, matches the sort's column names
 // case-sensitively, and drops a DataMember naming a relation of another BindingSource that is still
 // being initialised. This one keeps the sort and data member wanted and applies them, with the list's
-// own spelling of each column, whenever the list can take them - as .NET's does.
+// own spelling of each column, whenever the list can take them - as .NET's does. Mono makes the first
+// item added to an empty list current without raising CurrentChanged, so a related list stayed on no
+// parent item, and while the parent has no current item gives a related list the columns of an empty
+// stand-in list, which a grid bound then keeps; this one raises it and gives the relation's columns,
+// as .NET's does.
 extern alias swf;
 using System.ComponentModel;
+using System.Reflection;
 using System.Text.RegularExpressions;
 
 namespace System.Windows.Forms
 {
     public class BindingSource : swf::System.Windows.Forms.BindingSource
     {
+        private static readonly MethodInfo RaiseCurrentChanged = typeof(CurrencyManager).GetMethod("OnCurrentChanged", BindingFlags.NonPublic | BindingFlags.Instance);
         private string wanted;
         private string wantedMember;
         private bool applying;
@@ -66,6 +72,17 @@ namespace System.Windows.Forms
             }
         }
 
+        // A related list's columns even while the parent has no current item, so a grid bound then
+        // shows the list's items once there are some.
+        public override PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            ITypedList parent = DataSource as ITypedList;
+            PropertyDescriptor member = parent == null || string.IsNullOrEmpty(DataMember) ? null : parent.GetItemProperties(null).Find(DataMember, true);
+            if (member == null || listAccessors?.Length > 0)
+                return base.GetItemProperties(listAccessors);
+            return parent.GetItemProperties(new[] { member });
+        }
+
         public new string Sort
         {
             get { return wanted ?? base.Sort; }
@@ -84,6 +101,9 @@ namespace System.Windows.Forms
             // grid's row behind; the item that takes its place becomes current, as in .NET.
             if (e.ListChangedType == ListChangedType.ItemDeleted && e.NewIndex == position && position < Count)
                 Position = position;
+            // The first item added to an empty list becomes current.
+            if (e.ListChangedType == ListChangedType.ItemAdded && Count == 1)
+                RaiseCurrentChanged.Invoke(CurrencyManager, new object[] { EventArgs.Empty });
             if (e.ListChangedType == ListChangedType.Reset && !string.IsNullOrEmpty(wanted) && base.Sort != Spelt(wanted))
                 ApplySort();
         }

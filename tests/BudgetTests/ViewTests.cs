@@ -157,7 +157,8 @@ namespace BudgetTests
 
         // File > New (a blank budget), Tools > Edit Categories, group Add, OK with no name (the
         // dialog stays open), then "Household" typed, then category Add with "Rent" typed in it:
-        // the group grid counts the group, and the category is in the Budget View's outline under it.
+        // the group grid counts the group, the category grid lists the category at once, and the
+        // category is in the Budget View's outline under it.
         [Fact]
         public void GroupAndCategoryAddedToANewBudget()
         {
@@ -166,7 +167,7 @@ namespace BudgetTests
             f.CloseBudget(false);
             Assert.True(f.NewBudget(blank));
             Application.DoEvents();
-            string groups = null;
+            string groups = null, cats = null;
             bool stillOpen = false;
             On("FrmHeadings", frm =>
             {
@@ -196,6 +197,8 @@ namespace BudgetTests
                     Find<Button>(nc, "btnOK").PerformClick();
                 });
                 Click(frm, "btnAddCategory");
+                cats = ((ToolStripItem)Field(frm, "toolStripLabel1")).Text + ": "
+                    + string.Join(",", Find<DataGridView>(frm, "grdCategory").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Category"].Value));
                 frm.Close();
             });
             f.EditCategories(-1);
@@ -203,6 +206,7 @@ namespace BudgetTests
             Check();
             Assert.True(stillOpen);
             Assert.StartsWith("1 ", groups);
+            Assert.Equal("1 Categories: Rent", cats);
             TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
             Assert.Equal("Household", Nodes(tree.Nodes).Single(n => n.Text == "Rent").Parent.Text);
             f.CloseBudget(false);
