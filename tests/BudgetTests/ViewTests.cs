@@ -339,9 +339,9 @@ namespace BudgetTests
             Assert.Equal("Landlord", shown);
         }
 
-        // Budget View (full version, debts and assets on), the tree's Group > Add: the debt or asset
-        // of that balance, its budget item set as Budget gives in the budget editor that follows.
-        private void AddDebtOrAsset(string Group, string Name, string Balance, Action<BudDS.ScheduleDetailRow> Budget)
+        // Budget View, or the view In (full version, debts and assets on), the tree's Group > Add: the
+        // debt or asset of that balance, its budget item set as Budget gives in the budget editor that follows.
+        private void AddDebtOrAsset(string Group, string Name, string Balance, Action<BudDS.ScheduleDetailRow> Budget, string In = "Budget View")
         {
             bool fullVersion = FrmMain.FullVersion;
             FrmMain.FullVersion = true;
@@ -349,11 +349,11 @@ namespace BudgetTests
             {
                 Settings["AllowDebts"] = true;
                 Settings["ShowBudgetGraph"] = true;
-                View(f, "Budget View");
+                View(f, In);
                 // As Customise's "Debts and assets" box does.
                 f.UpdateAccounts();
                 f.Redisplay();
-                AccountTreeControl tree = (AccountTreeControl)Field(f.BudgetForm, "ctlAccountTree");
+                AccountTreeControl tree = (AccountTreeControl)Field(f.ActiveMdiChild, "ctlAccountTree");
                 On("FrmNewCategory", nc =>
                 {
                     On("FrmCategoryBudget", cb =>
@@ -382,6 +382,19 @@ namespace BudgetTests
             AddDebtOrAsset("Assets", "Term deposit", "5000", sd => { });
             TreeView tree = (TreeView)Field(Field(f.BudgetForm, "ctlAccountTree"), "tvwAccountTree");
             Assert.Equal("Assets", Nodes(tree.Nodes).Single(n => n.Text == "Term deposit").Parent.Text);
+        }
+
+        // Accounting View, Debts > Add a Debt "Boat loan", the Budget View looked at, then "Car loan":
+        // the Budget View's list shows each item's category by name.
+        [Fact]
+        public void DebtsAddedShowByNameInTheBudgetViewList()
+        {
+            AddDebtOrAsset("Debts", "Boat loan", "-8000", sd => { }, "Accounting View");
+            View(f, "Budget View");
+            AddDebtOrAsset("Debts", "Car loan", "-8000", sd => { }, "Accounting View");
+            View(f, "Budget View");
+            DataGridView grd = ((PaymentScheduleGrid)Field(f.BudgetForm, "ctlpaymentScheduleGrid")).DataGrid;
+            Assert.All(grd.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(((BudDS.ScheduleDetailRow)((System.Data.DataRowView)r.DataBoundItem).Row).CategoryRow.Category, r.Cells["colCategory"].FormattedValue));
         }
 
         // Debts > Add a Debt "Car loan" of -8,000 with a budget item of 350 a month at 6.5%: its
