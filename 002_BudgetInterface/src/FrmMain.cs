@@ -700,9 +700,6 @@ namespace BudgetInterface
                 Cursor = Cursors.Default;
             }
             view.Activate();
-            // Mono does not always raise the view's Activated here (not when the view took the focus
-            // first), so it is switched on here too; a view takes this as a repeated Activated.
-            SetUpdateEnabled(view, true);
             return view;
         }
 
