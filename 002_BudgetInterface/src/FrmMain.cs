@@ -1267,9 +1267,10 @@ namespace BudgetInterface
             EnableChildForms(false);
             try
             {
-                foreach (BudDS.ScheduleDetailRow sd in Details)
+                for (int i = 0; i < Details.Count; i++)
                 {
-                    sd.Amount = Amounts[Details.IndexOf(sd)];
+                    BudDS.ScheduleDetailRow sd = Details[i];
+                    sd.Amount = Amounts[i];
                     sd.Periodicity = PeriodicityID;
                     sd.nPeriods = nPeriods;
                 }

@@ -98,10 +98,16 @@ namespace BudgetInterface
                 float Opening;
                 DateTime OpenDate = OpeningDate(out Opening);
                 float Payments = ac.CalcTransBetween(OpenDate == DateTime.MinValue ? OpenDate : OpenDate.AddDays(1), NewDate);
-                float Statement = 0;
-                float.TryParse(txtBalance.Text, out Statement);
-                return (float)Math.Round(Statement - (Opening + Payments), 2);
+                return DifferenceFrom(Opening + Payments);
             }
+        }
+
+        // The statement balance less the calculated balance, to the cent.
+        private float DifferenceFrom(float Calculated)
+        {
+            float Statement = 0;
+            float.TryParse(txtBalance.Text, out Statement);
+            return (float)Math.Round(Statement - Calculated, 2);
         }
 
         private void UpdateTotals()
@@ -113,9 +119,7 @@ namespace BudgetInterface
             float Payments = ac.CalcTransBetween(OpenDate == DateTime.MinValue ? OpenDate : OpenDate.AddDays(1), NewDate);
             txtPayments.Text = Payments.ToString("#,##0.00");
             txtCalculated.Text = (Opening + Payments).ToString("#,##0.00");
-            float Statement = 0;
-            float.TryParse(txtBalance.Text, out Statement);
-            float Diff = (float)Math.Round(Statement - (Opening + Payments), 2);
+            float Diff = DifferenceFrom(Opening + Payments);
             txtDifference.Text = txtBalance.Text == "" ? "" : Diff.ToString("#,##0.00");
             txtDifference.ForeColor = txtBalance.Text != "" && Diff != 0 ? System.Drawing.Color.Red : System.Drawing.SystemColors.WindowText;
             btnFinish.Enabled = txtBalance.Text != "";
