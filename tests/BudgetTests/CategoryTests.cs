@@ -2,21 +2,12 @@ using System;
 using System.Collections.Generic;
 using BudgetBusiness;
 using Xunit;
+using static BudgetTests.UiTest;
 
 namespace BudgetTests
 {
     public class CategoryTests
     {
-        private static BudDS.HeadingRow AddHeading(BudDS ds, string Heading, byte Seq, string PaymentTypeID)
-        {
-            BudDS.HeadingRow hr = ds.Heading.NewHeadingRow();
-            hr.Heading = Heading;
-            hr.Seq = Seq;
-            hr.PaymentTypeID = PaymentTypeID;
-            ds.Heading.AddHeadingRow(hr);
-            return hr;
-        }
-
         private static BudDS.CategoryRow AddCategory(BudDS ds, short CategoryID, string Category, BudDS.HeadingRow hr)
         {
             BudDS.CategoryRow cr = ds.Category.NewCategoryRow();
@@ -81,7 +72,7 @@ namespace BudgetTests
         public void AnnualAndMonthlyBudgetAddTheItemsOfEachPeriodicity()
         {
             BudDS ds = new BudDS();
-            BudDS.HeadingRow hr = AddHeading(ds, "Living", 1, "E");
+            BudDS.HeadingRow hr = AddHeading(ds, "Living", "E", 1);
             BudDS.CategoryRow food = AddCategory(ds, 1, "Food", hr);
             AddItem(ds, food, 1, "Groceries", "W", -10f);
             AddItem(ds, food, 2, "Insurance", "Y", -120f);
@@ -100,10 +91,10 @@ namespace BudgetTests
         public void HeadingsAndCategoriesComeSortedAsTheViewsShowThem()
         {
             BudDS ds = new BudDS();
-            BudDS.HeadingRow bills = AddHeading(ds, "Bills", 2, "E");
-            BudDS.HeadingRow living = AddHeading(ds, "Living", 1, "E");
-            BudDS.HeadingRow car = AddHeading(ds, "Car", 2, "E");
-            AddHeading(ds, "Salary", 1, "A");
+            BudDS.HeadingRow bills = AddHeading(ds, "Bills", "E", 2);
+            BudDS.HeadingRow living = AddHeading(ds, "Living", "E", 1);
+            BudDS.HeadingRow car = AddHeading(ds, "Car", "E", 2);
+            AddHeading(ds, "Salary", "A", 1);
             AddCategory(ds, 1, "Rent", living);
             AddCategory(ds, 2, "Food", living);
             BudDS.CategoryRow none = AddCategory(ds, 3, "(None)", living);
@@ -121,7 +112,7 @@ namespace BudgetTests
         public void CategoryWithPaymentsReportsThemAndFixedRowsCannotBeDeleted()
         {
             BudDS ds = new BudDS();
-            BudDS.HeadingRow hr = AddHeading(ds, "Living", 1, "E");
+            BudDS.HeadingRow hr = AddHeading(ds, "Living", "E", 1);
             BudDS.CategoryRow food = AddCategory(ds, 1, "Food", hr);
             BudDS.CategoryRow spare = AddCategory(ds, 2, "Spare", hr);
             BudDS.CategoryRow none = AddCategory(ds, 3, "(None)", hr);
@@ -158,7 +149,7 @@ namespace BudgetTests
             Assert.Equal(new[] { "Smith family", "Food", "" }, titles.GetRange(1, 3));
             Assert.Equal("", ds.GetTitles(false, "Payments", "")[1]);
 
-            BudDS.HeadingRow hr = AddHeading(ds, "Living", 1, "E");
+            BudDS.HeadingRow hr = AddHeading(ds, "Living", "E", 1);
             BudDS.CategoryRow food = AddCategory(ds, 1, "Food", hr);
             BudDS.ScenarioRow extra = AddScenario(ds, 1, "Extra Income", true);
             BudDS.ScenarioRow debts = AddScenario(ds, 2, "Debt repayments", false);
@@ -205,8 +196,8 @@ namespace BudgetTests
         public void ComboListGroupsCategoriesAndGroupEntriesGiveTheFirstCategory()
         {
             BudDS ds = new BudDS();
-            BudDS.HeadingRow living = AddHeading(ds, "Living", 1, "E");
-            BudDS.HeadingRow pay = AddHeading(ds, "Pay", 1, "A");
+            BudDS.HeadingRow living = AddHeading(ds, "Living", "E", 1);
+            BudDS.HeadingRow pay = AddHeading(ds, "Pay", "A", 1);
             AddCategory(ds, 1, "Rent", living);
             AddCategory(ds, 2, "Food", living);
             AddCategory(ds, 3, "Salary", pay);
@@ -223,7 +214,7 @@ namespace BudgetTests
         public void ActualTotalsFallInTheirPeriods()
         {
             BudDS ds = new BudDS();
-            BudDS.CategoryRow food = AddCategory(ds, 1, "Food", AddHeading(ds, "Living", 1, "E"));
+            BudDS.CategoryRow food = AddCategory(ds, 1, "Food", AddHeading(ds, "Living", "E", 1));
             AddPayment(ds, food, 1, new DateTime(2024, 1, 10), -20f, "C");
             AddPayment(ds, food, 2, new DateTime(2024, 2, 5), -30f, "U");
             AddPayment(ds, food, 3, new DateTime(2024, 3, 5), -99f, "C");
