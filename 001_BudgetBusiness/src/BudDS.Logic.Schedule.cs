@@ -684,7 +684,8 @@ namespace BudgetBusiness {
                         FirstDate = FirstDate.AddMonths(1);
                     }
                 }
-                if (FirstDate > DateTime.Today) {
+                // Data from after the 1st of this month has no whole history month up to today.
+                if (FirstDate > DateTime.Today.AddDays(1 - DateTime.Today.Day)) {
                     return new List<DateTime>(new DateTime[] { FirstDate, FirstDate });
                 }
                 float nAfter = 0.5f;

@@ -148,6 +148,23 @@ namespace BudgetTests
             Assert.Contains(((ZedGraph.ZedGraphControl)Field(f.TrackingForm, "CurrentGraph")).GraphPane.CurveList, c => c.Label.Text == "Scheduled" && c.Points.Count > 0);
         }
 
+        // Data from today, as a bank statement imported today sets it (partway through the month,
+        // so no whole history month yet): the Tracking View and the Situation open, and the
+        // Recorded Payments list holds today's payment.
+        [Fact]
+        public void TrackingViewAndSituationOpenWithDataFromPartwayThroughTheMonth()
+        {
+            Open(false);
+            f.CurrentDS.Settings[0].FirstDataDate = Today;
+            View(f, "Tracking View");
+            Assert.Equal(Today, f.CurrentDS.CurrentSettings.MonthDates(false, false)[0]);
+            DataGridView grd = f.TrackingForm.ctlHistory.DataGrid;
+            Assert.Contains(grd.Rows.Cast<DataGridViewRow>(), r => ((BudDS.TranDetailRow)((DataRowView)r.DataBoundItem).Row).TranDate == Today);
+            On("FrmSituation", frm => frm.Close());
+            f.GetType().GetMethod("ShowSituation", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Check();
+        }
+
         // A report's SAVINGS section takes the recorded payments as Recorded: Savings' payments (50
         // put in yesterday with those generated), nothing of Food's.
         [Fact]
