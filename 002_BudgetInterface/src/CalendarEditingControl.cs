@@ -1,6 +1,9 @@
+extern alias swf;
 using System;
 using System.Globalization;
 using System.Windows.Forms;
+// The grid editing controls are given is Windows Forms' own, not the program's stand-in.
+using DataGridView = swf::System.Windows.Forms.DataGridView;
 
 namespace BudgetInterface
 {

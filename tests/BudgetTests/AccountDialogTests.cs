@@ -1,13 +1,17 @@
 extern alias bi;
 
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
+using DataGridView = bi::System.Windows.Forms.DataGridView;
 
 namespace BudgetTests
 {
@@ -221,6 +225,33 @@ namespace BudgetTests
             frm.Close();
 
             Assert.Equal("Corner Store", td.Party);
+        }
+
+        // Payees: "kowhai power" typed over Big Mart's name and Return is refused with the form's
+        // message, the edit staying open; Escape brings the name back.
+        [Fact]
+        public void DuplicatePayeeNameTypedInPayeesIsRefused()
+        {
+            BudDS ds = new BudDS();
+            BudDS.PartyRow power = ds.Party.NewPartyRow(), mart = ds.Party.NewPartyRow();
+            power.Party = "Kowhai Power";
+            ds.Party.AddPartyRow(power);
+            mart.Party = "Big Mart";
+            ds.Party.AddPartyRow(mart);
+            FrmParties frm = new FrmParties(ds, true);
+            frm.Show();
+            DataGridView grd = Get<DataGridView>(frm, "grdParty");
+            grd.CurrentCell = grd.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem).Row == mart).Cells[0];
+            grd.BeginEdit(true);
+            TypeKeys(grd.EditingControl, "kowhai power");
+            string told = null;
+            On("MessageBoxForm", msg => { told = msg.Controls.Cast<Control>().Select(c => c.Text).FirstOrDefault(t => t.Contains("'")) ?? "?"; msg.Close(); });
+            PressKey(grd.EditingControl, Keys.Return);
+            Assert.NotNull(told);
+            Assert.True(grd.IsCurrentCellInEditMode);
+            PressKey(grd.EditingControl, Keys.Escape);
+            frm.Close();
+            Assert.Equal("Big Mart", mart.Party);
         }
 
         [Fact]

@@ -1,3 +1,5 @@
+extern alias bi;
+
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -7,6 +9,7 @@ using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using DataGridView = bi::System.Windows.Forms.DataGridView;
 
 namespace BudgetTests
 {

@@ -1,3 +1,5 @@
+extern alias bi;
+
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -14,6 +16,7 @@ using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
 using static BudgetTests.UiTest;
+using DataGridView = bi::System.Windows.Forms.DataGridView;
 
 namespace BudgetTests
 {

@@ -1,3 +1,5 @@
+extern alias bi;
+
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -10,6 +12,7 @@ using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
 using static BudgetTests.UiTest;
+using DataGridView = bi::System.Windows.Forms.DataGridView;
 
 namespace BudgetTests
 {

@@ -131,6 +131,17 @@ namespace BudgetTests
                 throw new Exception("'" + Text + "' typed into " + Box.Name + " gave '" + Box.Text + "'");
         }
 
+        // A key pressed on the keyboard, handed on as the message loop does: Tab, Return and Escape
+        // to the dialog keys of the control and its parents, other keys to the control itself.
+        public static void PressKey(Control Box, Keys Key)
+        {
+            Message m = Message.Create(Box.Handle, 0x0100, (IntPtr)Key, IntPtr.Zero);
+            if (!Box.PreProcessMessage(ref m))
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Box, new object[] { m });
+            Application.DoEvents();
+            Check();
+        }
+
         public static IEnumerable<TreeNode> Nodes(TreeNodeCollection Nodes)
         {
             foreach (TreeNode n in Nodes)

@@ -12,6 +12,7 @@ using BudgetInterface;
 using Xunit;
 using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
+using DataGridView = bi::System.Windows.Forms.DataGridView;
 
 namespace BudgetTests
 {
@@ -27,7 +28,7 @@ namespace BudgetTests
         private static readonly DateTime Today = DateTime.Today;
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
             "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile", "NewBudgetTemplate",
-            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "Payees", "AllowDebts", "ShowBudgetGraph", "ReportPerBudgetPeriod", "RemindRegular" };
+            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "Payees", "AllowDebts", "ShowBudgetGraph", "ReportPerBudgetPeriod", "RemindRegular", "CategoryOutlineBudget" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly FrmMain f;
@@ -792,6 +793,104 @@ namespace BudgetTests
             Assert.Contains("Draft Budget report shows accounts", listed);
             Assert.DoesNotContain("side-by-side payment list", listed);
             Assert.Equal(203, Settings["NewFeatureShown"]);
+        }
+
+        private DataGridView ItemGrid()
+        {
+            View(f, "Budget View");
+            return (DataGridView)Field(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "grdSchedule");
+        }
+
+        private static DataGridViewRow RowOf(DataGridView grd, BudDS.CategoryRow cr)
+        {
+            return grd.Rows.Cast<DataGridViewRow>().Single(r => ((BudDS.ScheduleDetailRow)((System.Data.DataRowView)r.DataBoundItem).Row).CategoryID == cr.CategoryID);
+        }
+
+        // Budget View just opened: Food's description typed into its cell and Tab, then the salary's
+        // amount typed and Return: each is stored in the item typed into (before, the edit box left
+        // open on the first row by the opening took the keys).
+        [Fact]
+        public void ValuesTypedIntoTheItemGridAndTabbedLandInTheirRows()
+        {
+            DataGridView grd = ItemGrid();
+            BudDS.ScheduleDetailRow food = Category(f, "Food").GetScheduleDetailRows()[0], salary = Category(f, "Salary").GetScheduleDetailRows()[0];
+            grd.CurrentCell = RowOf(grd, food.CategoryRow).Cells["colDescription"];
+            TypeKeys(grd.EditingControl, "Groceries");
+            PressKey(grd.EditingControl, Keys.Tab);
+            grd.CurrentCell = RowOf(grd, salary.CategoryRow).Cells["AmountIn"];
+            grd.EditingControl.Text = "";
+            TypeKeys(grd.EditingControl, "3000");
+            PressKey(grd.EditingControl, Keys.Return);
+            Assert.Equal("Groceries", food.Description);
+            Assert.Equal(3000, salary.Amount);
+            Assert.Equal(-100, food.Amount);
+        }
+
+        // Budget View with the salary's $Out cell in edit mode, Delete, OK: the salary item is gone
+        // and the items after it keep their amounts once the cell opened in its place is left
+        // (before, the cell opened on the next row showed and wrote the amount of the row after).
+        [Fact]
+        public void ItemDeletedWithACellInEditModeLeavesTheNextRows()
+        {
+            DataGridView grd = ItemGrid();
+            BudDS.ScheduleDetailRow food = Category(f, "Food").GetScheduleDetailRows()[0], rent = Category(f, "Rent").GetScheduleDetailRows()[0];
+            grd.CurrentCell = RowOf(grd, Category(f, "Salary")).Cells["AmountOut"];
+            grd.BeginEdit(true);
+            On("MessageBoxForm", msg => msg.DialogResult = DialogResult.OK);
+            Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "navDeleteItem");
+            Assert.Empty(Category(f, "Salary").GetScheduleDetailRows());
+            Assert.Equal(grd.CurrentRow.Cells["AmountOut"].FormattedValue, grd.EditingControl?.Text ?? grd.CurrentCell.FormattedValue);
+            grd.CurrentCell = grd.Rows[grd.Rows.Count - 1].Cells["colDescription"];
+            Assert.Equal(-100, food.Amount);
+            Assert.Equal(-800, rent.Amount);
+        }
+
+        // Budget View with an item's cell in edit mode, Customise: "Categories outlined under their
+        // groups" unticked, Close: the grid goes on taking clicks and a click on the Living group of
+        // the outline shows its items only (before, the re-sort under the open cell left the grid
+        // failing on every click and filtering no more).
+        [Fact]
+        public void ResortWithACellInEditModeLeavesTheGridFiltering()
+        {
+            Settings["CategoryOutlineBudget"] = true;
+            DataGridView grd = ItemGrid();
+            grd.CurrentCell = RowOf(grd, Category(f, "Salary")).Cells["AmountOut"];
+            grd.BeginEdit(true);
+            On("FrmBudgetSetting", dlg =>
+            {
+                Find<CheckBox>(dlg, "cbxCategoryOutline").Checked = false;
+                dlg.Close();
+            });
+            f.Customise();
+            Check();
+            Application.DoEvents();
+            grd.CurrentCell = RowOf(grd, Category(f, "Rent")).Cells["colDescription"];
+            Assert.Equal(Category(f, "Rent").CategoryID, ((BudDS.ScheduleDetailRow)((System.Data.DataRowView)grd.CurrentRow.DataBoundItem).Row).CategoryID);
+            f.BudgetForm.SelectCategory(Category(f, "Rent"));
+            Application.DoEvents();
+            Assert.Equal(Category(f, "Rent").CategoryID, ((BudDS.ScheduleDetailRow)((System.Data.DataRowView)Assert.Single(grd.Rows.Cast<DataGridViewRow>()).DataBoundItem).Row).CategoryID);
+        }
+
+        // Accounting View, a second account, All Accounts: 4100 typed into the main account's Recent
+        // Balance cell and Return is stored on the account (before, the grid's CellValidated handler
+        // ending the edit re-entered itself until the stack overflowed).
+        [Fact]
+        public void RecentBalanceTypedIntoTheAccountGridIsStored()
+        {
+            BudDS.AccountRow savings = f.CurrentDS.Account.NewAccountRow();
+            savings.Account = "Savings";
+            savings.AccountTypeID = "B";
+            f.CurrentDS.Account.AddAccountRow(savings);
+            View(f, "Accounting View");
+            AccountBalances balances = (AccountBalances)Field(f.AccountingForm, "ctlAccountBalanceGrid");
+            balances.UpdateAccountFilter("AccountID>0", "All Accounts");
+            DataGridView grd = balances.grdAccountBalances;
+            BudDS.AccountRow main = f.CurrentDS.Account.FindByAccountID(1);
+            grd.CurrentCell = grd.Rows.Cast<DataGridViewRow>().Single(r => ((System.Data.DataRowView)r.DataBoundItem).Row == main).Cells["colLastKnownBalance"];
+            grd.BeginEdit(true);
+            TypeKeys(grd.EditingControl, "4100");
+            PressKey(grd.EditingControl, Keys.Return);
+            Assert.Equal(4100, main.LastKnownBalance);
         }
     }
 }

@@ -1,3 +1,5 @@
+extern alias bi;
+
 using System;
 using System.Configuration;
 using System.IO;
@@ -8,6 +10,7 @@ using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
 using static BudgetTests.UiTest;
+using DataGridView = bi::System.Windows.Forms.DataGridView;
 
 namespace BudgetTests
 {
