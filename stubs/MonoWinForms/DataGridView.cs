@@ -2,14 +2,16 @@
 // program's designer code creates. .NET keeps IsCurrentCellDirty (set as the user changes the cell
 // being edited, raising CurrentCellDirtyStateChanged), writes a cell back only if the user changed
 // it, raises CellValidating and CellValidated as the current cell is left and not from EndEdit or
-// CommitEdit, commits nothing to a row that has left the list and places the edit box on its cell
-// as the columns are laid out. Mono never sets IsCurrentCellDirty, writes every cell it leaves (a
-// blank amount then fails to parse and keeps the edit open, so clicks elsewhere are ignored),
-// validates in CommitEdit (a CellValidated handler that ends the edit re-enters without end),
-// commits the edit of a deleted row into the row that takes its place and leaves the edit box
-// where it was first shown. This one does as .NET does.
+// CommitEdit, commits nothing to a row that has left the list, places the edit box on its cell as
+// the columns are laid out and asks UserDeletingRow before the Delete key removes a row. Mono never
+// sets IsCurrentCellDirty, writes every cell it leaves (a blank amount then fails to parse and
+// keeps the edit open, so clicks elsewhere are ignored), validates in CommitEdit (a CellValidated
+// handler that ends the edit re-enters without end), commits the edit of a deleted row into the
+// row that takes its place, leaves the edit box where it was first shown and removes rows on
+// Delete without asking. This one does as .NET does.
 extern alias swf;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 
 namespace System.Windows.Forms
@@ -215,7 +217,20 @@ namespace System.Windows.Forms
                 Focus();
                 return undone;
             }
-            return base.ProcessDataGridViewKey(e);
+            if (e.KeyCode != Keys.Delete || !AllowUserToDeleteRows || IsCurrentCellInEditMode)
+                return base.ProcessDataGridViewKey(e);
+            // The Delete key: each selected row is asked for with UserDeletingRow first.
+            DataGridViewRow[] rows = SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+            foreach (DataGridViewRow row in rows)
+            {
+                DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
+                OnUserDeletingRow(args);
+                if (args.Cancel) row.Selected = false;
+            }
+            bool done = base.ProcessDataGridViewKey(e);
+            foreach (DataGridViewRow row in rows.Where(r => r.Index < 0))
+                OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+            return done;
         }
 
         // The edit box follows its cell as columns are sized and the grid scrolls.

@@ -254,6 +254,31 @@ namespace BudgetTests
             Assert.Equal("Big Mart", mart.Party);
         }
 
+        // Payees: the "(None)" row selected and the Delete key pressed: it stays, with the form's
+        // word (before, the grid removed it without asking the form).
+        [Fact]
+        public void NoPayeeIsKeptWhenTheGridDeletesIt()
+        {
+            BudDS ds = new BudDS();
+            BudDS.PartyRow none = ds.Party.NewPartyRow();
+            none.PartyID = 0;
+            none.Party = "(None)";
+            ds.Party.AddPartyRow(none);
+            none.AcceptChanges();
+            FrmParties frm = new FrmParties(ds, true);
+            frm.Show();
+            DataGridView grd = Get<DataGridView>(frm, "grdParty");
+            DataGridViewRow row = grd.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem).Row == none);
+            grd.CurrentCell = row.Cells[0];
+            row.Selected = true;
+            bool told = false;
+            On("MessageBoxForm", msg => { told = true; msg.Close(); });
+            PressKey(grd, Keys.Delete);
+            frm.Close();
+            Assert.True(told);
+            Assert.Equal(DataRowState.Unchanged, none.RowState);
+        }
+
         [Fact]
         public void RuleFromNewMatchMatchesABankLineByItsText()
         {
