@@ -8,6 +8,7 @@ using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
 using Button = bi::System.Windows.Forms.Button;
+using DateTimePicker = bi::System.Windows.Forms.DateTimePicker;
 
 namespace BudgetTests
 {

@@ -13,6 +13,7 @@ using BudgetInterface;
 using Xunit;
 using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
+using DateTimePicker = bi::System.Windows.Forms.DateTimePicker;
 
 namespace BudgetTests
 {
