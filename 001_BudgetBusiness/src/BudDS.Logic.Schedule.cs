@@ -745,13 +745,13 @@ namespace BudgetBusiness {
                     case "Periodicity":
                     case "nPeriods":
                         ((ScheduleRow)e.Row).CalcEffectiveLastDate();
-                        ((ScheduleRow)e.Row).CopyToDetails();
+                        ((ScheduleRow)e.Row).CopyToDetails(true);
                         break;
                     case "FirstDate":
                     case "Description":
                     case "Reference":
                     case "PartyID":
-                        ((ScheduleRow)e.Row).CopyToDetails();
+                        ((ScheduleRow)e.Row).CopyToDetails(false);
                         break;
                 }
             }
@@ -964,23 +964,33 @@ namespace BudgetBusiness {
             /// <summary>
             /// Each payment takes the schedule's next date, period, texts and payee, and works out
             /// its description of the period and its amount per budget period again. The payments'
-            /// own handlers do not copy them back (IsUpatingDetails).
+            /// own handlers do not copy them back (IsUpatingDetails), nor tell the views. With
+            /// DatesChanged the payments' categories need forecasting and the views are told, unless
+            /// a payment's own change is being copied up (that payment tells them).
             /// </summary>
-            internal void CopyToDetails() {
+            internal void CopyToDetails(bool DatesChanged) {
                 if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted) {
                     return;
                 }
                 bool WasUpdating = IsUpatingDetails;
                 IsUpatingDetails = true;
+                List<short> CategoryIDs = new List<short>();
                 try {
                     foreach (ScheduleDetailRow sd in GetScheduleDetailRows()) {
                         if (sd.RowState != DataRowState.Deleted) {
                             sd.CopyDataFromSchedule();
                             sd.CalcAmountPerPeriod();
+                            if (!sd.IsCategoryIDNull() && !CategoryIDs.Contains(sd.CategoryID)) {
+                                CategoryIDs.Add(sd.CategoryID);
+                            }
                         }
                     }
                 } finally {
                     IsUpatingDetails = WasUpdating;
+                }
+                if (DatesChanged && !WasUpdating) {
+                    CategoryIDs.ForEach(((BudDS)Table.DataSet).CategoryNeedsForecasting);
+                    ((BudDS)Table.DataSet).Schedule.NotifyChange(new CategoryChangeEventArgs(CategoryIDs));
                 }
             }
 

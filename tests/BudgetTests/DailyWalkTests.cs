@@ -169,6 +169,24 @@ namespace BudgetTests
             Assert.Equal(-200f, Category(f, "Food").GetForecastRows().OrderBy(fr => fr.TranDate).First().Amount);
         }
 
+        // Budget View, Rent's item edited: only its next date is changed, from five days ahead to
+        // twelve. Rent's forecasts move to the new date at once.
+        [Fact]
+        public void NextDateChangedInTheEditorMovesTheForecasts()
+        {
+            View(f, "Budget View");
+            f.BudgetForm.SelectCategory(Category(f, "Rent"));
+            On("FrmEditDefinition", frm =>
+            {
+                DateTimePicker next = Find<DateTimePicker>((Control)Field(frm, "ctlpaymentSchedule"), "dtmNextDate");
+                next.Focus();
+                next.Value = Today.AddDays(12);
+                Find<Button>(frm, "btnClose").PerformClick();
+            });
+            Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnEdit");
+            Assert.Equal(Today.AddDays(12), Category(f, "Rent").GetForecastRows().Min(fr => fr.TranDate));
+        }
+
         // Accounting View, Cheque (1,000, nothing paid since), recent balance dated today and set
         // to 990: the balance today is 990, and so is the balance the forecasts go on from (the
         // balance at the end of the forecasts is 990 + 3 x 2,500 - 3 x 800 in the 94 days ahead).
