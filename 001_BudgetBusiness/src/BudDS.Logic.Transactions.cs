@@ -242,12 +242,13 @@ namespace BudgetBusiness {
         }
 
         public void DeleteGeneratedTransactions(DateTime FromDate, bool Confirmed, bool CarryOvers, bool Forecast, List<short> CategoryIDs) {
-            DeleteGeneratedTransactions(FromDate, DateTime.MaxValue, Confirmed, CarryOvers, Forecast, CategoryIDs);
-            DeleteBudgeted(FromDate, CategoryIDs);
-            // Nothing generated is left after FromDate, so generation starts again from there.
+            // Nothing generated is left after FromDate, so generation starts again from there, and
+            // the payments are forecast from there.
             if (CategoryIDs == null && Settings[0].GeneratedDate > FromDate) {
                 Settings[0].GeneratedDate = FromDate;
             }
+            DeleteGeneratedTransactions(FromDate, DateTime.MaxValue, Confirmed, CarryOvers, Forecast, CategoryIDs);
+            DeleteBudgeted(FromDate, CategoryIDs);
         }
 
         /// <summary>

@@ -611,6 +611,32 @@ namespace BudgetTests
             Assert.False(Find<Button>(ps, "btnNext").Enabled);
         }
 
+        // Customise: Plan ahead 3 pay periods, Close; Customise again: Plan ahead unticked, Close.
+        // The payments generated up to the planning date are gone, and the rent in 5 days and
+        // the salary in 10 are forecast again.
+        [Fact]
+        public void PlanAheadSwitchedOffKeepsTheForecastsFromToday()
+        {
+            On("FrmBudgetSetting", dlg =>
+            {
+                Find<CheckBox>(dlg, "cbxPlanningDate").Checked = true;
+                Find<NumericUpDown>(dlg, "numPayPeriods").Value = 3;
+                dlg.Close();
+            });
+            f.Customise();
+            Check();
+            Assert.Empty(Category(f, "Rent").GetForecastRows().Where(fr => fr.TranDate == Today.AddDays(5)));
+            On("FrmBudgetSetting", dlg =>
+            {
+                Find<CheckBox>(dlg, "cbxPlanningDate").Checked = false;
+                dlg.Close();
+            });
+            f.Customise();
+            Check();
+            Assert.Single(Category(f, "Rent").GetForecastRows().Where(fr => fr.TranDate == Today.AddDays(5)));
+            Assert.Single(Category(f, "Salary").GetForecastRows().Where(fr => fr.TranDate == Today.AddDays(10)));
+        }
+
         // Situation with all regular payments reminded: the forecast reminders count those of the
         // next 14 days, groceries in 1 and 8 days, rent in 5 and the salary in 10.
         [Fact]
