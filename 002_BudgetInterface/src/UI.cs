@@ -940,7 +940,7 @@ namespace BudgetInterface
         {
             Dictionary<BudDS.AccountRow, Dictionary<BudDS.AccountRow, float>> xfers = null;
 
-            var values = ds.Transaction.Total(FromDate, ToDate, SelectedAccountList, Datatype, GetOneOff, ref xfers);
+            var values = ds.Transaction.Total(FromDate, ToDate.AddDays(1), SelectedAccountList, Datatype, GetOneOff, ref xfers);
 
             double net = 0;
             // Scheduled savings are subtracted from the net only when all accounts are shown.
@@ -949,7 +949,7 @@ namespace BudgetInterface
             // Forecast totals are added only when the range goes past the planning date.
             if (ToDate > ds.PlanningDate)
             {
-                var forecastIE = ds.Forecast.Total(FromDate, ToDate, SelectedAccountList, GetOneOff, ref xfers);
+                var forecastIE = ds.Forecast.Total(FromDate, ToDate.AddDays(1), SelectedAccountList, GetOneOff, ref xfers);
                 values[0] += forecastIE[0];
                 values[1] += forecastIE[1];
                 values[2] += forecastIE[2];

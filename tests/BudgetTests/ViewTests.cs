@@ -583,6 +583,24 @@ namespace BudgetTests
             Assert.Contains(listed, td => td.Amount == -120 && td.TransactionRow.TranStatusID != "C");
         }
 
+        // Pay Period View: a repair of 200 paid on the pay period's last day, then Previous and
+        // Next back to the period. Its expenses in the status have grown by the 200.
+        [Fact]
+        public void PayPeriodTotalIncludesThePeriodsLastDay()
+        {
+            Settings["ShowPayPeriodView"] = true;
+            f.HideShowTabs();
+            View(f, "Pay Period View");
+            FrmSpending ps = f.SpendingForm;
+            ToolStripItem status = (ToolStripItem)Field(f, "lblStatus2");
+            Func<float> expenses = () => float.Parse(status.Text.Split(new[] { " - ", " = " }, StringSplitOptions.None)[1], System.Globalization.NumberStyles.Number);
+            float before = expenses();
+            f.CurrentDS.Transaction.AddTransaction(EPaymentType.Expenses, Category(f, "Repairs").CategoryID, false, 1, ps.EndDate, -200);
+            Find<Button>(ps, "btnPrevious").PerformClick();
+            Find<Button>(ps, "btnNext").PerformClick();
+            Assert.Equal(before + 200, expenses());
+        }
+
         // Pay Period View opened, then in the Budget View Customise: Plan ahead 3 pay periods.
         // Back in the Pay Period View, Next steps from the current pay period through the two
         // after it, the last ending on the planning date.
