@@ -12,6 +12,7 @@ using Xunit;
 using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
 using DataGridView = bi::System.Windows.Forms.DataGridView;
+using DateTimePicker = bi::System.Windows.Forms.DateTimePicker;
 
 namespace BudgetTests
 {

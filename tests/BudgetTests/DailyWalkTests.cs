@@ -14,6 +14,7 @@ using Xunit;
 using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
 using DataGridView = bi::System.Windows.Forms.DataGridView;
+using DateTimePicker = bi::System.Windows.Forms.DateTimePicker;
 
 namespace BudgetTests
 {
@@ -167,6 +168,24 @@ namespace BudgetTests
             Assert.Equal(-600f, rent.Amount);
             Assert.Equal(-200f, food.Amount);
             Assert.Equal(-200f, Category(f, "Food").GetForecastRows().OrderBy(fr => fr.TranDate).First().Amount);
+        }
+
+        // Budget View, Rent's item edited: only its next date is changed, from five days ahead to
+        // twelve. Rent's forecasts move to the new date at once.
+        [Fact]
+        public void NextDateChangedInTheEditorMovesTheForecasts()
+        {
+            View(f, "Budget View");
+            f.BudgetForm.SelectCategory(Category(f, "Rent"));
+            On("FrmEditDefinition", frm =>
+            {
+                DateTimePicker next = Find<DateTimePicker>((Control)Field(frm, "ctlpaymentSchedule"), "dtmNextDate");
+                next.Focus();
+                next.Value = Today.AddDays(12);
+                Find<Button>(frm, "btnClose").PerformClick();
+            });
+            Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnEdit");
+            Assert.Equal(Today.AddDays(12), Category(f, "Rent").GetForecastRows().Min(fr => fr.TranDate));
         }
 
         // Accounting View, Cheque (1,000, nothing paid since), recent balance dated today and set

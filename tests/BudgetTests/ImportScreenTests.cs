@@ -10,6 +10,7 @@ using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
 using DataGridView = bi::System.Windows.Forms.DataGridView;
+using DateTimePicker = bi::System.Windows.Forms.DateTimePicker;
 
 namespace BudgetTests
 {

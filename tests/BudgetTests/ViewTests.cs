@@ -13,6 +13,7 @@ using Xunit;
 using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
 using DataGridView = bi::System.Windows.Forms.DataGridView;
+using DateTimePicker = bi::System.Windows.Forms.DateTimePicker;
 
 namespace BudgetTests
 {
@@ -583,6 +584,24 @@ namespace BudgetTests
             Assert.Contains(listed, td => td.Amount == -120 && td.TransactionRow.TranStatusID != "C");
         }
 
+        // Pay Period View: a repair of 200 paid on the pay period's last day, then Previous and
+        // Next back to the period. Its expenses in the status have grown by the 200.
+        [Fact]
+        public void PayPeriodTotalIncludesThePeriodsLastDay()
+        {
+            Settings["ShowPayPeriodView"] = true;
+            f.HideShowTabs();
+            View(f, "Pay Period View");
+            FrmSpending ps = f.SpendingForm;
+            ToolStripItem status = (ToolStripItem)Field(f, "lblStatus2");
+            Func<float> expenses = () => float.Parse(status.Text.Split(new[] { " - ", " = " }, StringSplitOptions.None)[1], System.Globalization.NumberStyles.Number);
+            float before = expenses();
+            f.CurrentDS.Transaction.AddTransaction(EPaymentType.Expenses, Category(f, "Repairs").CategoryID, false, 1, ps.EndDate, -200);
+            Find<Button>(ps, "btnPrevious").PerformClick();
+            Find<Button>(ps, "btnNext").PerformClick();
+            Assert.Equal(before + 200, expenses());
+        }
+
         // Pay Period View opened, then in the Budget View Customise: Plan ahead 3 pay periods.
         // Back in the Pay Period View, Next steps from the current pay period through the two
         // after it, the last ending on the planning date.
@@ -609,6 +628,32 @@ namespace BudgetTests
             Assert.Equal(start.AddMonths(2), ps.StartDate);
             Assert.Equal(f.CurrentDS.PlanningDate, ps.EndDate);
             Assert.False(Find<Button>(ps, "btnNext").Enabled);
+        }
+
+        // Customise: Plan ahead 3 pay periods, Close; Customise again: Plan ahead unticked, Close.
+        // The payments generated up to the planning date are gone, and the rent in 5 days and
+        // the salary in 10 are forecast again.
+        [Fact]
+        public void PlanAheadSwitchedOffKeepsTheForecastsFromToday()
+        {
+            On("FrmBudgetSetting", dlg =>
+            {
+                Find<CheckBox>(dlg, "cbxPlanningDate").Checked = true;
+                Find<NumericUpDown>(dlg, "numPayPeriods").Value = 3;
+                dlg.Close();
+            });
+            f.Customise();
+            Check();
+            Assert.Empty(Category(f, "Rent").GetForecastRows().Where(fr => fr.TranDate == Today.AddDays(5)));
+            On("FrmBudgetSetting", dlg =>
+            {
+                Find<CheckBox>(dlg, "cbxPlanningDate").Checked = false;
+                dlg.Close();
+            });
+            f.Customise();
+            Check();
+            Assert.Single(Category(f, "Rent").GetForecastRows().Where(fr => fr.TranDate == Today.AddDays(5)));
+            Assert.Single(Category(f, "Salary").GetForecastRows().Where(fr => fr.TranDate == Today.AddDays(10)));
         }
 
         // Situation with all regular payments reminded: the forecast reminders count those of the
