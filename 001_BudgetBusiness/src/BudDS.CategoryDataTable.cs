@@ -334,6 +334,8 @@ namespace BudgetBusiness {
                                         // row already exists when it is linked back.
                                         AR.DefaultCategoryID = CategoryRow.CategoryID;
                                         CategoryRow.OtherAccountID = AR.AccountID;
+                                        // The views' account outlines are rebuilt with it.
+                                        ds.Account.NotifyChange();
                                     } catch {
                                         CategoryRow.CategoryDebtID = "N";
                                     }

@@ -42,6 +42,7 @@ namespace BudgetTests
             Settings["ShowPayPeriodView"] = false;
             Settings["ShowSceduled"] = false;
             Settings["PlanningColumns"] = null;
+            Settings["AllowDebts"] = false;
             BudDS.CreateBudgetFile(file);
             BudDS ds = new BudDS(file, true);
             ds.CurrentSettings.HistoryMode = true;
@@ -351,12 +352,15 @@ namespace BudgetTests
             FrmMain.FullVersion = true;
             try
             {
-                Settings["AllowDebts"] = true;
                 Settings["ShowBudgetGraph"] = true;
                 View(f, In);
-                // As Customise's "Debts and assets" box does.
-                f.UpdateAccounts();
-                f.Redisplay();
+                if (!(bool)Settings["AllowDebts"])
+                {
+                    // As Customise's "Debts and assets" box does.
+                    Settings["AllowDebts"] = true;
+                    f.UpdateAccounts();
+                    f.Redisplay();
+                }
                 AccountTreeControl tree = (AccountTreeControl)Field(f.ActiveMdiChild, "ctlAccountTree");
                 On("FrmNewCategory", nc =>
                 {
@@ -399,6 +403,18 @@ namespace BudgetTests
             View(f, "Budget View");
             DataGridView grd = ((PaymentScheduleGrid)Field(f.BudgetForm, "ctlpaymentScheduleGrid")).DataGrid;
             Assert.All(grd.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(((BudDS.ScheduleDetailRow)((System.Data.DataRowView)r.DataBoundItem).Row).CategoryRow.Category, r.Cells["colCategory"].FormattedValue));
+        }
+
+        // Debts and assets on (an asset added in the Budget View), then Accounting View, Debts > Add
+        // a Debt "Car loan": the Budget View's account tree has it under Debts at once.
+        [Fact]
+        public void DebtAddedInTheAccountingViewShowsInTheBudgetViewTree()
+        {
+            AddDebtOrAsset("Assets", "Term deposit", "5000", sd => { });
+            AddDebtOrAsset("Debts", "Car loan", "-8000", sd => { }, "Accounting View");
+            View(f, "Budget View");
+            TreeView tree = (TreeView)Field(Field(f.BudgetForm, "ctlAccountTree"), "tvwAccountTree");
+            Assert.Equal("Debts", Nodes(tree.Nodes).Single(n => n.Text == "Car loan").Parent.Text);
         }
 
         // Debts > Add a Debt "Car loan" of -8,000 with a budget item of 350 a month at 6.5%: its
