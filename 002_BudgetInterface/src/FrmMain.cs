@@ -1852,7 +1852,13 @@ namespace BudgetInterface
                 {
                     if (ac.RowState == System.Data.DataRowState.Deleted || ac.AccountGroup != -1)
                         continue;
-                    if (ac.GetScheduleDetailRows().Length == 0)
+                    // Repayments are budgeted in the debt's category, paid from another account; an
+                    // item of nothing (as a new debt's own) budgets none.
+                    int Repayments = 0;
+                    foreach (BudDS.CategoryRow cr in ac.GetCategoryRowsByAccount_CategoryOther())
+                        foreach (BudDS.ScheduleDetailRow sd in cr.GetScheduleDetailRows())
+                            if (!sd.IsAmountNull() && sd.Amount != 0) Repayments++;
+                    if (Repayments == 0)
                         AddStep("Budget the repayments of " + ac.Account + ".", false, "Debts");
                 }
             }

@@ -417,6 +417,27 @@ namespace BudgetTests
             Assert.Equal("Debts", Nodes(tree.Nodes).Single(n => n.Text == "Car loan").Parent.Text);
         }
 
+        // Debts > Add a Debt "Car loan", its item left at nothing: Suggested Tasks asks for its
+        // repayments; once its item is edited to 350 a month, it no longer does.
+        [Fact]
+        public void DebtTaskGoesOnceItsRepaymentIsBudgeted()
+        {
+            Func<string[]> steps = () => Find<ListView>(f, "lvwSteps").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            AddDebtOrAsset("Debts", "Car loan", "-8000", sd => { });
+            Assert.Contains("Budget the repayments of Car loan.", steps());
+            f.BudgetForm.SelectCategory(Category(f, "Car loan"));
+            On("FrmEditDefinition", frm =>
+            {
+                Control ctl = (Control)Field(frm, "ctlpaymentSchedule");
+                ListControl cboPeriodicity = Find<ListControl>(ctl, "cboPeriodicity");
+                Type(Find<TextBox>(ctl, "txtAmountOut"), "350", cboPeriodicity);
+                cboPeriodicity.SelectedValue = "M";
+                Find<Button>(frm, "btnClose").PerformClick();
+            });
+            Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnEdit");
+            Assert.DoesNotContain("Budget the repayments of Car loan.", steps());
+        }
+
         // Debts > Add a Debt "Car loan" of -8,000 with a budget item of 350 a month at 6.5%: its
         // Future Balances graph rises by the repayment less the month's interest.
         [Fact]
