@@ -2,7 +2,9 @@
 // column the program's designer code creates. Mono's combo cells show the stored value (an ID); .NET's
 // show the DisplayMember of the item whose ValueMember is that value. This column's cells do. Mono's
 // cells also open their list on the first item and store the text picked; .NET's open it on the cell's
-// item and store the ValueMember of the item picked, and so do these.
+// item and store the ValueMember of the item picked, and so do these. Mono gives a list set on the
+// column to its template cell alone, so rows already in the grid kept the old list; this column gives
+// it to every cell, as .NET's does.
 extern alias swf;
 using System.ComponentModel;
 
@@ -13,6 +15,19 @@ namespace System.Windows.Forms
         public DataGridViewComboBoxColumn()
         {
             CellTemplate = new NamedComboBoxCell();
+        }
+
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                base.DataSource = value;
+                if (DataGridView == null) return;
+                foreach (DataGridViewRow row in DataGridView.Rows)
+                    ((swf::System.Windows.Forms.DataGridViewComboBoxCell)row.Cells[Index]).DataSource = value;
+                DataGridView.InvalidateColumn(Index);
+            }
         }
 
         private class NamedComboBoxCell : swf::System.Windows.Forms.DataGridViewComboBoxCell

@@ -94,6 +94,31 @@ namespace BudgetTests
             Check();
         }
 
+        // Budget View, the group Living selected, then Tools > Edit Categories, Rent renamed
+        // "Housing": the Budget View's rows already there show Rent's item under its new name.
+        [Fact]
+        public void CategoryRenamedShowsByItsNewNameInTheBudgetViewRows()
+        {
+            View(f, "Budget View");
+            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Living");
+            Application.DoEvents();
+            On("FrmHeadings", frm =>
+            {
+                DataGridView cats = Find<DataGridView>(frm, "grdCategory");
+                cats.CurrentCell = cats.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Category"].Value == "Rent").Cells["Category"];
+                cats.BeginEdit(true);
+                TypeKeys(cats.EditingControl, "Housing");
+                cats.EndEdit();
+                frm.Close();
+            });
+            f.EditCategories(Category(f, "Rent").HeadingID);
+            Application.DoEvents();
+            Check();
+            DataGridView grd = ((PaymentScheduleGrid)Field(f.BudgetForm, "ctlpaymentScheduleGrid")).DataGrid;
+            Assert.Contains("Housing", grd.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colCategory"].FormattedValue));
+        }
+
         // Tools > Edit Categories, Add in the categories of the selected group: the new category is
         // in the Budget View's outline, in its group.
         [Fact]
