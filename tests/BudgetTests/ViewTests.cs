@@ -44,6 +44,7 @@ namespace BudgetTests
             Settings["ShowPayPeriodView"] = false;
             Settings["ShowSceduled"] = false;
             Settings["PlanningColumns"] = null;
+            Settings["AllowDebts"] = false;
             BudDS.CreateBudgetFile(file);
             BudDS ds = new BudDS(file, true);
             ds.CurrentSettings.HistoryMode = true;
@@ -93,6 +94,31 @@ namespace BudgetTests
             f.EditCategories(-1);
             Application.DoEvents();
             Check();
+        }
+
+        // Budget View, the group Living selected, then Tools > Edit Categories, Rent renamed
+        // "Housing": the Budget View's rows already there show Rent's item under its new name.
+        [Fact]
+        public void CategoryRenamedShowsByItsNewNameInTheBudgetViewRows()
+        {
+            View(f, "Budget View");
+            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Living");
+            Application.DoEvents();
+            On("FrmHeadings", frm =>
+            {
+                DataGridView cats = Find<DataGridView>(frm, "grdCategory");
+                cats.CurrentCell = cats.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Category"].Value == "Rent").Cells["Category"];
+                cats.BeginEdit(true);
+                TypeKeys(cats.EditingControl, "Housing");
+                cats.EndEdit();
+                frm.Close();
+            });
+            f.EditCategories(Category(f, "Rent").HeadingID);
+            Application.DoEvents();
+            Check();
+            DataGridView grd = ((PaymentScheduleGrid)Field(f.BudgetForm, "ctlpaymentScheduleGrid")).DataGrid;
+            Assert.Contains("Housing", grd.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colCategory"].FormattedValue));
         }
 
         // Tools > Edit Categories, Add in the categories of the selected group: the new category is
@@ -353,12 +379,15 @@ namespace BudgetTests
             FrmMain.FullVersion = true;
             try
             {
-                Settings["AllowDebts"] = true;
                 Settings["ShowBudgetGraph"] = true;
                 View(f, In);
-                // As Customise's "Debts and assets" box does.
-                f.UpdateAccounts();
-                f.Redisplay();
+                if (!(bool)Settings["AllowDebts"])
+                {
+                    // As Customise's "Debts and assets" box does.
+                    Settings["AllowDebts"] = true;
+                    f.UpdateAccounts();
+                    f.Redisplay();
+                }
                 AccountTreeControl tree = (AccountTreeControl)Field(f.ActiveMdiChild, "ctlAccountTree");
                 On("FrmNewCategory", nc =>
                 {
@@ -401,6 +430,39 @@ namespace BudgetTests
             View(f, "Budget View");
             DataGridView grd = ((PaymentScheduleGrid)Field(f.BudgetForm, "ctlpaymentScheduleGrid")).DataGrid;
             Assert.All(grd.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(((BudDS.ScheduleDetailRow)((System.Data.DataRowView)r.DataBoundItem).Row).CategoryRow.Category, r.Cells["colCategory"].FormattedValue));
+        }
+
+        // Debts and assets on (an asset added in the Budget View), then Accounting View, Debts > Add
+        // a Debt "Car loan": the Budget View's account tree has it under Debts at once.
+        [Fact]
+        public void DebtAddedInTheAccountingViewShowsInTheBudgetViewTree()
+        {
+            AddDebtOrAsset("Assets", "Term deposit", "5000", sd => { });
+            AddDebtOrAsset("Debts", "Car loan", "-8000", sd => { }, "Accounting View");
+            View(f, "Budget View");
+            TreeView tree = (TreeView)Field(Field(f.BudgetForm, "ctlAccountTree"), "tvwAccountTree");
+            Assert.Equal("Debts", Nodes(tree.Nodes).Single(n => n.Text == "Car loan").Parent.Text);
+        }
+
+        // Debts > Add a Debt "Car loan", its item left at nothing: Suggested Tasks asks for its
+        // repayments; once its item is edited to 350 a month, it no longer does.
+        [Fact]
+        public void DebtTaskGoesOnceItsRepaymentIsBudgeted()
+        {
+            Func<string[]> steps = () => Find<ListView>(f, "lvwSteps").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            AddDebtOrAsset("Debts", "Car loan", "-8000", sd => { });
+            Assert.Contains("Budget the repayments of Car loan.", steps());
+            f.BudgetForm.SelectCategory(Category(f, "Car loan"));
+            On("FrmEditDefinition", frm =>
+            {
+                Control ctl = (Control)Field(frm, "ctlpaymentSchedule");
+                ListControl cboPeriodicity = Find<ListControl>(ctl, "cboPeriodicity");
+                Type(Find<TextBox>(ctl, "txtAmountOut"), "350", cboPeriodicity);
+                cboPeriodicity.SelectedValue = "M";
+                Find<Button>(frm, "btnClose").PerformClick();
+            });
+            Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnEdit");
+            Assert.DoesNotContain("Budget the repayments of Car loan.", steps());
         }
 
         // Debts > Add a Debt "Car loan" of -8,000 with a budget item of 350 a month at 6.5%: its
