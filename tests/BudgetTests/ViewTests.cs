@@ -272,6 +272,19 @@ namespace BudgetTests
             ds.Disconnect();
         }
 
+        // The budget item editor, as it opens: the amount out typed, monthly, Close.
+        private static void OnItemEditorMonthly(string AmountOut)
+        {
+            On("FrmEditDefinition", frm =>
+            {
+                Control ctl = (Control)Field(frm, "ctlpaymentSchedule");
+                ListControl cboPeriodicity = Find<ListControl>(ctl, "cboPeriodicity");
+                Type(Find<TextBox>(ctl, "txtAmountOut"), AmountOut, cboPeriodicity);
+                cboPeriodicity.SelectedValue = "M";
+                Find<Button>(frm, "btnClose").PerformClick();
+            });
+        }
+
         // Budget View, Food selected, Add: an item of 60 a month from the editor is in the Cash Flow
         // View's Food row, in the month of its first payment.
         [Fact]
@@ -279,14 +292,7 @@ namespace BudgetTests
         {
             View(f, "Budget View");
             f.BudgetForm.SelectCategory(Category(f, "Food"));
-            On("FrmEditDefinition", frm =>
-            {
-                Control ctl = (Control)Field(frm, "ctlpaymentSchedule");
-                ListControl cboPeriodicity = Find<ListControl>(ctl, "cboPeriodicity");
-                Type(Find<TextBox>(ctl, "txtAmountOut"), "60", cboPeriodicity);
-                cboPeriodicity.SelectedValue = "M";
-                Find<Button>(frm, "btnClose").PerformClick();
-            });
+            OnItemEditorMonthly("60");
             Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "navAddNewItem");
             BudDS.ForecastRow first = Category(f, "Food").GetForecastRows().Where(fr => fr.Amount == -60).OrderBy(fr => fr.TranDate).First();
 
@@ -453,14 +459,7 @@ namespace BudgetTests
             AddDebtOrAsset("Debts", "Car loan", "-8000", sd => { });
             Assert.Contains("Budget the repayments of Car loan.", steps());
             f.BudgetForm.SelectCategory(Category(f, "Car loan"));
-            On("FrmEditDefinition", frm =>
-            {
-                Control ctl = (Control)Field(frm, "ctlpaymentSchedule");
-                ListControl cboPeriodicity = Find<ListControl>(ctl, "cboPeriodicity");
-                Type(Find<TextBox>(ctl, "txtAmountOut"), "350", cboPeriodicity);
-                cboPeriodicity.SelectedValue = "M";
-                Find<Button>(frm, "btnClose").PerformClick();
-            });
+            OnItemEditorMonthly("350");
             Click(Field(f.BudgetForm, "ctlpaymentScheduleGrid"), "btnEdit");
             Assert.DoesNotContain("Budget the repayments of Car loan.", steps());
         }
