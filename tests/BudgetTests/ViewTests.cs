@@ -620,6 +620,15 @@ namespace BudgetTests
             Assert.Equal("Rent", category.Text);
         }
 
+        // Pay Period View switched on and opened.
+        private FrmSpending OpenPayPeriodView()
+        {
+            Settings["ShowPayPeriodView"] = true;
+            f.HideShowTabs();
+            View(f, "Pay Period View");
+            return f.SpendingForm;
+        }
+
         // Pay Period View switched on and opened: it shows the pay period holding today, named in
         // its list by its first and last days, the period before ending the day before; Previous
         // (if the repair of two days ago is before it) goes back a period; the payment list holds
@@ -627,10 +636,7 @@ namespace BudgetTests
         [Fact]
         public void PayPeriodViewListsThePaymentsOfThePayPeriod()
         {
-            Settings["ShowPayPeriodView"] = true;
-            f.HideShowTabs();
-            View(f, "Pay Period View");
-            FrmSpending ps = f.SpendingForm;
+            FrmSpending ps = OpenPayPeriodView();
             Assert.Equal("Current Pay Period", Find<TextBox>(ps, "txtPeriod").Text);
             Assert.InRange(Today, ps.StartDate, ps.EndDate);
             if (ps.StartDate > Today.AddDays(-2))
@@ -650,10 +656,7 @@ namespace BudgetTests
         [Fact]
         public void PayPeriodTotalIncludesThePeriodsLastDay()
         {
-            Settings["ShowPayPeriodView"] = true;
-            f.HideShowTabs();
-            View(f, "Pay Period View");
-            FrmSpending ps = f.SpendingForm;
+            FrmSpending ps = OpenPayPeriodView();
             ToolStripItem status = (ToolStripItem)Field(f, "lblStatus2");
             Func<float> expenses = () => float.Parse(status.Text.Split(new[] { " - ", " = " }, StringSplitOptions.None)[1], System.Globalization.NumberStyles.Number);
             float before = expenses();
@@ -669,10 +672,7 @@ namespace BudgetTests
         [Fact]
         public void PayPeriodViewStepsThroughThePeriodsPlannedAhead()
         {
-            Settings["ShowPayPeriodView"] = true;
-            f.HideShowTabs();
-            View(f, "Pay Period View");
-            FrmSpending ps = f.SpendingForm;
+            FrmSpending ps = OpenPayPeriodView();
             View(f, "Budget View");
             On("FrmBudgetSetting", dlg =>
             {
