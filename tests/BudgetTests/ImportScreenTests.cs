@@ -11,6 +11,7 @@ using BudgetInterface;
 using Xunit;
 using DataGridView = bi::System.Windows.Forms.DataGridView;
 using DateTimePicker = bi::System.Windows.Forms.DateTimePicker;
+using TabControl = bi::System.Windows.Forms.TabControl;
 
 namespace BudgetTests
 {

@@ -10,6 +10,7 @@ using System.Configuration;
 using Xunit;
 using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
+using TabControl = bi::System.Windows.Forms.TabControl;
 
 namespace BudgetTests
 {
@@ -284,6 +285,50 @@ namespace BudgetTests
             {
                 Settings["AllowMultipleAccounts"] = accounts;
             }
+        }
+
+        // The view tabs clicked as a user clicks them, in a window wider than it starts: after the
+        // Accounting View and then the Budget View are shown by their tabs, a click on the
+        // Accounting View's tab reaches the tab strip (no page lies over it) and shows that view.
+        [Fact]
+        public void ClickedTabsSwitchViewsAfterTheBudgetViewIsBroughtBack()
+        {
+            Settings["AllowMultipleAccounts"] = true;
+            FrmMain f = Start();
+            f.Size = new System.Drawing.Size(1270, 920);
+            f.NewBudget(InFolder("a.wmb"));
+            TabControl tabs = Find<TabControl>(f, "tabViews");
+            ClickTab(tabs, 1);
+            Assert.Same(f.AccountingForm, f.ActiveMdiChild);
+            ClickTab(tabs, 0);
+            Assert.Same(f.BudgetForm, f.ActiveMdiChild);
+            ClickTab(tabs, 1);
+            Assert.Same(f.AccountingForm, f.ActiveMdiChild);
+            Stop(f);
+        }
+
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        private static extern bool XTranslateCoordinates(IntPtr Display, IntPtr Source, IntPtr Dest, int X, int Y, out int DestX, out int DestY, out IntPtr Child);
+
+        // A left click on the middle of a tab, handed to the window that the X server finds there.
+        private static void ClickTab(TabControl Tabs, int Index)
+        {
+            System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            Type hwnd = typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd");
+            IntPtr display = (IntPtr)typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("DisplayHandle", any).GetValue(null);
+            object tabsWindow = hwnd.GetMethod("ObjectFromHandle", any).Invoke(null, new object[] { Tabs.Handle });
+            IntPtr client = (IntPtr)hwnd.GetProperty("ClientWindow").GetValue(tabsWindow, null);
+            System.Drawing.Rectangle tab = Tabs.GetTabRect(Index);
+            System.Drawing.Point at = new System.Drawing.Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2);
+            XTranslateCoordinates(display, client, client, at.X, at.Y, out int x, out int y, out IntPtr child);
+            Control target = child == IntPtr.Zero ? Tabs
+                : Control.FromHandle((IntPtr)hwnd.GetProperty("Handle").GetValue(hwnd.GetMethod("GetObjectFromWindow", any).Invoke(null, new object[] { child }), null));
+            at = target.PointToClient(Tabs.PointToScreen(at));
+            IntPtr position = (IntPtr)((at.Y << 16) | at.X);
+            foreach (int message in new[] { 0x0201, 0x0202 })
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(target, new object[] { Message.Create(target.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), position) });
+            Application.DoEvents();
         }
 
         // The suggested tasks follow the budget: an account with no balance, a budget with no

@@ -1,3 +1,5 @@
+extern alias bi;
+
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -6,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
+using TabControl = bi::System.Windows.Forms.TabControl;
 
 namespace BudgetTests
 {
