@@ -1144,7 +1144,7 @@ namespace BudgetInterface
             cmnuForecastSpendingReport.Visible = MenuNode != null && SpendingReport != null;
             cmncashFlowReport.Visible = MenuNode != null && CashflowReport != null;
             cmnuTrackingReport.Visible = MenuNode != null && TrackingReport != null;
-            this.gotoToolStripMenuItem.Visible = _ShowGotoMenu && (this.EditBudget == null || MenuNode.Tag.GetType() == typeof(BudDS.CategoryRow));
+            this.gotoToolStripMenuItem.Visible = _ShowGotoMenu && (this.EditBudget == null || MenuNode != null && MenuNode.Tag != null && MenuNode.Tag.GetType() == typeof(BudDS.CategoryRow));
 
 
             if (tvwCategoryTree.LabelEdit)

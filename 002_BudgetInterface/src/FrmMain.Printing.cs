@@ -726,9 +726,17 @@ namespace BudgetInterface
             AddReport(mnuPayments, "Spending List - Pay Period", Reporting.ExRecordedList, null);
             AddReport(mnuPayments, "Recorded List", Reporting.ExRecordedList, null);
 
-            AddReport(mnuTracking, "Spending Report", Reporting.ExSpendingReport,
-                delegate { PrintSpendingReport(null, Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == 2), "All Categories", ""); });
-            AddReport(mnuTracking, "Tracking Report", Reporting.ExTrackingReport, delegate { PrintTrackingReport(null, null, "All Categories", ""); });
+            AddReport(mnuTracking, "Spending Report", Reporting.ExSpendingReport, delegate
+            {
+                DateRange dr = Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == 2);
+                if (Utils.CheckHistoryDateRange(dr, "Spending Report", CurrentDS))
+                    PrintSpendingReport(null, dr, "All Categories", "");
+            });
+            AddReport(mnuTracking, "Tracking Report", Reporting.ExTrackingReport, delegate
+            {
+                if (Utils.CheckHistoryDateRange(Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == 2), "Tracking Report", CurrentDS))
+                    PrintTrackingReport(null, null, "All Categories", "");
+            });
             AddReport(mnuTracking, "Tracking Report - Pay Period", Reporting.ExTrackingReport, delegate { TrackingReportPayPeriod(0); });
             AddReport(mnuTracking, "Spending Report - Pay Period", Reporting.ExSpendingReport, delegate { SpendingReportPayPeriod(0, EDataType.Actual); });
             AddReport(mnuTracking, "Income && Expenses Report", Reporting.ExIncomeExReport, BudgetComparisonReport);

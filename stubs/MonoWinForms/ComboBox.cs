@@ -4,6 +4,10 @@
 // it only once the form's binding context is asked for (as the form is shown), losing the selection,
 // and raises SelectedIndexChanged while filling, so a form's handlers ran before the other lists they
 // read were filled. This one is filled before an item is selected or read, and silently, as .NET's is.
+// The same goes when a new list is set as its DataSource: Mono raises SelectedIndexChanged as it empties
+// the box and again as it selects the list's first item, which the program's handlers, run while the
+// user is in the box, take for the user's choice (the first item is often "(New Category)"). This one
+// fills it from the new list silently.
 // An item clicked in the open list: .NET closes the list (DropDownClosed) and then raises
 // SelectedIndexChanged, so the program's handlers, which ignore changes while the list is open, take
 // the choice; Mono raises SelectedIndexChanged while the list is still open. This one raises it after
@@ -40,10 +44,21 @@ namespace System.Windows.Forms
 
         protected override void OnBindingContextChanged(EventArgs e)
         {
+            Silently(() => base.OnBindingContextChanged(e));
+        }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            Silently(() => base.OnDataSourceChanged(e));
+        }
+
+        // Fills the list without raising SelectedIndexChanged.
+        private void Silently(Action Fill)
+        {
             binding = true;
             try
             {
-                base.OnBindingContextChanged(e);
+                Fill();
             }
             finally
             {

@@ -12,6 +12,8 @@ using Xunit;
 using DataGridView = bi::System.Windows.Forms.DataGridView;
 using DateTimePicker = bi::System.Windows.Forms.DateTimePicker;
 using TabControl = bi::System.Windows.Forms.TabControl;
+using Button = bi::System.Windows.Forms.Button;
+using ComboBox = bi::System.Windows.Forms.ComboBox;
 
 namespace BudgetTests
 {
@@ -337,6 +339,42 @@ namespace BudgetTests
             Assert.Equal(new[] { "Import" }, answered);
             Assert.Equal(new[] { "CAFE 3", "FLORIST 3", "GARAGE 5", "POWER CO 1", "SHOES 4" },
                 ds.TranDetail.Select("IsImported", "CategoryID").Cast<BudDS.TranDetailRow>().Select(td => td.TransactionRow.ImportText + " " + td.CategoryID).OrderBy(t => t));
+        }
+
+        // The box of the category that uncategorised bank payments go into: the user moves to
+        // "(New Category)" with the keyboard; the new category dialog opens once and the category
+        // made there becomes the account's default; moved there again and cancelled, the box keeps it.
+        [Fact]
+        public void NewCategoryChosenAsTheDefaultCategoryOpensTheDialogOnce()
+        {
+            // The program's images, as the main window loads them at start.
+            typeof(FrmMain).GetMethod("FillImageList", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            FrmImportNew frm = Open();
+            int opened = 0;
+            UiTest.On("FrmImportNew", dlg =>
+            {
+                ComboBox box = Control<ComboBox>(frm, "cboUnknownCategory");
+                box.Focus();
+                foreach (string button in new[] { "btnOK", "btnCancel" })
+                {
+                    UiTest.On("FrmNewCategory", nc =>
+                    {
+                        opened++;
+                        ComboBox group = UiTest.Find<ComboBox>(nc, "cboHeading");
+                        group.SelectedIndex = group.FindStringExact("Living");
+                        UiTest.Find<TextBox>(nc, "txtName").Text = "Gifts";
+                        UiTest.Find<Button>(nc, button).PerformClick();
+                    });
+                    UiTest.PressKey(box, Keys.Home);
+                    Assert.Equal("Gifts", ds.Category.FindByCategoryID((short)box.SelectedValue).Category);
+                }
+                frm.Close();
+            });
+            frm.ShowDialog();
+            UiTest.Check();
+
+            Assert.Equal(2, opened);
+            Assert.Equal("Gifts", cheque.CategoryRow.Category);
         }
 
         // Add on a bank payment matched to a planned payment imports it as a new payment and

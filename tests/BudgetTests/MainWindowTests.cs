@@ -323,12 +323,7 @@ namespace BudgetTests
             XTranslateCoordinates(display, client, client, at.X, at.Y, out int x, out int y, out IntPtr child);
             Control target = child == IntPtr.Zero ? Tabs
                 : Control.FromHandle((IntPtr)hwnd.GetProperty("Handle").GetValue(hwnd.GetMethod("GetObjectFromWindow", any).Invoke(null, new object[] { child }), null));
-            at = target.PointToClient(Tabs.PointToScreen(at));
-            IntPtr position = (IntPtr)((at.Y << 16) | at.X);
-            foreach (int message in new[] { 0x0201, 0x0202 })
-                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(target, new object[] { Message.Create(target.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), position) });
-            Application.DoEvents();
+            MouseClick(target, target.PointToClient(Tabs.PointToScreen(at)), false);
         }
 
         // The suggested tasks follow the budget: an account with no balance, a budget with no

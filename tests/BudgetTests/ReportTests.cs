@@ -121,10 +121,8 @@ namespace BudgetTests
         private List<string[]> Report(string Menu, string Text)
         {
             FrmMain main = Main();
-            ToolStripMenuItem reports = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Reports");
-            ToolStripMenuItem menu = reports.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == Menu);
             List<string[]> rows = null;
-            WhilePreviewing(main, () => menu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == Text).PerformClick(), cpp =>
+            WhilePreviewing(main, () => Command(main, Menu, Text).PerformClick(), cpp =>
             {
                 Assert.NotEmpty(Pages(cpp));
                 DataGridView grd = Field<DataPrinter>(cpp, "printer").DataGrid;
@@ -140,6 +138,13 @@ namespace BudgetTests
             });
             Assert.NotNull(rows);
             return rows;
+        }
+
+        private static ToolStripMenuItem Command(FrmMain main, string Menu, string Text)
+        {
+            ToolStripMenuItem reports = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Reports");
+            ToolStripMenuItem menu = reports.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == Menu);
+            return menu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == Text);
         }
 
         // The first row whose cells, joined by '|', start with the text.
@@ -373,6 +378,22 @@ namespace BudgetTests
             double perMonth = Amount(Row(Report(Tracking, "Spending Report"), "|Rent"), 5);
             DateTime first = Today.AddMonths(-3).AddDays(1 - Today.AddMonths(-3).Day);
             Assert.InRange(perMonth / total * (Today.AddDays(1) - first).Days * 12 / 365, 0.98, 1.02);
+        }
+
+        // Data from today, as a bank statement imported today sets it (no whole history month yet):
+        // the Reports menu's Spending Report gives the program's no-history message, not a preview.
+        [Fact]
+        public void SpendingReportWithNoHistoryMonthGivesTheMessageAndNoPreview()
+        {
+            FrmMain main = Main();
+            main.CurrentDS.Settings[0].FirstDataDate = Today;
+            string title = null;
+            bool previewed = false;
+            UiTest.On("MessageBoxForm", box => { title = box.Text; box.Close(); });
+            WhilePreviewing(main, () => Command(main, Tracking, "Spending Report").PerformClick(), cpp => previewed = true);
+            UiTest.Check();
+            Assert.Equal("Spending Report", title);
+            Assert.False(previewed);
         }
 
         [Fact]

@@ -168,6 +168,23 @@ namespace BudgetTests
             Check();
         }
 
+        // A right click on All Categories in the Tracking View's category tree opens the tree's
+        // menu, with the reports for all categories.
+        [Fact]
+        public void TrackingTreeRootMenuOpens()
+        {
+            Open(false);
+            View(f, "Tracking View");
+            CategoryTreeControl tree = (CategoryTreeControl)Field(f.TrackingForm, "ctlCategoryTree");
+            TreeView nodes = (TreeView)Field(tree, "tvwCategoryTree");
+            ContextMenuStrip menu = (ContextMenuStrip)Field(tree, "cmnu");
+            System.Drawing.Rectangle root = nodes.Nodes[0].Bounds;
+            MouseClick(nodes, new System.Drawing.Point(root.X + root.Width / 2, root.Y + root.Height / 2), true);
+            Assert.True(menu.Visible);
+            Assert.Equal("Tracking Report - All Categories", ((ToolStripItem)Field(tree, "cmnuTrackingReport")).Text);
+            menu.Close();
+        }
+
         // A report's SAVINGS section takes the recorded payments as Recorded: Savings' payments (50
         // put in yesterday with those generated), nothing of Food's.
         [Fact]

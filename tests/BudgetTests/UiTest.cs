@@ -145,6 +145,17 @@ namespace BudgetTests
             Check();
         }
 
+        // A mouse button pressed and let go at a point of a control, handed on as the message loop does.
+        public static void MouseClick(Control Box, System.Drawing.Point At, bool Right)
+        {
+            IntPtr position = (IntPtr)((At.Y << 16) | At.X);
+            foreach (int message in Right ? new[] { 0x0204, 0x0205 } : new[] { 0x0201, 0x0202 })
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Box, new object[] { Message.Create(Box.Handle, message, (IntPtr)(message == 0x0201 ? 1 : message == 0x0204 ? 2 : 0), position) });
+            Application.DoEvents();
+            Check();
+        }
+
         public static IEnumerable<TreeNode> Nodes(TreeNodeCollection Nodes)
         {
             foreach (TreeNode n in Nodes)
