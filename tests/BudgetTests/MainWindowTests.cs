@@ -320,7 +320,7 @@ namespace BudgetTests
             IntPtr client = (IntPtr)hwnd.GetProperty("ClientWindow").GetValue(tabsWindow, null);
             System.Drawing.Rectangle tab = Tabs.GetTabRect(Index);
             System.Drawing.Point at = new System.Drawing.Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2);
-            XTranslateCoordinates(display, client, client, at.X, at.Y, out int x, out int y, out IntPtr child);
+            XTranslateCoordinates(display, client, client, at.X, at.Y, out _, out _, out IntPtr child);
             Control target = child == IntPtr.Zero ? Tabs
                 : Control.FromHandle((IntPtr)hwnd.GetProperty("Handle").GetValue(hwnd.GetMethod("GetObjectFromWindow", any).Invoke(null, new object[] { child }), null));
             MouseClick(target, target.PointToClient(Tabs.PointToScreen(at)), false);

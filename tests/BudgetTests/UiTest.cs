@@ -22,6 +22,7 @@ namespace BudgetTests
             .GetType("BudgetInterface.Properties.Settings").GetProperty("Default").GetValue(null, null);
         private static Exception HandlerError;
         private static readonly HashSet<Form> Handled = new HashSet<Form>();
+        private static readonly MethodInfo WndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
 
         public static BudDS.HeadingRow AddHeading(BudDS ds, string Heading, string PaymentTypeID, byte Seq)
         {
@@ -128,8 +129,7 @@ namespace BudgetTests
         public static void TypeKeys(Control Box, string Text)
         {
             foreach (char c in Text)
-                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(Box, new object[] { Message.Create(Box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+                WndProc.Invoke(Box, new object[] { Message.Create(Box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
             if (Box.Text != Text)
                 throw new Exception("'" + Text + "' typed into " + Box.Name + " gave '" + Box.Text + "'");
         }
@@ -140,7 +140,7 @@ namespace BudgetTests
         {
             Message m = Message.Create(Box.Handle, 0x0100, (IntPtr)Key, IntPtr.Zero);
             if (!Box.PreProcessMessage(ref m))
-                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Box, new object[] { m });
+                WndProc.Invoke(Box, new object[] { m });
             Application.DoEvents();
             Check();
         }
@@ -150,8 +150,7 @@ namespace BudgetTests
         {
             IntPtr position = (IntPtr)((At.Y << 16) | At.X);
             foreach (int message in Right ? new[] { 0x0204, 0x0205 } : new[] { 0x0201, 0x0202 })
-                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(Box, new object[] { Message.Create(Box.Handle, message, (IntPtr)(message == 0x0201 ? 1 : message == 0x0204 ? 2 : 0), position) });
+                WndProc.Invoke(Box, new object[] { Message.Create(Box.Handle, message, (IntPtr)(message == 0x0201 ? 1 : message == 0x0204 ? 2 : 0), position) });
             Application.DoEvents();
             Check();
         }
