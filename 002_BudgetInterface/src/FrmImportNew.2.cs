@@ -321,6 +321,8 @@ namespace BudgetInterface
             if (CurrentDS == null) return; // Ignore selection when first loading up
             // only want to process a change from a user action
             if (this.ActiveControl != cboUnknownCategory) return;
+            // The box cleared by CheckIfNewCategory or UpdateCategoryList is not a user's choice.
+            if (cboUnknownCategory.SelectedIndex == -1) return;
 
             short NewCategoryID = FrmNewCategory.CheckIfNewCategory(cboUnknownCategory, CurrentDS, true, null, "", 1, "M");
             if (NewCategoryID > 0)

@@ -696,6 +696,10 @@ namespace BudgetInterface
                 view.FormClosed += new FormClosedEventHandler(View_FormClosed);
                 view.MdiParent = this;
                 view.WindowState = FormWindowState.Maximized;
+                // Mono activates a shown MDI child as its window is made, before its controls
+                // have theirs (a tree's first AfterSelect comes with its window): the view's window
+                // is made while hidden, so Show makes the controls' windows before activating it.
+                IntPtr handle = view.Handle;
                 view.Show();
                 Cursor = Cursors.Default;
             }

@@ -8,7 +8,9 @@
 // keeps the edit open, so clicks elsewhere are ignored), validates in CommitEdit (a CellValidated
 // handler that ends the edit re-enters without end), commits the edit of a deleted row into the
 // row that takes its place, leaves the edit box where it was first shown and removes rows on
-// Delete without asking. This one does as .NET does.
+// Delete without asking. Mono also keeps the first column scrolled to after the columns have been
+// removed, and then paints from a column that is gone (a red cross and an error), where .NET
+// scrolls back. This one does as .NET does.
 extern alias swf;
 using System.Data;
 using System.Linq;
@@ -18,6 +20,7 @@ namespace System.Windows.Forms
 {
     public class DataGridView : swf::System.Windows.Forms.DataGridView
     {
+        private static readonly FieldInfo FirstColumn = typeof(swf::System.Windows.Forms.DataGridView).GetField("first_col_index", BindingFlags.NonPublic | BindingFlags.Instance);
         private static readonly ConstructorInfo ValidatingArgs = typeof(DataGridViewCellValidatingEventArgs).GetConstructor(
             BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int), typeof(int), typeof(object) }, null);
         private bool dirty;
@@ -172,6 +175,15 @@ namespace System.Windows.Forms
             if (!reopen) return;
             reopen = false;
             if (CurrentCell != null) BeginEdit(true);
+        }
+
+        // A grid whose columns are removed past the first one scrolled to scrolls back to its start.
+        protected override void OnColumnRemoved(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnRemoved(e);
+            if ((int)FirstColumn.GetValue(this) < ColumnCount) return;
+            FirstColumn.SetValue(this, 0);
+            HorizontalScrollingOffset = 0;
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

@@ -141,31 +141,7 @@ namespace BudgetTests
         // Runs Action, answering OK to every message box it shows; the captions are kept in answered.
         private void Answering(Action Action)
         {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                List<Form> open = new List<Form>();
-                foreach (Form f in Application.OpenForms)
-                    open.Add(f);
-                foreach (Form f in open)
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        answered.Add(f.Text);
-                        f.DialogResult = DialogResult.OK;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                Action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+            answered.AddRange(UiTest.Answering(Action));
         }
 
         private static T Control<T>(FrmImportNew frm, string Name)
@@ -328,11 +304,7 @@ namespace BudgetTests
                 Select(frm, pm => pm.HasBank);
                 ((IButtonControl)Control<Control>(frm, "btnOK")).PerformClick();
             });
-            List<Exception> unhandled = new List<Exception>();
-            System.Threading.ThreadExceptionEventHandler report = (s, e) => unhandled.Add(e.Exception);
-            Application.ThreadException += report;
-            Answering(() => frm.ShowDialog());
-            Application.ThreadException -= report;
+            List<Exception> unhandled = UiTest.Unhandled(() => Answering(() => frm.ShowDialog()));
             UiTest.Check();
 
             Assert.Empty(unhandled);
@@ -341,14 +313,17 @@ namespace BudgetTests
                 ds.TranDetail.Select("IsImported", "CategoryID").Cast<BudDS.TranDetailRow>().Select(td => td.TransactionRow.ImportText + " " + td.CategoryID).OrderBy(t => t));
         }
 
-        // The box of the category that uncategorised bank payments go into: the user moves to
-        // "(New Category)" with the keyboard; the new category dialog opens once and the category
-        // made there becomes the account's default; moved there again and cancelled, the box keeps it.
+        // The box of the category that uncategorised bank payments go into, for an account with no
+        // default category (as a new budget's): the user moves to "(New Category)" with the
+        // keyboard; the new category dialog opens once and the category made there becomes the
+        // account's default; moved there again and cancelled, the box keeps it. Import puts the
+        // uncategorised CAFE line into it.
         [Fact]
         public void NewCategoryChosenAsTheDefaultCategoryOpensTheDialogOnce()
         {
             // The program's images, as the main window loads them at start.
             typeof(FrmMain).GetMethod("FillImageList", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            cheque.SetDefaultCategoryIDNull();
             FrmImportNew frm = Open();
             int opened = 0;
             UiTest.On("FrmImportNew", dlg =>
@@ -368,13 +343,14 @@ namespace BudgetTests
                     UiTest.PressKey(box, Keys.Home);
                     Assert.Equal("Gifts", ds.Category.FindByCategoryID((short)box.SelectedValue).Category);
                 }
-                frm.Close();
+                ((IButtonControl)Control<Control>(frm, "btnOK")).PerformClick();
             });
-            frm.ShowDialog();
+            Answering(() => frm.ShowDialog());
             UiTest.Check();
 
             Assert.Equal(2, opened);
             Assert.Equal("Gifts", cheque.CategoryRow.Category);
+            Assert.Equal("Gifts", ((BudDS.TranDetailRow)Assert.Single(ds.TranDetail.Select("Amount=-12"))).CategoryRow.Category);
         }
 
         // Add on a bank payment matched to a planned payment imports it as a new payment and

@@ -88,6 +88,36 @@ namespace BudgetTests
                 throw new Exception("In a dialog: " + ex.Message, ex);
         }
 
+        // Runs Action, answering OK to every message box it shows; gives their captions.
+        public static List<string> Answering(Action Action)
+        {
+            List<string> answered = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    answered.Add(f.Text);
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try { Action(); }
+            finally { timer.Dispose(); }
+            return answered;
+        }
+
+        // The exceptions that reach the program's unhandled-exception handler while Act runs.
+        public static List<Exception> Unhandled(Action Act)
+        {
+            List<Exception> unhandled = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler report = (s, e) => unhandled.Add(e.Exception);
+            Application.ThreadException += report;
+            try { Act(); }
+            finally { Application.ThreadException -= report; }
+            return unhandled;
+        }
+
         public static object Field(object o, string Name)
         {
             return o.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);

@@ -14,6 +14,7 @@ using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
 using DataGridView = bi::System.Windows.Forms.DataGridView;
 using DateTimePicker = bi::System.Windows.Forms.DateTimePicker;
+using TabControl = bi::System.Windows.Forms.TabControl;
 
 namespace BudgetTests
 {
@@ -183,6 +184,16 @@ namespace BudgetTests
             Assert.Contains(Nodes(tree.Nodes), n => n.Text == "Petrol");
         }
 
+        // File > New with no template: a blank budget, in a new file whose name is given.
+        private string NewBlankBudget()
+        {
+            string blank = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
+            Settings["NewBudgetTemplate"] = "";
+            f.CloseBudget(false);
+            Assert.True(f.NewBudget(blank));
+            return blank;
+        }
+
         // File > New (a blank budget), Tools > Edit Categories, group Add, OK with no name (the
         // dialog stays open), then "Household" typed, then category Add with "Rent" typed in it:
         // the group grid counts the group, the category grid lists the category at once, and the
@@ -190,10 +201,7 @@ namespace BudgetTests
         [Fact]
         public void GroupAndCategoryAddedToANewBudget()
         {
-            string blank = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
-            Settings["NewBudgetTemplate"] = "";
-            f.CloseBudget(false);
-            Assert.True(f.NewBudget(blank));
+            string blank = NewBlankBudget();
             Application.DoEvents();
             string groups = null, cats = null;
             bool stillOpen = false;
@@ -305,6 +313,24 @@ namespace BudgetTests
             // Period columns start after Group, Color, Category and Total.
             DataGridViewRow food = grd.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == "Food");
             Assert.Equal(expected, Convert.ToSingle(food.Cells[4 + col].Value));
+        }
+
+        // Cash Flow View open, File > Backup, Rent's amount changed and saved, File > Restore from
+        // Backup: no message and no error; the Cash Flow View shows the budget restored.
+        [Fact]
+        public void RestoringABackupWithTheCashFlowViewOpenGivesNoError()
+        {
+            View(f, "Cash Flow View");
+            PressKey(Find<DataGridView>(f.SpreadsheetForm, "grdSpreadsheet"), Keys.End);
+            f.BackupBudget();
+            Category(f, "Rent").GetScheduleDetailRows()[0].Amount = -900;
+            f.SaveBudget();
+            List<string> messages = null;
+            Assert.Empty(Unhandled(() => messages = Answering(() => Click(f, "restoreToolStripMenuItem"))));
+            Assert.Equal(new[] { "Restore from Backup" }, messages);
+            Assert.Equal(-800f, Category(f, "Rent").GetScheduleDetailRows()[0].Amount);
+            View(f, "Cash Flow View");
+            Assert.Same(f.CurrentDS, Field(f.SpreadsheetForm, "CurrentDS"));
         }
 
         // Accounting View, the main account selected, Add: a payment of 45 entered in the payment
@@ -534,6 +560,19 @@ namespace BudgetTests
             Assert.Equal(Today.AddDays(-1), Category(f, "Food").GetTranDetailRows().Single(td => td.Amount == -45).TranDate);
         }
 
+        // File > New (no groups), switched to the history: the Tracking View opens, its tree on
+        // Expenses as for any budget.
+        [Fact]
+        public void TrackingViewOfABudgetWithNoGroupsOpens()
+        {
+            string blank = NewBlankBudget();
+            f.SetHistoryMode(true);
+            Assert.Empty(Unhandled(() => View(f, "Tracking View")));
+            Assert.Equal("EXPENSES", ((CategoryTreeControl)Field(f.TrackingForm, "ctlCategoryTree")).CategoriesSelected.SelectedNode.Text);
+            f.CloseBudget(false);
+            File.Delete(blank);
+        }
+
         // Tracking View with scheduled amounts shown as totals, Food selected: the history of the
         // category, with the payment recorded yesterday, is set against what was scheduled.
         [Fact]
@@ -620,6 +659,17 @@ namespace BudgetTests
             Assert.Equal("Rent", category.Text);
         }
 
+        // Customise, as it opens next: Plan ahead 3 pay periods, Close.
+        private static void PlanAheadThreePayPeriods()
+        {
+            On("FrmBudgetSetting", dlg =>
+            {
+                Find<CheckBox>(dlg, "cbxPlanningDate").Checked = true;
+                Find<NumericUpDown>(dlg, "numPayPeriods").Value = 3;
+                dlg.Close();
+            });
+        }
+
         // Pay Period View switched on and opened.
         private FrmSpending OpenPayPeriodView()
         {
@@ -674,12 +724,7 @@ namespace BudgetTests
         {
             FrmSpending ps = OpenPayPeriodView();
             View(f, "Budget View");
-            On("FrmBudgetSetting", dlg =>
-            {
-                Find<CheckBox>(dlg, "cbxPlanningDate").Checked = true;
-                Find<NumericUpDown>(dlg, "numPayPeriods").Value = 3;
-                dlg.Close();
-            });
+            PlanAheadThreePayPeriods();
             Find<Button>(f.BudgetForm, "btnAppearance").PerformClick();
             Check();
             View(f, "Pay Period View");
@@ -691,18 +736,36 @@ namespace BudgetTests
             Assert.False(Find<Button>(ps, "btnNext").Enabled);
         }
 
+        // Pay Period View, Plan ahead 3 pay periods, the Daily Cash Flow tab scrolled to its last
+        // day (End): Next shows the next period's days, with no error as the grid is drawn.
+        [Fact]
+        public void DailyCashFlowStepsToTheNextPeriod()
+        {
+            PlanAheadThreePayPeriods();
+            Find<Button>(f.BudgetForm, "btnAppearance").PerformClick();
+            Check();
+            FrmSpending ps = OpenPayPeriodView();
+            Find<TabControl>(ps, "tabControl1").SelectedTab = (TabPage)Field(ps, "tpgCashflow");
+            DataGridView grd = Find<DataGridView>(ps, "grdSpreadsheet");
+            PressKey(grd, Keys.End);
+            DateTime start = ps.StartDate;
+            Assert.Empty(Unhandled(() =>
+            {
+                Find<Button>(ps, "btnNext").PerformClick();
+                grd.Refresh();
+                Application.DoEvents();
+            }));
+            Assert.Equal(start.AddMonths(1), ps.StartDate);
+            Assert.Equal(ps.StartDate, ((Cashflow)Field(ps, "ctlcashflow")).CurrentPlanningPeriods[0]);
+        }
+
         // Customise: Plan ahead 3 pay periods, Close; Customise again: Plan ahead unticked, Close.
         // The payments generated up to the planning date are gone, and the rent in 5 days and
         // the salary in 10 are forecast again.
         [Fact]
         public void PlanAheadSwitchedOffKeepsTheForecastsFromToday()
         {
-            On("FrmBudgetSetting", dlg =>
-            {
-                Find<CheckBox>(dlg, "cbxPlanningDate").Checked = true;
-                Find<NumericUpDown>(dlg, "numPayPeriods").Value = 3;
-                dlg.Close();
-            });
+            PlanAheadThreePayPeriods();
             f.Customise();
             Check();
             Assert.Empty(Category(f, "Rent").GetForecastRows().Where(fr => fr.TranDate == Today.AddDays(5)));
