@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface.Properties;
@@ -833,6 +834,19 @@ namespace BudgetInterface
                     if (view != null && !view.IsDisposed)
                     {
                         view.Close();
+                        // Mono ignores Close while a modal dialog (the view's own Customise) keeps
+                        // the view disabled: the view is closed once the dialog has closed.
+                        Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(open => open.Modal);
+                        if (!view.IsDisposed && dialog != null)
+                        {
+                            FormClosedEventHandler closeView = null;
+                            closeView = delegate
+                            {
+                                dialog.FormClosed -= closeView;
+                                BeginInvoke((Action)view.Close);
+                            };
+                            dialog.FormClosed += closeView;
+                        }
                     }
                 }
             }

@@ -12,6 +12,9 @@
 // SelectedIndexChanged, so the program's handlers, which ignore changes while the list is open, take
 // the choice; Mono raises SelectedIndexChanged while the list is still open. This one raises it after
 // DropDownClosed, as .NET does.
+// A choice made with the keys on a closed box: .NET raises SelectionChangeCommitted after
+// SelectedIndexChanged, as for a choice made with the mouse, and the program applies the box there;
+// Mono raises it only for the mouse. This one raises it for the keys too.
 extern alias swf;
 
 namespace System.Windows.Forms
@@ -74,6 +77,26 @@ namespace System.Windows.Forms
                 changedOpen = true;
             else
                 base.OnSelectedIndexChanged(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            Committing(() => base.OnKeyDown(e));
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            Committing(() => base.OnKeyPress(e));
+        }
+
+        // Runs a key's handling; a closed box whose choice it changed commits the choice.
+        private void Committing(Action Key)
+        {
+            int before = base.SelectedIndex;
+            bool closed = !DroppedDown;
+            Key();
+            if (closed && !DroppedDown && base.SelectedIndex != before)
+                OnSelectionChangeCommitted(EventArgs.Empty);
         }
 
         protected override void OnDropDownClosed(EventArgs e)

@@ -1,3 +1,5 @@
+extern alias bi;
+
 using System;
 using System.IO;
 using System.Linq;
@@ -6,6 +8,7 @@ using System.Windows.Forms;
 using BudgetBusiness;
 using BudgetInterface;
 using Xunit;
+using NumericUpDown = bi::System.Windows.Forms.NumericUpDown;
 
 namespace BudgetTests
 {

@@ -12,6 +12,7 @@ using BudgetInterface;
 using Xunit;
 using static BudgetTests.UiTest;
 using Button = bi::System.Windows.Forms.Button;
+using NumericUpDown = bi::System.Windows.Forms.NumericUpDown;
 using DataGridView = bi::System.Windows.Forms.DataGridView;
 using DateTimePicker = bi::System.Windows.Forms.DateTimePicker;
 using TabControl = bi::System.Windows.Forms.TabControl;
@@ -333,6 +334,41 @@ namespace BudgetTests
             Assert.Same(f.CurrentDS, Field(f.SpreadsheetForm, "CurrentDS"));
         }
 
+        // Cash Flow View, its Customise: "The Cash Flow view" unticked, Close: the view is closed
+        // with the dialog, and the strip marks the view then shown.
+        [Fact]
+        public void CashFlowViewUntickedInItsOwnCustomiseCloses()
+        {
+            View(f, "Cash Flow View");
+            On("FrmBudgetSetting", dlg =>
+            {
+                Find<CheckBox>(dlg, "showCashFlowView").Checked = false;
+                dlg.Close();
+            });
+            Find<Button>(f.SpreadsheetForm, "btnAppearance").PerformClick();
+            Application.DoEvents();
+            Check();
+            Assert.Null(f.SpreadsheetForm);
+            Assert.Equal(new[] { "Budget View", "Accounting View", "Tracking View" }, Find<TabControl>(f, "tabViews").TabPages.Cast<TabPage>().Select(tp => tp.Text));
+            Assert.Equal(f.ActiveMdiChild.Text, Find<TabControl>(f, "tabViews").SelectedTab.Text);
+        }
+
+        // Customise, the pay period count's up arrow clicked once: the count goes up by one.
+        [Fact]
+        public void PayPeriodCountsArrowAppliesTheCount()
+        {
+            int before = f.CurrentDS.CurrentSettings.nPeriods;
+            On("FrmBudgetSetting", dlg =>
+            {
+                Control arrows = Find<NumericUpDown>(dlg, "nPeriodsNumericUpDown").Controls.Cast<Control>().Single(c => !(c is TextBox));
+                MouseClick(arrows, new System.Drawing.Point(arrows.Width / 2, arrows.Height / 4), false);
+                dlg.Close();
+            });
+            f.Customise();
+            Check();
+            Assert.Equal(before + 1, f.CurrentDS.CurrentSettings.nPeriods);
+        }
+
         // Accounting View, the main account selected, Add: a payment of 45 entered in the payment
         // editor takes 45 off the account's balance.
         [Fact]
@@ -357,6 +393,29 @@ namespace BudgetTests
             Click(f.AccountingForm.ctlHistory, "btnAdd");
             Assert.Equal(before - 45, main.BalanceToDate);
             Assert.EndsWith((before - 45).ToString("#,##0.00"), total.Text);
+        }
+
+        // Accounting View, the grocery payment of yesterday, Edit: Down on the editor's closed
+        // category box, Close: the payment is in the category the box then shows.
+        [Fact]
+        public void ArrowKeyOnThePaymentEditorsCategoryBoxChangesItsCategory()
+        {
+            View(f, "Accounting View");
+            BudDS.TranDetailRow paid = Category(f, "Food").GetTranDetailRows().Single(td => td.Amount == -45);
+            DataGridView grd = f.AccountingForm.ctlHistory.DataGrid;
+            grd.CurrentCell = grd.Rows.Cast<DataGridViewRow>().Single(r => ((System.Data.DataRowView)r.DataBoundItem).Row == paid).Cells[2];
+            string shown = null;
+            On("FrmEditPayment", frm =>
+            {
+                bi::System.Windows.Forms.ComboBox box = Find<bi::System.Windows.Forms.ComboBox>((Control)Field(frm, "ctlpaymentActual"), "cboCategory");
+                box.Focus();
+                PressKey(box, Keys.Down);
+                shown = box.Text;
+                Find<Button>(frm, "btnClose").PerformClick();
+            });
+            Click(f.AccountingForm.ctlHistory, "btnEdit");
+            Assert.NotEqual("Food", shown);
+            Assert.Equal(shown, paid.CategoryRow.Category);
         }
 
         // Accounting View, Add a second bank account: the Budget View's account outline lists it.
