@@ -343,14 +343,14 @@ namespace BudgetBusiness {
             /// Recorded payments of the category over Dates, added per period into MetaData.
             /// Confirmed counts confirmed payments only, Saving and Recorded (the recorded savings
             /// of a report's SAVINGS section) only savings and Expenditure no savings; long
-            /// carry-over amounts put aside are not payments. Forecast counts none
+            /// carry-over amounts put aside are not payments. Forecast and OneOff count none
             /// (the forecasts alone, from CalcForecastTotals). ToDate, when given, ends the
             /// payments counted. Valid is set when a payment falls in the range.
             /// </summary>
             public float CalcActualTotals(List<DateTime> Dates, int DoSpread, ref float[] MetaData, DateTime ToDate, EDataType dt, ref bool Valid, string Filter, sbyte OneOff) {
                 if (MetaData == null || MetaData.Length < Dates.Count) { MetaData = new float[Dates.Count]; }
                 float Total = 0;
-                if (dt == EDataType.Forecast) { return Total; }
+                if (dt == EDataType.Forecast || dt == EDataType.OneOff) { return Total; }
                 bool SavingRow;
                 bool SavingCategory = (dt == EDataType.Saving || dt == EDataType.Recorded || dt == EDataType.Expenditure) && !IsIsSavingNull() && IsSaving;
                 foreach (DataRow dr in SelectRows(((BudDS)Table.DataSet).TranDetail, Filter)) {

@@ -555,19 +555,6 @@ namespace BudgetInterface
         }
 
         /// <summary>
-        /// Money in and out of each account over the tracking history.
-        /// </summary>
-        private void AccountReport()
-        {
-            PreviewReport("Account Report", delegate
-            {
-                DateRange dr = Utils.GetHistoryDateRange(CurrentDS, false);
-                List<string> Titles = CurrentDS.GetTitles(false, "Account Report", "All Accounts");
-                return Reporting.AccountReport(CurrentDS, Titles, EDataType.Actual, dr, CurrentDS.Periodicity, false, true, true, null, true, true);
-            });
-        }
-
-        /// <summary>
         /// A blank budget outline to fill in by hand.
         /// </summary>
         private void BlankPaymentForm()
@@ -742,7 +729,6 @@ namespace BudgetInterface
             AddReport(mnuTracking, "Income && Expenses Report", Reporting.ExIncomeExReport, BudgetComparisonReport);
             AddReport(mnuTracking, "Budget vs History Report", Reporting.ExvsHistoryReport, HistoryComparisonReport);
             AddReport(mnuTracking, "Arrears Report", Reporting.ExArrearsReport, ArrearsReport);
-            AddReport(mnuTracking, "Account Report", "Calculates money in and out of each account", AccountReport);
 
             mnuReports.DropDownItems.Add(new ToolStripSeparator());
             AddReport(mnuReports, "Budget to Excel...", "Exports the budget to an Excel file (full version)", BudgetExcel);

@@ -438,14 +438,6 @@ namespace BudgetTests
         }
 
         [Fact]
-        public void AccountReportTotalsMoneyInAndOut()
-        {
-            string[] total = Row(Report(Tracking, "Account Report"), "TOTAL");
-            Assert.Equal("2000", total[5]);
-            Assert.Equal(Amount(total, 5) - Amount(total, 7), Amount(total, 8), 2);
-        }
-
-        [Fact]
         public void PreviewGrdPagesEveryRowOfTheGrid()
         {
             FrmMain main = new FrmMain();

@@ -316,6 +316,22 @@ namespace BudgetTests
             Assert.Equal(expected, Convert.ToSingle(food.Cells[4 + col].Value));
         }
 
+        // Cash Flow View with All Accounts, a cell of the period holding a payment of today
+        // clicked: the status gives the same net as the grid's Income - Expenses row.
+        [Fact]
+        public void CashFlowStatusWithAllAccountsGivesTheGridsNet()
+        {
+            f.CurrentDS.Transaction.AddTransaction(EPaymentType.Expenses, Category(f, "Food").CategoryID, false, 1, Today, -30);
+            View(f, "Cash Flow View");
+            Cashflow cf = f.SpreadsheetForm.ctlCashflow;
+            DataGridView grd = (DataGridView)Field(cf, "grdSpreadsheet");
+            int col = 4 + cf.CurrentPlanningPeriods.FindLastIndex(d => d <= Today);
+            MouseClick(grd, grd.GetCellDisplayRectangle(col, 3, false).Location + new System.Drawing.Size(5, 5), false);
+            Assert.Equal(col, grd.CurrentCell.ColumnIndex);
+            string status = ((ToolStripItem)Field(f, "lblStatus1")).Text;
+            Assert.EndsWith(" = $" + Convert.ToSingle(grd[col, 3].Value).ToString("#,##0"), status);
+        }
+
         // Cash Flow View open, File > Backup, Rent's amount changed and saved, File > Restore from
         // Backup: no message and no error; the Cash Flow View shows the budget restored.
         [Fact]
