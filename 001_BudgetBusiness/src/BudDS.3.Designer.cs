@@ -294,6 +294,7 @@ namespace BudgetBusiness {
                         }
                         if (sdRow.AccountRow.AccountType == EAccountType.Journal) {
                             ScheduleDetailRow OtherPart = sdRow.ScheduleRow.OtherPartOfJournal(sdRow);
+                            if (OtherPart == null) break;
                             sdRow.ScheduleRow.IsUpatingDetails = true;
                             if (!sdRow.IsInterestRateNull()) {
                                 if (!OtherPart.IsInterestRateNull() && OtherPart.InterestRate == sdRow.InterestRate) break;
@@ -432,7 +433,7 @@ namespace BudgetBusiness {
                         break;
                     case "Amount":
                         sdRow.ScheduleRow.IsUpatingDetails = true;
-                        if (sdRow.CategoryRow.AccountRowByAccount_CategoryOther != null)
+                        if (sdRow.CategoryRow != null && sdRow.CategoryRow.AccountRowByAccount_CategoryOther != null)
                             sdRow.CategoryRow.AccountRowByAccount_CategoryOther.RecalculateFrom(DateTime.MinValue);
                         if (sdRow.IsAmountNull()) sdRow.Amount = 0;
                         TransferAmountUpdated(sdRow);
@@ -545,7 +546,7 @@ namespace BudgetBusiness {
                 if (PeriodicitiesDataTable.Periodicity(sd.CategoryRow.Periodicity) != Periodicity) {
                     sd.CategoryRow.Periodicity = Periodicity.ToString().Substring(0, 1);
                 }
-                if (sd.CategoryRow.nPeriods != nPeriods) sd.CategoryRow.nPeriods = nPeriods;
+                if (sd.CategoryRow.IsnPeriodsNull() || sd.CategoryRow.nPeriods != nPeriods) sd.CategoryRow.nPeriods = nPeriods;
             }
             private void TransferAmountUpdated(ScheduleDetailRow sd) {
                 if (!sd.IsTransfer) return;
