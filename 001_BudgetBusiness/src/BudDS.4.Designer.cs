@@ -684,7 +684,9 @@ namespace BudgetBusiness {
                 BudDS ds = ((BudDS)(this.Table.DataSet));
                 RegenDate = this.EarliestDebtRegenDate();
                 System.DateTime repayDate = this.ScheduleRow.GetDateOnorAfterDate(RegenDate);
+                System.DateTime? prevLastDate = null;
                 if ((SetNow && !this.ScheduleRow.IsLastDateNull())) {
+                    prevLastDate = this.ScheduleRow.LastDate;
                     this.ScheduleRow.SetLastDateNull();
                 }
                 float Bal = this.GetEffectiveBalance(this.CategoryRow, ar1, this.ScheduleRow, repayDate, RegenDate);
@@ -693,6 +695,7 @@ namespace BudgetBusiness {
                     Return = (Return * -1);
                 }
                 if ((Bal > 0)) {
+                    this.RestoreLastDate(prevLastDate);
                     return (ret + "with a positive balance @" + repayDate.ToString("dd MMM yyyy"));
                 }
                 Bal = (Bal * -1);
@@ -720,6 +723,7 @@ namespace BudgetBusiness {
                         Amnt = Math.Round((Amnt / Math.Log((1 + ip))), 1);
                         Amnt = Math.Ceiling(Amnt);
                         if ((Amnt >= double.MaxValue)) {
+                            this.RestoreLastDate(prevLastDate);
                             return (ret + "because payment amount is too small");
                         }
                     }
@@ -729,6 +733,7 @@ namespace BudgetBusiness {
                                 && ((Return 
                                 - ((Bal * this.InterestRate) 
                                 / this.ScheduleRow.nPeriodsPerYear / 100)) < 0)))) {
+                        this.RestoreLastDate(prevLastDate);
                         return (ret + "because repayment amount is too small");
                     }
                     System.DateTime prevStopDate = prevStartDate;
@@ -739,6 +744,7 @@ namespace BudgetBusiness {
                         return prevStopDate.ToString("dd MMM yyyy");
                     }
                     if (this.IsSplit) {
+                        this.RestoreLastDate(prevLastDate);
                         return ("The calculated Stop Date is " 
                                     + (prevStopDate.ToString("dd MMM yyyy") 
                                     + " but this is a SPLIT budget item. You should either:\n" +
@@ -751,9 +757,16 @@ namespace BudgetBusiness {
                                     + (prevStopDate.ToString("dd MMM yyyy") + noZeroBal));
                     }
                 } catch (Exception Excep) {
+                    this.RestoreLastDate(prevLastDate);
                     return ret;
                 }
                 return "";
+            }
+            
+            private void RestoreLastDate(System.DateTime? lastDate) {
+                if (lastDate.HasValue) {
+                    this.ScheduleRow.LastDate = lastDate.Value;
+                }
             }
         }
     }
