@@ -124,7 +124,7 @@ namespace BudgetBusiness {
                                         break;
                                     case "P":       // The description of the transaction.
                                         bp.Text = s.Substring(1).Trim();
-                                        if (bp.Text.IndexOf("cheque", StringComparison.InvariantCultureIgnoreCase) < 0) {
+                                        if (bp.Text.IndexOf("cheque", StringComparison.InvariantCultureIgnoreCase) < 0 || bp.Text.IndexOf("cheque", StringComparison.InvariantCultureIgnoreCase) + 7 > bp.Text.Length) {
                                             break;
                                         }
                                         // The reference is whatever follows "cheque" plus one
@@ -406,15 +406,16 @@ namespace BudgetBusiness {
                         } else {
                             for (int i = 0; i < splits.Length; i++) {
                                 // A row with more columns than the first row adds new columns that
-                                // are assumed to be numbers until a value disproves it.
+                                // are assumed to be numbers until a value disproves it, and are
+                                // blank in the rows before.
                                 if (IsNum.Count <= i) {
                                     IsNum.Add(true);
                                     IsDate.Add(false);
+                                    NotBlank.Add(false);
                                 }
                                 // These flags can only go from true to false, so one blank or
-                                // non-numeric value clears them for good. This assumes a data row
-                                // is no wider than the first row; otherwise NotBlank is indexed
-                                // past its end.
+                                // non-numeric value clears them for good. A data row wider than
+                                // the first row has its extra columns added above.
                                 if (splits[i] == "" && NotBlank[i]) {
                                     NotBlank[i] = false;
                                 }
@@ -432,14 +433,16 @@ namespace BudgetBusiness {
                     }
                 }
 
-                // With no headings, roles are guessed. Every numeric column is labelled "amount"
-                // and added into the total, the first date column becomes "date", the first
+                // With no headings, roles are guessed. The first numeric column is labelled "amount"
+                // and later ones are left unnamed, the first date column becomes "date", the first
                 // non-blank text column becomes "tran type", and the next one becomes "category".
                 if (HeadingRow.Count == 0) {
                     for (int i = 0; i < IsNum.Count; i++) {
                         if (IsNum[i]) {
                             if (!HeadingRow.Contains("amount")) {
                                 HeadingRow.Add("amount");
+                            } else {
+                                HeadingRow.Add("");
                             }
                         } else if (IsDate[i] && !HeadingRow.Contains("date")) {
                             HeadingRow.Add("date");
@@ -565,7 +568,12 @@ namespace BudgetBusiness {
                                         }
                                     }
                                     if (dateformat != "") {
-                                        bp.TranDate = DateTime.ParseExact(Data[i][j], dateformat, System.Globalization.CultureInfo.InvariantCulture);
+                                        try {
+                                            bp.TranDate = DateTime.ParseExact(Data[i][j], dateformat, System.Globalization.CultureInfo.InvariantCulture);
+                                        } catch {
+                                            MessageBox.Show("Cannot read date in line " + (i + 1).ToString() + " : " + Data[i][j] + " " + "\nYou may need to enter/change the import date format for this account", "Import csv", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                            return null;
+                                        }
                                     } else {
                                         try {
                                             bp.TranDate = DateTime.Parse(Data[i][j]);
@@ -583,7 +591,7 @@ namespace BudgetBusiness {
                                     break;
                                 case "payee":
                                     bp.Memo += Data[i][j].Trim() + " ";
-                                    if (Data[i][j].IndexOf("cheque", StringComparison.InvariantCultureIgnoreCase) >= 0) {
+                                    if (Data[i][j].IndexOf("cheque", StringComparison.InvariantCultureIgnoreCase) >= 0 && Data[i][j].IndexOf("cheque", StringComparison.InvariantCultureIgnoreCase) + 7 <= Data[i][j].Length) {
                                         // As in the "P" case, the reference is whatever follows
                                         // "cheque" plus one separator character.
                                         bp.Reference = Data[i][j].Substring(Data[i][j].IndexOf("cheque", StringComparison.InvariantCultureIgnoreCase) + 7);

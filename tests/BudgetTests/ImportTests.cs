@@ -110,6 +110,24 @@ namespace BudgetTests
         }
 
         [Fact]
+        public void StatementLineEndingInChequeOrCsvWithABalanceColumnIsRead()
+        {
+            Read("statement.qif", "!Type:Bank\nD01/03/2024\nT-20.00\nPDeposit cheque\n^\n");
+            Assert.Equal(-20f, Bank("Deposit cheque").Amount);
+
+            // With no headings, only the first numeric column is the amount; the balance is not. A
+            // row wider than the first is read too.
+            BudDS.BankPaymentDataTable.ColDate = "Date";
+            BudDS.BankPaymentDataTable.ColAmount = "Amount";
+            BudDS.BankPaymentDataTable.ColCategory = "Description";
+            BudDS.BankPaymentDataTable.ColExclude = "";
+            BudDS.BankPaymentDataTable.ColAccount = "Account";
+            Read("statement.csv", "01/03/2024,-45.50,1000.00,POWER CO\n04/03/2024,-12.00,988.00,CAFE,MAIN ST\n");
+            Assert.Equal(-45.5f, Bank("POWER CO").Amount);
+            Assert.Equal(-12f, Bank("CAFE").Amount);
+        }
+
+        [Fact]
         public void BankLineMatchingARuleGetsTheRulesCategory()
         {
             AddRule("power*", power);
