@@ -166,7 +166,7 @@ namespace BudgetBusiness {
                         }
                         Row.SetColumnError("CategoryID", "");
                         Row.AccountRow.RecalculateFrom(Row.TransactionRow.TranDate);
-                        if ((Row.CategoryRow.IsDebtOrInvest == true))
+                        if ((Row.IsCategoryIDNull() == false) && (Row.CategoryRow.IsDebtOrInvest == true))
                         {
                             Row.CategoryRow.AccountRowByAccount_CategoryOther.RecalculateFrom(Row.TransactionRow.TranDate);
                         }
@@ -192,7 +192,7 @@ namespace BudgetBusiness {
                         }
                         Row.SetColumnError("CategoryID", "");
                         Row.AccountRow.RecalculateFrom(Row.TransactionRow.TranDate);
-                        if (Row.CategoryRow.IsDebtOrInvest)
+                        if ((Row.IsCategoryIDNull() == false) && Row.CategoryRow.IsDebtOrInvest)
                         {
                            Row.CategoryRow.AccountRowByAccount_CategoryOther.RecalculateFrom(Row.TransactionRow.TranDate);
                         }
