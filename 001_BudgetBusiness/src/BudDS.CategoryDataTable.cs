@@ -535,9 +535,10 @@ namespace BudgetBusiness {
                 try { e.Row.PreviousHeading = e.Row.HeadingRow; } catch { }
                 // A LongCOSpend change refreshes schedules and forecasts for that category instead
                 // of raising the category event.
-                if ((this.NotifySchedule!=null)) {
+                if ((this.NotifySchedule!=null && this.NotifySchedule==e.Row)) {
                     List<short> lsti = new List<short>();
                     lsti.Add(NotifySchedule.CategoryID);
+                    this.NotifySchedule = null;
                     CategoryChangeEventArgs CCE = new CategoryChangeEventArgs(lsti);
                     ((BudDS)DataSet).Schedule.NotifyChange(CCE);
                     ((BudDS)DataSet).ForecastTransactions();
