@@ -417,7 +417,7 @@ namespace BudgetBusiness {
 				if (SaveDataNow) SaveDSAll();
 			}
 			catch (Exception) 
-			{this.filename="";}
+			{if (!blnSwitchToThisFile) throw; this.filename="";}
 			
 		}
 		
@@ -432,9 +432,10 @@ namespace BudgetBusiness {
             if ((Password != null && Password.Contains("]")) || (this.Password != null && this.Password.Contains("]")))
                 return false;
 
+            System.Data.OleDb.OleDbConnection con = null;
             try
             {
-                System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection(ConnectionString + ";Mode=Share Deny Read|Share Deny Write");
+                con = new System.Data.OleDb.OleDbConnection(ConnectionString + ";Mode=Share Deny Read|Share Deny Write");
                 con.Open();
                 System.Data.OleDb.OleDbCommand com = new System.Data.OleDb.OleDbCommand();
                 com.Connection = con;
@@ -455,6 +456,7 @@ namespace BudgetBusiness {
             }
             catch (Exception)
             {
+                if (con != null) con.Close();
                 return false;
             }
             this.Password = Password;
@@ -509,6 +511,11 @@ namespace BudgetBusiness {
 				com.ExecuteNonQuery();
 			}
 			catch {}
+			finally
+			{
+				if (com.Connection!=null) com.Connection.Close();
+				com.Dispose();
+			}
 		}
 
 		#region Compact

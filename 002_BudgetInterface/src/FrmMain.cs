@@ -467,7 +467,15 @@ namespace BudgetInterface
             {
                 return;
             }
-            CurrentDS.Backup();
+            try
+            {
+                CurrentDS.Backup();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("The backup could not be made: " + ex.Message, "Backup");
+                return;
+            }
             UpdateUI();
             ShowCurrentStatus("Backup of " + CurrentDS.Name + " made " + CurrentDS.BackupDateTime);
         }

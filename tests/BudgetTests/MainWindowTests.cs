@@ -184,6 +184,19 @@ namespace BudgetTests
         }
 
         [Fact]
+        public void BackupThatCannotBeCopiedKeepsTheBudgetFile()
+        {
+            FrmMain f = Start();
+            f.NewBudget(InFolder("a.wmb"));
+            // A folder stands in the backup's place (Mono copies into a folder, so one more within).
+            Directory.CreateDirectory(Path.Combine(InFolder("a.wmb.bak"), "a.wmb"));
+            Assert.Equal(new[] { "Backup" }, Answering(() => f.BackupBudget()));
+            Assert.Equal(InFolder("a.wmb"), f.CurrentDS.Filename);
+            Assert.False(f.CurrentDS.BeenBackup);
+            Stop(f);
+        }
+
+        [Fact]
         public void PasswordIsNeededToOpenAgain()
         {
             FrmMain f = Start();
