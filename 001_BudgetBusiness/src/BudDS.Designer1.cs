@@ -509,7 +509,9 @@ namespace BudgetBusiness {
                 if (!this.IsPeriodicityNull()) {
                     newTransaction.Periodicity = this.Periodicity;
                 }
-                newTransaction.Reference = this.Reference;
+                if (!this.IsReferenceNull()) {
+                    newTransaction.Reference = this.Reference;
+                }
                 newTransaction.Description = mainDetail.TransactionRow.Description;
                 if (!this.IsPartyIDNull()) {
                     newTransaction.PartyID = this.PartyID;
@@ -667,7 +669,9 @@ namespace BudgetBusiness {
                 if (!this.IsPeriodicityNull()) {
                     newTransaction.Periodicity = this.Periodicity;
                 }
-                newTransaction.Reference = this.Reference;
+                if (!this.IsReferenceNull()) {
+                    newTransaction.Reference = this.Reference;
+                }
                 newTransaction.Description = mainDetail.TransactionRow.Description;
                 if (!this.IsPartyIDNull()) {
                     newTransaction.PartyID = this.PartyID;
