@@ -284,7 +284,10 @@ namespace BudgetBusiness {
             if ((PeriodicitynPeriods == BudgetBusiness.EPeriodicity.OneOff)) {
                 return CurrentDate;
             }
-            // Unlike the enum overload, this one does not replace a zero nPeriods with 1.
+            // As in the enum overload, a zero nPeriods is replaced with 1.
+            if ((nPeriods == 0)) {
+                nPeriods = 1;
+            }
             return GetDate(CurrentDate, GetPDOnorAfterDate(ThisDate, CurrentDate, nPeriods, PeriodicitynPeriods), ((short)(nPeriods)), PeriodicitynPeriods);
         }
         
@@ -656,10 +659,11 @@ namespace BudgetBusiness {
                         }
                         // Round up to quarter
                         int q = 0;
-                        // q is the month's remainder mod 3, and adding q months is meant to reach
-                        // a quarter start. For example, February (remainder 2) moves to April. But
-                        // May (remainder 2) moves to July, not to the next quarter start.
+                        // q starts as the month's remainder mod 3 and becomes the number of months
+                        // to the next quarter start. For example, February moves to April and
+                        // March moves to April.
                         System.Math.DivRem(BudgetDate.Month, 3, out q);
+                        q = (4 - q) % 3;
                         if ((q != 0)) {
                             BudgetDate = BudgetDate.AddMonths(q);
                         }

@@ -92,6 +92,20 @@ namespace BudgetTests
             Assert.Equal(new[] { 0f, 300f, -300f }, ds.Forecast.Total(new DateTime(2024, 1, 1), new DateTime(2024, 4, 1), null, 1, ref transfers));
         }
 
+        // Quarters put on their boundaries (as reports by a quarterly pay period are) start on the
+        // first of January, April, July or October, from a start at the end of a quarter too.
+        [Fact]
+        public void QuarterlyDatesOnTheBoundaryStartAQuarter()
+        {
+            EPeriodicity periodicity = EPeriodicity.Quarterly;
+            short nPeriods = 1;
+            DateTime start = new DateTime(DateTime.Today.Year, 3, 1);
+            List<DateTime> dates = BudDS.GetDates(ref periodicity, ref nPeriods, ref start, 0, 4, false, DateTime.MinValue, true, null);
+
+            Assert.NotEmpty(dates);
+            Assert.All(dates, d => Assert.Equal("1 1", d.Day + " " + d.Month % 3));
+        }
+
         // A seasonal item is scaled by its month's factor over the average factor; an item of a
         // scenario that is not included loses Include and is not forecast.
         [Fact]
