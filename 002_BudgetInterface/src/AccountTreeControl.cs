@@ -612,7 +612,7 @@ namespace BudgetInterface
                 {
                     foreach (BudDS.AccountRow ar in CurrentDS.Account)
                     {
-                        if ((ar.RowState != DataRowState.Deleted) && (ar.IsFavorite))
+                        if ((ar.RowState != DataRowState.Deleted) && (!ar.IsIsFavoriteNull()) && (ar.IsFavorite))
                         {
                             alist.Add(ar);
                         }
@@ -965,6 +965,7 @@ namespace BudgetInterface
 
         private void tvwAccountTree_DoubleClick(object sender, EventArgs e)
         {
+            if (tvwAccountTree.SelectedNode == null) { return; }
             if ((tvwAccountTree.SelectedNode.Tag == null) || (tvwAccountTree.SelectedNode.Tag.GetType() != typeof(BudDS.AccountRow)))
             { MainForm.EditAccounts(-1); }
             else
