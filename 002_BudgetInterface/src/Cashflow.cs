@@ -1887,7 +1887,7 @@ namespace BudgetInterface
                 // NonDailyPlanningPeriods remembers the month or pay-period columns while the
                 // daily view is showing. The daily start and end properties and Previous/Next
                 // index into it, so it must not be overwritten by the day-by-day list.
-                if (!dailyCashflow)
+                if (!dailyCashflow && grdSpreadsheet == this.grdSpreadsheet)
                 {
                     NonDailyPlanningPeriods = CurrentPlanningPeriods;
                 }
