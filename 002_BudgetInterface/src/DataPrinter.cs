@@ -789,7 +789,7 @@ namespace BudgetInterface {
 
                     TotalHeight += RowFont.SizeInPoints + defaultVerticalSpace;
                     DrawHLine(g, PageSettings.Margins.Top + TotalHeight,PageSettings.Margins.Left + TotalColumns);
-                    RowCount++;
+                    RowCount = rowIteration + 1;
                     if (TotalHeight > PageHeight * PageNumber - (PageSettings.Margins.Bottom - PageSettings.Margins.Top)) {
                         if (LastColumn < DataGrid.Columns.Count - 1) {
                             RowCount = nextRow;
