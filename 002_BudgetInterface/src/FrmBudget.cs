@@ -308,7 +308,7 @@ namespace BudgetInterface {
             AccountsChanged = false;
             // An empty list, rather than null, means "recalculate without regenerating". Account
             // changes force a forecast and balance pass but regenerate no categories.
-            ScheduleChangedCats = new List<short>();
+            if (ScheduleChangedCats == null) { ScheduleChangedCats = new List<short>(); }
          }
          // Schedule changes or a forecast date change need a full regeneration and forecast. This
          // includes the history recalculation, so HistoryDateChanged is cleared here too.
