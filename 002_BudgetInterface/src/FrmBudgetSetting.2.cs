@@ -654,8 +654,8 @@ namespace BudgetInterface
                     // Ready is cleared around this write so numMonths_ValueChanged does not fire
                     // and recompute pay periods from the rounded month count.
                     Ready = false;
-                    numMonthsFuture.Value = CurrentDS.CurrentSettings.nMonthsAhead;
-                    Ready = true;
+                    try { numMonthsFuture.Value = CurrentDS.CurrentSettings.nMonthsAhead; }
+                    finally { Ready = true; }
                 }
             }
             catch

@@ -61,5 +61,32 @@ namespace BudgetTests
                 File.Delete(file);
             }
         }
+
+        // More pay periods ahead than the months box can show (monthly pay), then 6 months ahead:
+        // the dialog still takes the months, and the pay periods follow them.
+        [Fact]
+        public void MonthsAheadAreTakenAfterTooManyPayPeriods()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
+            BudDS ds = TestBudget.Open(file, (setup, ar) => { });
+            try
+            {
+                FrmBudgetSetting frm = new FrmBudgetSetting();
+                frm.SetData(ds, new FrmMain());
+                frm.Show();
+                Application.DoEvents();
+                Field<NumericUpDown>(frm, "numPayFuture").Value = 200;
+                Field<NumericUpDown>(frm, "numMonthsFuture").Value = 6;
+
+                Assert.Equal(6, ds.CurrentSettings.nMonthsAhead);
+                Assert.Equal(6, ds.CurrentSettings.nFuturePeriods);
+                frm.Dispose();
+                ds.Disconnect();
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
