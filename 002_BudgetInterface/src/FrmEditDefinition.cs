@@ -444,6 +444,7 @@ namespace BudgetInterface
             // the row.
             ctlpaymentSchedule.SetCurrentDetail(null);
             ctlpaymentSchedule.Dispose();
+            CurrentDS.Schedule.OnScheduleChanged -= new BudgetBusiness.BudDS.CategoryChangeEventHandler(Schedule_OnChanged);
             // Static flag shared by every instance, so the first dialog to close clears it for
             // all.
             BudgetIsEditing = false;
