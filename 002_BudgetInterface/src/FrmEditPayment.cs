@@ -722,7 +722,7 @@ namespace BudgetInterface {
             try {
                 // Reading a row that is no longer usable throws, and the control's current detail
                 // is used instead.
-                if (td.IsAccountIDNull()) td = null;
+                if (td.IsAccountIDNull()) td = ctlpaymentActual.CurrentDetail;
             } catch {
                 td = ctlpaymentActual.CurrentDetail;
             }
