@@ -312,6 +312,8 @@ namespace BudgetInterface
                 c.DeleteData();
                 // Read before Delete, because a deleted DataRow's fields can no longer be read.
                 if (c.IsDebtOrInvest) IsDebtOrInvest = true;
+                if (c.IsDebtOrInvest && c.AccountRowByAccount_CategoryOther != null)
+                    c.AccountRowByAccount_CategoryOther.Delete();
                 c.Delete();
             }
 
@@ -597,6 +599,7 @@ namespace BudgetInterface
             {
                 grdCategory.EndEdit();
                 bscHeadingCategory.EndEdit();
+                bscCategory.EndEdit();
             }
             catch (Exception ex)
             {
