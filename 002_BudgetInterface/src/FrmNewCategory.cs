@@ -37,8 +37,8 @@ namespace BudgetInterface
             // "-1" is the entry that starts a new category.
             if (cb.SelectedValue != null &&  cb.SelectedValue.ToString() == "-1")
             {
-                // Opens with one period of "M", no repayment type and no debt filter.
-                FrmNewCategory frm = new FrmNewCategory(ds, AddDefinition, hd, strHeadingFilter, (byte)1, "M", "", "");
+                // Opens with one period of "M", the "N" repayment type and no debt filter.
+                FrmNewCategory frm = new FrmNewCategory(ds, AddDefinition, hd, strHeadingFilter, (byte)1, "M", "N", "");
                 DialogResult dlgResult = frm.ShowDialog();
                 // Re-shows the form while the last attempt ended on a duplicate name (-2) and the
                 // user did not cancel.
@@ -354,7 +354,7 @@ namespace BudgetInterface
         }
         private void cboCategoryType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            cbxPause.Visible = cboCategoryType.SelectedValue == "C";
+            cbxPause.Visible = "C".Equals(cboCategoryType.SelectedValue);
             pcbCarryover.Visible = "CP".Contains(cboCategoryType.SelectedValue.ToString());
         }
         private void cboCategoryDebt_SelectedIndexChanged(object sender, EventArgs e)
@@ -363,7 +363,7 @@ namespace BudgetInterface
             {
                 // Only a repayment type the user picks forces the timing to "R". Values set while
                 // loading leave the timing as loaded.
-                if (cboCategoryDebt == this.ActiveControl && cboCategoryDebt.SelectedValue != "N")
+                if (cboCategoryDebt == this.ActiveControl && !"N".Equals(cboCategoryDebt.SelectedValue))
                     cboCategoryType.SelectedValue = "R";
             }
             catch { }
@@ -390,12 +390,12 @@ namespace BudgetInterface
             pct.Visible = false;
             // "I" allows only account type "O", "V" offers group 1 with "Q" as default, and the
             // rest offer group -1 without "O", defaulting to "L".
-            if (cboCategoryDebt.SelectedValue == "I")
+            if ("I".Equals(cboCategoryDebt.SelectedValue))
             {
                 bscAccountTypeDebt.Filter = "AccountTypeID='O'";
                 cboAccounttype.SelectedValue = "O";
             }
-            else if (cboCategoryDebt.SelectedValue == "V")
+            else if ("V".Equals(cboCategoryDebt.SelectedValue))
             {
                 bscAccountTypeDebt.Filter = "AccountGroup=1";
                 // A default account type is forced only when none is selected or the user changed
