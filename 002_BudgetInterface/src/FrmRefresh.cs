@@ -172,7 +172,7 @@ namespace BudgetInterface
             if (MessageBox.Show("Do you want to recalculate interest for selected categories?", "Recalculate Interest", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 return;
 
-            CurrentDS.RecalcInterest(dtmRecorded.Value, CategoryIDs);
+            CurrentDS.RecalcInterest(dtmRecorded.Value, GetFilter());
             DialogResult = DialogResult.OK;
         }
 
