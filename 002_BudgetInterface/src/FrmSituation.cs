@@ -37,6 +37,7 @@ namespace BudgetInterface{
             // Subscribes only on the first call. SetData runs again from cbxRemind_CheckedChanged
             // with the same data set, and subscribing again would make each change refresh the
             // window twice. Dispose removes both handlers.
+            bool firstCall = this.CurrentDS == null;
             if(this.CurrentDS == null) { // if not already set
                 ds.Transaction.OnTransactionChanged += new EventHandler(Transaction_OnChanged);
                 ds.Schedule.OnScheduleChanged += new BudDS.CategoryChangeEventHandler(this.Transaction_OnChanged);
@@ -94,7 +95,7 @@ namespace BudgetInterface{
             } else {
                 // Without the history part the title is shorter, so the name label moves 100
                 // pixels left to sit closer to it.
-                lblName.Left -= 100; // There's a lot less text here
+                if (firstCall) lblName.Left -= 100; // There's a lot less text here
             }
             lblTitle.Text += "   >>" + years.ToString("0.#") + " year";
             if (Math.Round(years, 0) != 1) {
