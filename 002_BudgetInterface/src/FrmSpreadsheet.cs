@@ -304,6 +304,11 @@ namespace BudgetInterface
 			}
 			if (Settings.Default.CashFlowGraphIndex == 1)
 			{
+				if (ctlCashflow.CurrentPlanningPeriods.Count == 0)
+				{
+					pnlGraphCash.Controls.Clear();
+					return;
+				}
 				GraphAccumulated();
 			}
 			else
