@@ -25,7 +25,7 @@ namespace BudgetInterface
         /// </summary>
         public static System.Drawing.Color ScaleColor(Panel pnl)
         {
-            if (Graphs.ScaleIsAuto[pnl.Name])
+            if (Graphs.ScaleIsAuto[pnl.Name + Graphs.ScalePanelType[pnl.Name]])
                 return System.Drawing.Color.Black;
             else
                 return System.Drawing.Color.Red;
@@ -1348,7 +1348,7 @@ namespace BudgetInterface
                         CloseNegative.Add(0);
                         // With nothing seen so far on the opening side, a non-negative close
                         // switches the legend to the positive-balance naming.
-                        if (!bOpen1 && OB1[k] == 0 && O1[k] == 0)
+                        if (!bOpen1 && OB1[k * bars] == 0 && O1[k * bars] == 0)
                         {
                             bOpen1 = true;
                             bOpen2 = false;
