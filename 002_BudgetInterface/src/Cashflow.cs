@@ -922,7 +922,7 @@ namespace BudgetInterface
                     BudDS.ScheduleDetailRow sdr = this.CurrentDS.Schedule.AddSchedule
                         (this.CurrentCategory.CategoryID, true);
                     sdr.ScheduleRow.NextDate = this.StartDate;
-                    if (this.AccountList != null)//maybe a specific account has been selected as current, and payment not in it, so need to assign new one to it
+                    if (this.AccountList != null && this.AccountList.Count > 0)//maybe a specific account has been selected as current, and payment not in it, so need to assign new one to it
                     {
                         if (!this.AccountList.Contains(sdr.AccountRow))
                         {

@@ -896,7 +896,7 @@ namespace BudgetInterface
             // instead.
             if ((UseDefaultAccount == false) && (td.AccountID != AccountID))
                     td.AccountID = AccountID;
-            else if ((AccountList != null) && (!AccountList.Contains(td.AccountRow)))
+            else if ((AccountList != null) && (AccountList.Count > 0) && (!AccountList.Contains(td.AccountRow)))
             {
                 if (AccountList[0].AccountGroup == 0)
                 {
@@ -2163,8 +2163,8 @@ namespace BudgetInterface
                 else if (this.grdTranSimple.Columns[e.ColumnIndex] == Periodicity)
                     if ((DetailEdited.TransactionRow.IsPeriodicityNull() == false)
                         && (DetailEdited.TransactionRow.Periodicity == "O")
-                        && currentDetail.TransactionRow.CanBeUnSubtracted())
-                        UI.UnsubtractTran(currentDetail);
+                        && DetailEdited.TransactionRow.CanBeUnSubtracted())
+                        UI.UnsubtractTran(DetailEdited);
             }
             catch { }
         }

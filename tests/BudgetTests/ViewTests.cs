@@ -411,6 +411,27 @@ namespace BudgetTests
             Assert.EndsWith((before - 45).ToString("#,##0.00"), total.Text);
         }
 
+        // Accounting View with debts and assets on, Debts selected while there is no debt, Add:
+        // the payment editor opens.
+        [Fact]
+        public void PaymentAddedUnderDebtsWithNoDebtOpensTheEditor()
+        {
+            Settings["AllowDebts"] = true;
+            f.UpdateAccounts();
+            View(f, "Accounting View");
+            TreeView tree = (TreeView)Field(Field(f.AccountingForm, "ctlAccountTree"), "tvwAccountTree");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Debts");
+            Application.DoEvents();
+            bool opened = false;
+            On("FrmEditPayment", frm =>
+            {
+                opened = true;
+                frm.Close();
+            });
+            Assert.Empty(Unhandled(() => Click(f.AccountingForm.ctlHistory, "btnAdd")));
+            Assert.True(opened);
+        }
+
         // Accounting View, the grocery payment of yesterday, Edit: Down on the editor's closed
         // category box, Close: the payment is in the category the box then shows.
         [Fact]
