@@ -1930,6 +1930,8 @@ namespace BudgetInterface
             // reload the layout.
             if (this.IsHandleCreated == false)
                 return;
+            if (this.IsSettingUpColumns)
+                return;
             if (!saveColumnsSettings)
                 return;
             Settings.Default.ActualGridColumns = Utils.SaveColumns(this.grdTranSimple);

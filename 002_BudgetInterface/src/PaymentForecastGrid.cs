@@ -504,7 +504,7 @@ namespace BudgetInterface {
             grdForecast.BackgroundColor = grdForecast.DefaultCellStyle.BackColor;
         }
         /// <summary>
-        /// The flag stops the display-index handler from saving settings while the stored layout is
+        /// The flag stops the column handlers from saving settings while the stored layout is
         /// being applied.
         /// </summary>
         private void SetupColumns() {
@@ -916,6 +916,7 @@ namespace BudgetInterface {
         }
         private void grdForecast_ColumnWidthChanged(object sender, System.Windows.Forms.DataGridViewColumnEventArgs e) {
             if (!this.IsHandleCreated) { return; }
+            if (IsSettingUpColumns) { return; }
             System.Collections.Specialized.StringCollection cols = Utils.SaveColumns(grdForecast);
             BudgetInterface.Properties.Settings.Default.ForecastGridColumns = cols;
             BudgetInterface.Properties.Settings.Default.Save();
