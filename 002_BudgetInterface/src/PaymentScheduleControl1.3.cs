@@ -242,7 +242,7 @@ namespace BudgetInterface
             // Accounts of type Both are never stored as the usual account.
             if (blnUpdate && CurrentDetail.AccountRow.AccountType != EAccountType.Both)
             {
-                DialogResult dlgQuestion = DialogResult.Yes;
+                DialogResult dlgQuestion = DialogResult.OK;
                 // Here both conditions must hold before the user is asked. Otherwise the usual
                 // account is set straight away.
                 if (CurrentDetail.CategoryRow.RowState != DataRowState.Added &&
@@ -284,7 +284,7 @@ namespace BudgetInterface
             bool blnUpdate = (sh[0] != shAccounts[0] || sh[1] != shAccounts[1]);
             if (blnUpdate)
             {
-                DialogResult dlgQuestion = DialogResult.Yes;
+                DialogResult dlgQuestion = DialogResult.OK;
                 // The question is asked only for an existing category with more than two detail
                 // rows.
                 if (!currentDetail.IsJournal &&
