@@ -176,9 +176,9 @@ namespace BudgetInterface
                         InsertBlankRow(RepData, ref SummaryRow);
                     }
                 }
-            // Show INCOME - EXPENSES when more than one payment type has categories in the report
+            // Show INCOME - EXPENSES when both payment types 0 and 1 have categories in the report
             int NoHeadings = 0;
-            foreach (short i in ExistsCategory.Keys) { if (ExistsCategory[i]) { NoHeadings++; } }
+            foreach (short i in ExistsCategory.Keys) { if (i < 2 && ExistsCategory[i]) { NoHeadings++; } }
             if (NoHeadings > 1)
             {
                 double[] NetBalances = new double[DataTypes.Count];
