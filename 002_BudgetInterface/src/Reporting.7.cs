@@ -845,11 +845,11 @@ namespace BudgetInterface
                                                 // side.
                                                 if (sd.NextDate > DateTime.Today)
                                                 {
-                                                    if (sd.AccountRow.Indicator != "")
+                                                    if (!sd.AccountRow.IsIndicatorNull() && sd.AccountRow.Indicator != "")
                                                     {
                                                         des += " " + sd.AccountRow.Indicator;
                                                     }
-                                                    if (sd.ScheduleRow.OtherPartOfTransfer(sd).AccountRow.Indicator != "")
+                                                    if (!sd.ScheduleRow.OtherPartOfTransfer(sd).AccountRow.IsIndicatorNull() && sd.ScheduleRow.OtherPartOfTransfer(sd).AccountRow.Indicator != "")
                                                     {
                                                         des += " " + sd.ScheduleRow.OtherPartOfTransfer(sd).AccountRow.Indicator;
                                                     }

@@ -107,7 +107,7 @@ namespace BudgetInterface
                                             }
                                             // The account indicator is added only for details
                                             // whose next date is still in the future.
-                                            if (det.NextDate > DateTime.Today)
+                                            if (det.NextDate > DateTime.Today && !det.AccountRow.IsIndicatorNull())
                                             {
                                                 s2 = s2 + " " + det.AccountRow.Indicator;
                                             }
@@ -325,7 +325,7 @@ namespace BudgetInterface
                                         {
                                             s2 = s2 + " [" + det.ScheduleRow.Reference.Trim() + "]";
                                         }
-                                        if (det.NextDate > DateTime.Today)
+                                        if (det.NextDate > DateTime.Today && !det.AccountRow.IsIndicatorNull())
                                         {
                                             s2 = s2 + " " + det.AccountRow.Indicator;
                                         }
