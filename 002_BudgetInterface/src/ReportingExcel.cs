@@ -205,10 +205,9 @@ namespace BudgetInterface
                                     // The frequency cell may start with a one- or two-digit count,
                                     // for example "12M" gives 12 and "M", "3W" gives 3 and "W",
                                     // and "Y" gives 1 and "Y". The trailing space added here lets
-                                    // Substring(1) and Substring(2) work on short values. catCol
-                                    // must not be null, otherwise ToString throws and the whole
-                                    // import stops at this row.
-                                    string Periodicity = catCol.ToString().ToUpper() + " ";
+                                    // Substring(1) and Substring(2) work on short values. A null
+                                    // catCol is read as an empty frequency.
+                                    string Periodicity = Convert.ToString(catCol).ToUpper() + " ";
                                     if (Byte.TryParse(Periodicity.PadRight(2).Substring(0, 2), out nPeriods))
                                     {
                                         Periodicity = Periodicity.Substring(2).Trim();
@@ -1268,7 +1267,7 @@ namespace BudgetInterface
             if(sd.IsTransfer)
             {
                 BudDS.ScheduleDetailRow osdRow = sd.ScheduleRow.OtherPartOfTransfer(sd);
-                if (osdRow.AccountRow.Indicator.Trim() != "")
+                if (!osdRow.AccountRow.IsIndicatorNull() && osdRow.AccountRow.Indicator.Trim() != "")
                 {
                     string indicator = osdRow.AccountRow.Indicator + " " + osdRow.AccountRow.Account;
                     if (!Indicators.Contains(indicator))
@@ -1323,7 +1322,7 @@ namespace BudgetInterface
                 if (sd.Amount != 0)
                 {
                     double d = Math.Round(Amount / sd.Amount * BudDS.Sign(sd.CategoryRow.PaymentType), 5);
-                    GetSetCell(ws, RowNo, ColNo + 3, "=" + ColLetter + RowNo.ToString() + "*" + d.ToString());
+                    GetSetCell(ws, RowNo, ColNo + 3, "=" + ColLetter + RowNo.ToString() + "*" + d.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
             }
 			FormatCell(ws, RowNo, ColNo + 3, "");
