@@ -1106,7 +1106,7 @@ namespace BudgetInterface
 		/// </summary>
 		private void UpdateSchedule(bool UpdateAccount)
 		{
-			AccountsChanged = UpdateAccount;
+			AccountsChanged = AccountsChanged || UpdateAccount;
 			ForecastDateChanged = true;
 			if (UpdateEnabled)
 			{
