@@ -3,7 +3,7 @@ namespace BudgetBusiness {
     /// <summary>
     /// Periodicity of a payment. A member's value is the letter stored in the Periodicity columns
     /// ('M' for monthly), and its name starts with that letter, since the letter is also taken
-    /// from the name (BudDS.3.Designer.cs UpdateCategoryPeriodicity). Yearly is declared between
+    /// from the name (BudDS.ScheduleDetail.Handlers.cs UpdateCategoryPeriodicity). Yearly is declared between
     /// its two other names so that the name Mono gives the value is Yearly.
     /// </summary>
     public enum EPeriodicity {
@@ -134,7 +134,7 @@ namespace BudgetBusiness {
 
     /// <summary>
     /// What a total adds up. The order counts: the first three are recorded payments (the savings
-    /// section of a report shows a type below 3 as Recorded, Reporting.8.cs ShowSavings), payments
+    /// section of a report shows a type below 3 as Recorded, Reporting.Account.cs ShowSavings), payments
     /// and forecasts run up to CashForecast (IncomeExpenseReport shows debt movement for those),
     /// and the budget types start at BudgetByPeriod (UI.PieChart and GetComparisonOverall take
     /// their savings from BudgetHistory for those). The snapshot budget at a date has the names
