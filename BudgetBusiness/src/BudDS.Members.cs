@@ -54,44 +54,44 @@ namespace BudgetBusiness {
                     case "nMonthsHistory":
                     case "nPreviousPeriods":
                     case "FirstDataDate":
-                        handler = this.db;
+                        handler = this.startDateChanged;
                         break;
                     case "nMonthsAhead":
                     case "nFuturePeriods":
-                        handler = this.dc;
+                        handler = this.endDateChanged;
                         break;
                     case "GeneratedDate":
-                        handler = this.dd;
+                        handler = this.generatedDateChanged;
                         break;
                     case "ShowSpread":
-                        handler = this.de;
+                        handler = this.spreadChanged;
                         break;
                     case "ShowNetBalance":
-                        handler = this.df;
+                        handler = this.showNetBalanceChanged;
                         break;
                     case "BudgetPeriodicityID":
-                        handler = this.dg;
+                        handler = this.periodicityChanged;
                         break;
                     case "PrintTitle":
-                        handler = this.dh;
+                        handler = this.printTitleChanged;
                         break;
                     case "ReportSummaries":
-                        handler = this.di;
+                        handler = this.reportSummariesChanged;
                         break;
                     case "TrackTotal":
-                        handler = this.dj;
+                        handler = this.trackTotalChanged;
                         break;
                     case "AverageBudget":
-                        handler = this.dk;
+                        handler = this.averageBudgetChanged;
                         break;
                     case "Currency":
-                        handler = this.dl;
+                        handler = this.currencyChanged;
                         break;
                     case "TrackToDate":
-                        handler = this.dm;
+                        handler = this.trackDateChanged;
                         break;
                     case "BudgetDate":
-                        handler = this.dn;
+                        handler = this.budgetDateChanged;
                         break;
                 }
                 if (handler != null) {
@@ -222,13 +222,6 @@ namespace BudgetBusiness {
         public partial class TranDetailDataTable {
 
             internal int LastID;
-
-            /// <summary>
-            /// The DisableGrid event under the name CategoryChanged raises it by.
-            /// </summary>
-            private EventHandler ag {
-                get { return this.DisableGrid; }
-            }
         }
 
         public partial class TranDetailRow {

@@ -91,39 +91,39 @@ namespace BudgetBusiness {
 
             private global::System.Data.DataColumn columnTrackToDateTemp;
 
-            private SettingsRowChangeEventHandler cx;
+            private SettingsRowChangeEventHandler settingsRowChanging;
 
-            private SettingsRowChangeEventHandler cy;
+            private SettingsRowChangeEventHandler settingsRowChanged;
 
-            private SettingsRowChangeEventHandler cz;
+            private SettingsRowChangeEventHandler settingsRowDeleting;
 
-            private SettingsRowChangeEventHandler da;
+            private SettingsRowChangeEventHandler settingsRowDeleted;
 
-            private global::System.EventHandler db;
+            private global::System.EventHandler startDateChanged;
 
-            private global::System.EventHandler dc;
+            private global::System.EventHandler endDateChanged;
 
-            private global::System.EventHandler dd;
+            private global::System.EventHandler generatedDateChanged;
 
-            private global::System.EventHandler de;
+            private global::System.EventHandler spreadChanged;
 
-            private global::System.EventHandler df;
+            private global::System.EventHandler showNetBalanceChanged;
 
-            private global::System.EventHandler dg;
+            private global::System.EventHandler periodicityChanged;
 
-            private global::System.EventHandler dh;
+            private global::System.EventHandler printTitleChanged;
 
-            private global::System.EventHandler di;
+            private global::System.EventHandler reportSummariesChanged;
 
-            private global::System.EventHandler dj;
+            private global::System.EventHandler trackTotalChanged;
 
-            private global::System.EventHandler dk;
+            private global::System.EventHandler averageBudgetChanged;
 
-            private global::System.EventHandler dl;
+            private global::System.EventHandler currencyChanged;
 
-            private global::System.EventHandler dm;
+            private global::System.EventHandler trackDateChanged;
 
-            private global::System.EventHandler dn;
+            private global::System.EventHandler budgetDateChanged;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -465,37 +465,37 @@ namespace BudgetBusiness {
 
             public event SettingsRowChangeEventHandler SettingsRowChanging {
                 add {
-                    this.cx = ((SettingsRowChangeEventHandler)(global::System.Delegate.Combine(this.cx, value)));
+                    this.settingsRowChanging = ((SettingsRowChangeEventHandler)(global::System.Delegate.Combine(this.settingsRowChanging, value)));
                 }
                 remove {
-                    this.cx = ((SettingsRowChangeEventHandler)(global::System.Delegate.Remove(this.cx, value)));
+                    this.settingsRowChanging = ((SettingsRowChangeEventHandler)(global::System.Delegate.Remove(this.settingsRowChanging, value)));
                 }
             }
 
             public event SettingsRowChangeEventHandler SettingsRowChanged {
                 add {
-                    this.cy = ((SettingsRowChangeEventHandler)(global::System.Delegate.Combine(this.cy, value)));
+                    this.settingsRowChanged = ((SettingsRowChangeEventHandler)(global::System.Delegate.Combine(this.settingsRowChanged, value)));
                 }
                 remove {
-                    this.cy = ((SettingsRowChangeEventHandler)(global::System.Delegate.Remove(this.cy, value)));
+                    this.settingsRowChanged = ((SettingsRowChangeEventHandler)(global::System.Delegate.Remove(this.settingsRowChanged, value)));
                 }
             }
 
             public event SettingsRowChangeEventHandler SettingsRowDeleting {
                 add {
-                    this.cz = ((SettingsRowChangeEventHandler)(global::System.Delegate.Combine(this.cz, value)));
+                    this.settingsRowDeleting = ((SettingsRowChangeEventHandler)(global::System.Delegate.Combine(this.settingsRowDeleting, value)));
                 }
                 remove {
-                    this.cz = ((SettingsRowChangeEventHandler)(global::System.Delegate.Remove(this.cz, value)));
+                    this.settingsRowDeleting = ((SettingsRowChangeEventHandler)(global::System.Delegate.Remove(this.settingsRowDeleting, value)));
                 }
             }
 
             public event SettingsRowChangeEventHandler SettingsRowDeleted {
                 add {
-                    this.da = ((SettingsRowChangeEventHandler)(global::System.Delegate.Combine(this.da, value)));
+                    this.settingsRowDeleted = ((SettingsRowChangeEventHandler)(global::System.Delegate.Combine(this.settingsRowDeleted, value)));
                 }
                 remove {
-                    this.da = ((SettingsRowChangeEventHandler)(global::System.Delegate.Remove(this.da, value)));
+                    this.settingsRowDeleted = ((SettingsRowChangeEventHandler)(global::System.Delegate.Remove(this.settingsRowDeleted, value)));
                 }
             }
 

@@ -121,8 +121,8 @@ namespace BudgetBusiness {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.cy != null)) {
-                    this.cy(this, new SettingsRowChangeEvent(((SettingsRow)(e.Row)), e.Action));
+                if ((this.settingsRowChanged != null)) {
+                    this.settingsRowChanged(this, new SettingsRowChangeEvent(((SettingsRow)(e.Row)), e.Action));
                 }
             }
             
@@ -130,8 +130,8 @@ namespace BudgetBusiness {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.cx != null)) {
-                    this.cx(this, new SettingsRowChangeEvent(((SettingsRow)(e.Row)), e.Action));
+                if ((this.settingsRowChanging != null)) {
+                    this.settingsRowChanging(this, new SettingsRowChangeEvent(((SettingsRow)(e.Row)), e.Action));
                 }
             }
             
@@ -139,8 +139,8 @@ namespace BudgetBusiness {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.da != null)) {
-                    this.da(this, new SettingsRowChangeEvent(((SettingsRow)(e.Row)), e.Action));
+                if ((this.settingsRowDeleted != null)) {
+                    this.settingsRowDeleted(this, new SettingsRowChangeEvent(((SettingsRow)(e.Row)), e.Action));
                 }
             }
             
@@ -148,8 +148,8 @@ namespace BudgetBusiness {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.cz != null)) {
-                    this.cz(this, new SettingsRowChangeEvent(((SettingsRow)(e.Row)), e.Action));
+                if ((this.settingsRowDeleting != null)) {
+                    this.settingsRowDeleting(this, new SettingsRowChangeEvent(((SettingsRow)(e.Row)), e.Action));
                 }
             }
             
@@ -226,25 +226,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.db;
+                    global::System.EventHandler handler = this.startDateChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.db, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.startDateChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.db;
+                    global::System.EventHandler handler = this.startDateChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.db, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.startDateChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -254,25 +254,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.dc;
+                    global::System.EventHandler handler = this.endDateChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dc, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.endDateChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.dc;
+                    global::System.EventHandler handler = this.endDateChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dc, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.endDateChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -282,25 +282,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.dd;
+                    global::System.EventHandler handler = this.generatedDateChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dd, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.generatedDateChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.dd;
+                    global::System.EventHandler handler = this.generatedDateChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dd, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.generatedDateChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -310,25 +310,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.de;
+                    global::System.EventHandler handler = this.spreadChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.de, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.spreadChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.de;
+                    global::System.EventHandler handler = this.spreadChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.de, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.spreadChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -338,25 +338,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.df;
+                    global::System.EventHandler handler = this.showNetBalanceChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.df, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.showNetBalanceChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.df;
+                    global::System.EventHandler handler = this.showNetBalanceChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.df, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.showNetBalanceChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -366,25 +366,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.dg;
+                    global::System.EventHandler handler = this.periodicityChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dg, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.periodicityChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.dg;
+                    global::System.EventHandler handler = this.periodicityChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dg, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.periodicityChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -394,25 +394,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.dh;
+                    global::System.EventHandler handler = this.printTitleChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dh, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.printTitleChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.dh;
+                    global::System.EventHandler handler = this.printTitleChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dh, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.printTitleChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -422,25 +422,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.di;
+                    global::System.EventHandler handler = this.reportSummariesChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.di, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.reportSummariesChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.di;
+                    global::System.EventHandler handler = this.reportSummariesChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.di, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.reportSummariesChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -450,25 +450,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.dj;
+                    global::System.EventHandler handler = this.trackTotalChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dj, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.trackTotalChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.dj;
+                    global::System.EventHandler handler = this.trackTotalChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dj, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.trackTotalChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -478,25 +478,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.dk;
+                    global::System.EventHandler handler = this.averageBudgetChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dk, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.averageBudgetChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.dk;
+                    global::System.EventHandler handler = this.averageBudgetChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dk, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.averageBudgetChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -506,25 +506,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.dl;
+                    global::System.EventHandler handler = this.currencyChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dl, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.currencyChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.dl;
+                    global::System.EventHandler handler = this.currencyChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dl, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.currencyChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -534,25 +534,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.dm;
+                    global::System.EventHandler handler = this.trackDateChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dm, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.trackDateChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.dm;
+                    global::System.EventHandler handler = this.trackDateChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dm, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.trackDateChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
@@ -562,25 +562,25 @@ namespace BudgetBusiness {
             {
                 add
                 {
-                    global::System.EventHandler handler = this.dn;
+                    global::System.EventHandler handler = this.budgetDateChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Combine(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dn, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.budgetDateChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }
                 remove
                 {
-                    global::System.EventHandler handler = this.dn;
+                    global::System.EventHandler handler = this.budgetDateChanged;
                     global::System.EventHandler eventToCompare;
                     do
                     {
                         eventToCompare = handler;
                         global::System.EventHandler newHandler = ((global::System.EventHandler)(global::System.Delegate.Remove(eventToCompare, value)));
-                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.dn, newHandler, eventToCompare);
+                        handler = global::System.Threading.Interlocked.CompareExchange(ref this.budgetDateChanged, newHandler, eventToCompare);
                     }
                     while ((handler != eventToCompare));
                 }

@@ -735,18 +735,18 @@ namespace BudgetBusiness {
                                 && td.PreviousCategory.IsTransfer))
                     {
                         CategoryRow oldCategory = td.PreviousCategory;
-                        if (this.ag != null)
+                        if (this.DisableGrid != null)
                         {
-                            this.ag(null, EventArgs.Empty);
+                            this.DisableGrid(null, EventArgs.Empty);
                         }
                         TranDetailRow Part2 = td.TransactionRow.OtherPartOfTransfer(td, oldCategory);
                         if (Part2 != null)
                         {
                             Part2.Delete();
                         }
-                        if (this.ag != null)
+                        if (this.DisableGrid != null)
                         {
-                            this.ag(false, EventArgs.Empty);
+                            this.DisableGrid(false, EventArgs.Empty);
                         }
                     }
                     td.CopyPaymentTypeFromCategory();

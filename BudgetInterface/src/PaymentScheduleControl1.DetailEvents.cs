@@ -185,7 +185,7 @@ namespace BudgetInterface
             if (TabNext) this.SelectNextControl(ControlDataUpdated, true, true, true, true);
         }
 
-        private void OnDetailUpdated() { if (cg != null) cg.Invoke(this, currentDetail); }
+        private void OnDetailUpdated() { if (detailUpdatedHandler != null) detailUpdatedHandler.Invoke(this, currentDetail); }
       
         private void MoveNextAfterUpdate(Control ControlDataUpdated, bool TabNext = true)
         {
@@ -282,7 +282,7 @@ namespace BudgetInterface
                 if (currentDetail.AccountRow.AccountType == EAccountType._3InvestmentAccount)
                 {
                     SetCurrentDetail(currentDetail);
-                    if (ch != null) ch.Invoke(this, currentDetail);
+                    if (calculationGraphHandler != null) calculationGraphHandler.Invoke(this, currentDetail);
                 }
             
         }

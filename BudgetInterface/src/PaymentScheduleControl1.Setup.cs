@@ -241,29 +241,27 @@ namespace BudgetInterface
         // fields declared in PaymentScheduleControl1.cs; the other parts raise them through the
         // names below.
 
-        public event DetailEventHandler DetailUpdated { add { detailHandler1 += value; } remove { detailHandler1 -= value; } }
-        public event DetailEventHandler NeedsResize { add { detailHandler2 += value; } remove { detailHandler2 -= value; } }
-        public event DetailEventHandler CategoryChanged { add { detailHandler3 += value; } remove { detailHandler3 -= value; } }
-        public event DetailEventHandler DetailSetStop { add { detailHandler4 += value; } remove { detailHandler4 -= value; } }
-        public event DetailEventHandler DetailSetAmount { add { detailHandler5 += value; } remove { detailHandler5 -= value; } }
-        public event DetailEventHandler DetailSetInterest { add { detailHandler6 += value; } remove { detailHandler6 -= value; } }
-        public event EventHandler CloseNow { add { changedHandler1 += value; } remove { changedHandler1 -= value; } }
-        public event DetailEventHandler CalculationReport { add { detailHandler7 += value; } remove { detailHandler7 -= value; } }
-        public event DetailEventHandler CalculationGraph { add { detailHandler8 += value; } remove { detailHandler8 -= value; } }
-        public event EventHandler DeleteItem { add { changedHandler2 += value; } remove { changedHandler2 -= value; } }
-        public event EventHandler ActiveChanged { add { changedHandler3 += value; } remove { changedHandler3 -= value; } }
+        public event DetailEventHandler DetailUpdated { add { detailUpdatedHandler += value; } remove { detailUpdatedHandler -= value; } }
+        public event DetailEventHandler NeedsResize { add { needsResizeHandler += value; } remove { needsResizeHandler -= value; } }
+        public event DetailEventHandler CategoryChanged { add { categoryChangedHandler += value; } remove { categoryChangedHandler -= value; } }
+        public event DetailEventHandler DetailSetStop { add { detailSetStopHandler += value; } remove { detailSetStopHandler -= value; } }
+        public event DetailEventHandler DetailSetAmount { add { detailSetAmountHandler += value; } remove { detailSetAmountHandler -= value; } }
+        public event DetailEventHandler DetailSetInterest { add { detailSetInterestHandler += value; } remove { detailSetInterestHandler -= value; } }
+        public event EventHandler CloseNow { add { closeNowHandler += value; } remove { closeNowHandler -= value; } }
+        public event DetailEventHandler CalculationReport { add { calculationReportHandler += value; } remove { calculationReportHandler -= value; } }
+        public event DetailEventHandler CalculationGraph { add { calculationGraphHandler += value; } remove { calculationGraphHandler -= value; } }
+        public event EventHandler DeleteItem { add { deleteItemHandler += value; } remove { deleteItemHandler -= value; } }
+        public event EventHandler ActiveChanged { add { activeChangedHandler += value; } remove { activeChangedHandler -= value; } }
 
-        private DetailEventHandler cg { get { return detailHandler1; } }
-        private DetailEventHandler GraphNeedsUpdate { get { return detailHandler2; } }
-        private DetailEventHandler SetCurrentNeedsUpdate { get { return detailHandler3; } }
-        private DetailEventHandler ChangeDebtStop { get { return detailHandler4; } }
-        private DetailEventHandler SetDebtAmount { get { return detailHandler5; } }
-        private DetailEventHandler SetDebtInterest { get { return detailHandler6; } }
-        private EventHandler NeedToDeleteCurrentRow { get { return changedHandler1; } }
-        private DetailEventHandler ForceRecalculation { get { return detailHandler7; } }
-        private DetailEventHandler ch { get { return detailHandler8; } }
-        private EventHandler NeedToDeleteSchedule { get { return changedHandler2; } }
-        private EventHandler DebtNeedsUpdate { get { return changedHandler3; } }
+        private DetailEventHandler GraphNeedsUpdate { get { return needsResizeHandler; } }
+        private DetailEventHandler SetCurrentNeedsUpdate { get { return categoryChangedHandler; } }
+        private DetailEventHandler ChangeDebtStop { get { return detailSetStopHandler; } }
+        private DetailEventHandler SetDebtAmount { get { return detailSetAmountHandler; } }
+        private DetailEventHandler SetDebtInterest { get { return detailSetInterestHandler; } }
+        private EventHandler NeedToDeleteCurrentRow { get { return closeNowHandler; } }
+        private DetailEventHandler ForceRecalculation { get { return calculationReportHandler; } }
+        private EventHandler NeedToDeleteSchedule { get { return deleteItemHandler; } }
+        private EventHandler DebtNeedsUpdate { get { return activeChangedHandler; } }
         #endregion
     }
 }
