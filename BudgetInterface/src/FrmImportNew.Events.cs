@@ -353,13 +353,13 @@ namespace BudgetInterface
 			// re-categorised while the category list is still being edited.
 			foreach(BudDS.PaymentMatch pm in output)
 			{
-				Int16 ecat = 0;
-				Int16 dummy = -1;
-				// ecat and dummy are throwaway in/out values; AssignBankCat places the payment
+				Int16 partyID = 0;
+				Int16 categoryID = -1;
+				// partyID and categoryID are throwaway in/out values; AssignBankCat places the payment
 				// into Matches itself, and anything it cannot place is counted in the
 				// uncategorised tab below.
 				BudDS.BankPaymentDataTable.AssignBankCat(pm.BankPayment
-					, ref ecat, ref dummy, this.Matches);
+					, ref partyID, ref categoryID, this.Matches);
 			}
 			DisplayImports();
 

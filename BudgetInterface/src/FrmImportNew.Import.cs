@@ -503,22 +503,22 @@ namespace BudgetInterface
             if (bscUnknown.Current == null) { return; }
             BudDS.BankPaymentRow bpRow = (BudDS.BankPaymentRow)((DataRowView)bscUnknown.Current).Row;
             BudDS.PaymentMatch PayMatch = null;
-            short matCategoryID = -1;
-            // partyID starts as the chosen category and is passed by reference; HasMatch may
+            short matchPartyID = -1;
+            // categoryID starts as the chosen category and is passed by reference; HasMatch may
             // replace it with the category from the stored match.
-            short partyID = Convert.ToInt16(catIDNew);
-            BudDS.ImportMatchRow matRow = CurrentDS.ImportMatch.HasMatch(bpRow.ImportText, ref matCategoryID, ref partyID, ImportAccount);
+            short categoryID = catIDNew;
+            BudDS.ImportMatchRow matRow = CurrentDS.ImportMatch.HasMatch(bpRow.ImportText, ref matchPartyID, ref categoryID, ImportAccount);
             if (matRow != null)
             {
-                bpRow.CategoryID = partyID;
+                bpRow.CategoryID = categoryID;
                 if (!matRow.IsCategoryIDNull())
                 {
                     bpRow.MatchID = matRow.MatchID;
                 }
                 PayMatch = new BudDS.PaymentMatch(bpRow);
-                if (bpRow.IsPartyIDNull() && matCategoryID != -1)
+                if (bpRow.IsPartyIDNull() && matchPartyID != -1)
                 {
-                    bpRow.PartyID = matCategoryID;
+                    bpRow.PartyID = matchPartyID;
                 }
                 PayMatch.AddToCategory(Matches);
                 UpdateUnknown(bpRow);
@@ -533,15 +533,15 @@ namespace BudgetInterface
                     frm.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
                     result = frm.ShowDialog();
                     matchID = frm.NewMatchID;
-                    matCategoryID = frm.PartyID;
+                    matchPartyID = frm.PartyID;
                 }
                 switch (result)
                 {
                     case DialogResult.Yes:
                         bpRow.CategoryID = catIDNew;
-                        if (matCategoryID != -1)
+                        if (matchPartyID != -1)
                         {
-                            bpRow.PartyID = Convert.ToInt16(matCategoryID);
+                            bpRow.PartyID = matchPartyID;
                         }
                         PayMatch = new BudDS.PaymentMatch(bpRow);
                         bpRow.MatchID = matchID;
@@ -553,27 +553,27 @@ namespace BudgetInterface
                             BudDS.BankPaymentRow bpRowTemp = (BudDS.BankPaymentRow)((DataRowView)bscUnknown[intIndex]).Row;
                             // Every other unknown payment whose text fits the new match gets the
                             // same category and party.
-                            if (row.HasMatch(bpRowTemp.ImportText, ref matCategoryID, ref partyID, ImportAccount))
+                            if (row.HasMatch(bpRowTemp.ImportText, ref matchPartyID, ref categoryID, ImportAccount))
                             {
                                 if (!row.IsCategoryIDNull())
                                 {
-                                    bpRowTemp.CategoryID = Convert.ToInt16(partyID);
+                                    bpRowTemp.CategoryID = categoryID;
                                     bpRowTemp.MatchID = matchID;
                                     BudDS.PaymentMatch PayMatch2 = new BudDS.PaymentMatch(bpRowTemp);
                                     PayMatch2.AddToCategory(Matches);
                                 }
-                                if (matCategoryID != -1)
+                                if (matchPartyID != -1)
                                 {
-                                    bpRowTemp.PartyID = Convert.ToInt16(matCategoryID);
+                                    bpRowTemp.PartyID = matchPartyID;
                                 }
                             }
                         }
                         break;
                     case DialogResult.No:
                         bpRow.CategoryID = catIDNew;
-                        if (matCategoryID != -1)
+                        if (matchPartyID != -1)
                         {
-                            bpRow.PartyID = matCategoryID;
+                            bpRow.PartyID = matchPartyID;
                         }
                         PayMatch = new BudDS.PaymentMatch(bpRow);
                         break;
