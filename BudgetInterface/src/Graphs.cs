@@ -630,12 +630,12 @@ namespace BudgetInterface
             GraphPane graphPane1 = Graph.GraphPane;
 
             // The legend is shown only when more than one account has data.
-            int nnotnull = 0;
+            int accountsWithData = 0;
             for (int n = 0; n < ActualBalances.Length; n++)
                 if (ActualBalances[n] != null)
-                    nnotnull++;
+                    accountsWithData++;
 
-            graphPane1.Legend.IsVisible = nnotnull>1;
+            graphPane1.Legend.IsVisible = accountsWithData>1;
 
 
             // Accounts are added from last to first, so index 0 (the total) is drawn last, on top.
@@ -716,12 +716,11 @@ namespace BudgetInterface
 
             // An invisible white point at zero on the start date pulls zero into the automatic Y
             // range.
-            Color colrrWHITYYT = System.Drawing.Color.White;
             try
             {
                 PointPairList WhiteMatt = new PointPairList();
                 WhiteMatt.Add((new XDate(Dates[0])).XLDate, 0);
-                graphPane1.AddCurve("", WhiteMatt, colrrWHITYYT, SymbolType.Default);
+                graphPane1.AddCurve("", WhiteMatt, System.Drawing.Color.White, SymbolType.Default);
             }
             catch
             {
@@ -865,8 +864,8 @@ namespace BudgetInterface
                     {
                         // The per-index symbol and dash style are overridden straight away, so all
                         // curves use the default symbol and solid lines.
-                        SymbolType symbl = (SymbolType)(n % 8);
-                        symbl = SymbolType.Default;
+                        SymbolType symbol = (SymbolType)(n % 8);
+                        symbol = SymbolType.Default;
 
                         int thick = 4;
 
@@ -917,7 +916,7 @@ namespace BudgetInterface
                             else
                                 ExtraName = "";
                             LineItem curve1 = graphPane1.AddCurve(name + ExtraName,
-                                ActualBalancePoints, clr, symbl);
+                                ActualBalancePoints, clr, symbol);
 
                             //write over start of name for other lines
                             if (n == 0 && DebtInvest == 0)
@@ -940,7 +939,7 @@ namespace BudgetInterface
                             if (DebtInvest == 0 && n == 0)
                                 clr = UI.PlanningColor;
                             curve1 = graphPane1.AddCurve(name + ExtraName, PlanningBalancePoints, clr,
-                                symbl);
+                                symbol);
                             curve1.Line.Width = thick;
 
 
@@ -951,7 +950,7 @@ namespace BudgetInterface
                                 ExtraName = "Forecast";
 
                             curve1 = graphPane1.AddCurve(name + ExtraName, ForecastBalancePoints, clr,
-                                symbl);
+                                symbol);
                             curve1.Line.Width = thick;
                         }
 
@@ -959,12 +958,11 @@ namespace BudgetInterface
                 }
             }
 
-            Color crod = System.Drawing.Color.White;
             try
             {
                 PointPairList WhiteMatt = new PointPairList();
                 WhiteMatt.Add((new XDate(Dates[0])).XLDate, 0);
-                graphPane1.AddCurve("", WhiteMatt, crod, SymbolType.Default);
+                graphPane1.AddCurve("", WhiteMatt, System.Drawing.Color.White, SymbolType.Default);
             }
             catch
             {
@@ -1604,11 +1602,11 @@ namespace BudgetInterface
             graphPane1.Title.Text = Title;
             graphPane1.Legend.IsVisible = true;
 
-            int lengthc = 1;
+            int count = 1;
             if (Names != null)
-                lengthc = Names.Length;
+                count = Names.Length;
 
-            double[] d = new double[lengthc];
+            double[] d = new double[count];
             Graph.IsShowPointValues = true;
             Graph.PointValueFormat = Currency + "#,##0.00";
 

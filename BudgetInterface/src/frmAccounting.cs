@@ -935,15 +935,15 @@ namespace BudgetInterface
 
 				// The reconcile panel replaces the balance grid only when the filter hits a single
 				// account and history mode is on.
-				bool selct = ctlAccountBalanceGrid.UpdateAccountFilter(ctlAccountTree.AccountFilter, ctlAccountTree.AccountsTitle) && CurrentDS.HistoryMode;
-				ctlAccountBalanceGrid.Visible = !selct;
-				ctlAccountControl.Visible = selct;
+				bool showAccountControl = ctlAccountBalanceGrid.UpdateAccountFilter(ctlAccountTree.AccountFilter, ctlAccountTree.AccountsTitle) && CurrentDS.HistoryMode;
+				ctlAccountBalanceGrid.Visible = !showAccountControl;
+				ctlAccountControl.Visible = showAccountControl;
 
 				ctlAccountBalanceGrid.SelectNoAccount();
 
 				Int16 DefaultAccountID = -1;
 
-				if (selct)
+				if (showAccountControl)
 				{
 					ctlAccountControl.SetData(CurrentDS, ctlAccountTree.AccountList[0], true);
 				}
