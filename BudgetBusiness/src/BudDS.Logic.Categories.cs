@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 
 namespace BudgetBusiness {
 
-    // Categories, headings and the lookup tables: issue 6.
+    // Categories, headings and the lookup tables.
     public partial class BudDS {
 
         /// <summary>

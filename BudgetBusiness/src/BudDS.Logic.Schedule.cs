@@ -4,7 +4,7 @@ using System.Data;
 
 namespace BudgetBusiness {
 
-    // Periods, settings dates, schedules and forecasts: issue 4.
+    // Periods, settings dates, schedules and forecasts.
     public partial class BudDS {
 
         /// <summary>

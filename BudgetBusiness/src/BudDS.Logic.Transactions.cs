@@ -4,7 +4,7 @@ using System.Data;
 
 namespace BudgetBusiness {
 
-    // Transactions, generation and balances: issue 5.
+    // Transactions, generation and balances.
     public partial class BudDS {
 
         /// <summary>

@@ -439,7 +439,7 @@ namespace BudgetInterface {
                 }
             }
 
-            // Brute force recalc (re #1851)
+            // Brute force recalc
             if (td != null) {
                 td.TransactionRow.SetSplitTotal(null);
 
@@ -634,7 +634,7 @@ namespace BudgetInterface {
             if (CurrentDS.HistoryMode) {
                 try {
 
-                    // Brute force this to fix #2527 - review
+                    // Brute force this
                     CurrentDS.Account.ReCalcBalances();
 
                     string aids = "";
@@ -697,7 +697,7 @@ namespace BudgetInterface {
             // Clean the event handler link in ctlpayment
             this.ctlpaymentActual.SetCurrentDetail(null);
 
-            // Clean up here too (Fix #915)
+            // Clean up here too
             this.ctlpaymentActual.Dispose();
         }
 
@@ -716,7 +716,7 @@ namespace BudgetInterface {
 
         private void btnConfirm_Click(object sender, EventArgs e) {
 
-            // Fix #2223 If user hits a detail to another account, it will
+            // If user hits a detail to another account, it will
             // no logner have an account ID, so reload it
 
             try {
@@ -879,7 +879,7 @@ namespace BudgetInterface {
             // refreshed.
             UpdateMessage();
             try {
-                //Fix #1845 btn didn't reset
+                //btn didn't reset
                 if (CurrentDetail.IsConfirmed) {
                     // UpdateMessage sets the text only for status "C"; this keeps it in step with
                     // IsConfirmed after a category change.

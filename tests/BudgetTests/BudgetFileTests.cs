@@ -9,8 +9,8 @@ namespace BudgetTests
 {
     public class BudgetFileTests
     {
-        // SetupDS points the data set's adapters at a file; the constructor that calls it also
-        // needs the forecasting and balance logic of later issues, so it is reached directly.
+        // SetupDS points the data set's adapters at a file; it is reached directly, so that the
+        // file is not loaded as the constructor loads it.
         private static BudDS Open(string file)
         {
             BudDS ds = new BudDS();

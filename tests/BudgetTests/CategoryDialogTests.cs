@@ -13,7 +13,7 @@ using DateTimePicker = bi::System.Windows.Forms.DateTimePicker;
 
 namespace BudgetTests
 {
-    // The dialogs of issue 9, opened as their callers open them: the budget items of a category
+    // Dialogs opened as their callers open them: the budget items of a category
     // (FrmCategoryBudget), stopping and restarting an item (FrmContinue), a new group
     // (FrmNewHeading), finding payments (FrmFind) and a graph's scale (FrmScale).
     public class CategoryDialogTests
