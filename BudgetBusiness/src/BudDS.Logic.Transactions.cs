@@ -1377,7 +1377,7 @@ namespace BudgetBusiness {
                 BudDS ds = (BudDS)this.DataSet;
                 ds.Category.CheckDebt();
                 foreach (AccountRow ar in this.Rows) {
-                    if (ar.RowState == DataRowState.Deleted || ar.IsAccountGroupNull() || ar.AccountGroup == 0) {
+                    if (ar.RowState == DataRowState.Deleted || ar.IsAccountGroupNull() || ar.AccountGroup == (short)EAccountGroup.Activity) {
                         continue;
                     }
                     if (!ar.IsDefaultCategoryIDNull() && ar.CategoryRow == null) {
@@ -1431,7 +1431,7 @@ namespace BudgetBusiness {
                 List<AccountRow> Accounts = new List<AccountRow>();
                 foreach (DataRow dr in this.Select("AccountGroup=" + AccountGroup.ToString(), "Account")) {
                     AccountRow ar = (AccountRow)dr;
-                    if (ActiveOnly && AccountGroup != 0 && !ar.IsActiveDebtOrInvest()) {
+                    if (ActiveOnly && AccountGroup != (short)EAccountGroup.Activity && !ar.IsActiveDebtOrInvest()) {
                         continue;
                     }
                     Accounts.Add(ar);
@@ -1565,7 +1565,7 @@ namespace BudgetBusiness {
                 foreach (DateTime d in dr.Dates) {
                     float Balance = 0, InterestPaid = 0, DebtPaid = 0, InterestDue = 0;
                     foreach (AccountRow ar in Accounts) {
-                        if (ar.IsAccountGroupNull() || ar.AccountGroup == 0) {
+                        if (ar.IsAccountGroupNull() || ar.AccountGroup == (short)EAccountGroup.Activity) {
                             continue;
                         }
                         float b = ar.GetOpenBalance(d);
@@ -1762,7 +1762,7 @@ namespace BudgetBusiness {
 
             public bool HasActiveDebtorInvest(DateTime From, DateTime ToExcl) {
                 foreach (AccountRow ar in this.Rows) {
-                    if (ar.RowState != DataRowState.Deleted && !ar.IsAccountGroupNull() && ar.AccountGroup != 0 && ar.IsActiveDebtOrInvest(From, ToExcl)) {
+                    if (ar.RowState != DataRowState.Deleted && !ar.IsAccountGroupNull() && ar.AccountGroup != (short)EAccountGroup.Activity && ar.IsActiveDebtOrInvest(From, ToExcl)) {
                         return true;
                     }
                 }
@@ -1997,7 +1997,7 @@ namespace BudgetBusiness {
                         Moves.Add(new KeyValuePair<DateTime, float>(fr.TranDate.Date, fr.Amount));
                     }
                 }
-                if (!IsAccountGroupNull() && AccountGroup != 0) {
+                if (!IsAccountGroupNull() && AccountGroup != (short)EAccountGroup.Activity) {
                     foreach (CategoryRow cr in GetCategoryRowsByAccount_CategoryOther()) {
                         if (cr.RowState == DataRowState.Deleted || !cr.IsDebtOrInvest) {
                             continue;
@@ -2131,7 +2131,7 @@ namespace BudgetBusiness {
             /// A debt or asset with a balance at From, or with payments from From up to ToExcl.
             /// </summary>
             public bool IsActiveDebtOrInvest(DateTime From, DateTime ToExcl) {
-                if (IsAccountGroupNull() || AccountGroup == 0) {
+                if (IsAccountGroupNull() || AccountGroup == (short)EAccountGroup.Activity) {
                     return false;
                 }
                 if (Math.Abs(GetOpenBalance(From)) > 0.005) {
@@ -2154,7 +2154,7 @@ namespace BudgetBusiness {
             /// A debt or asset account linked to its category and active now.
             /// </summary>
             public bool IsEffectiveDebtAsset {
-                get { return !IsAccountGroupNull() && AccountGroup != 0 && CategoryRow != null && IsActiveDebtOrInvest(); }
+                get { return !IsAccountGroupNull() && AccountGroup != (short)EAccountGroup.Activity && CategoryRow != null && IsActiveDebtOrInvest(); }
             }
 
             /// <summary>
@@ -2308,7 +2308,7 @@ namespace BudgetBusiness {
                         Moves.Add(new KeyValuePair<TranDetailRow, float>(td, td.IsAmountNull() ? 0 : td.Amount));
                     }
                 }
-                if (!IsAccountGroupNull() && AccountGroup != 0) {
+                if (!IsAccountGroupNull() && AccountGroup != (short)EAccountGroup.Activity) {
                     foreach (TranDetailRow td in GetDebtPayments()) {
                         Moves.Add(new KeyValuePair<TranDetailRow, float>(td, (td.IsAmountNull() ? 0 : -td.Amount) + td.AmountInt));
                     }

@@ -250,7 +250,7 @@ namespace BudgetInterface
         {
             PreviewReport("Tracking Report", delegate
             {
-                DateRange range = dr ?? Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == 2);
+                DateRange range = dr ?? Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == (int)TableEnums.ESpreadTracking.Spread);
                 List<string> Titles = CurrentDS.GetTitles(range.StartDate > DateTime.Today, "Tracking Report", AllTitle(Title, "All Categories"));
                 return Reporting.ComparisonReport(CurrentDS, Titles, EDataType.Payment, EDataType.BudgetHistory, range, CurrentDS.Periodicity, Settings.Default.ReportPerBudgetPeriod,
                     true, true, CategoryIDs, true, true, EDiffType.Difference, Filter, CurrentDS.ShowSpread);
@@ -534,7 +534,7 @@ namespace BudgetInterface
         {
             PreviewReport("Income & Expenses Report", delegate
             {
-                DateRange dr = Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == 2);
+                DateRange dr = Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == (int)TableEnums.ESpreadTracking.Spread);
                 List<string> Titles = CurrentDS.GetTitles(false, "Income & Expenses Report", "All Categories");
                 return Reporting.ComparisonReport(CurrentDS, Titles, EDataType.Actual, EDataType.BudgetCurrent, dr, CurrentDS.Periodicity, true,
                     true, true, null, true, true, EDiffType.PctDifference, "", CurrentDS.ShowSpread);
@@ -548,7 +548,7 @@ namespace BudgetInterface
         {
             PreviewReport("Budget vs History Report", delegate
             {
-                DateRange dr = Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == 2);
+                DateRange dr = Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == (int)TableEnums.ESpreadTracking.Spread);
                 List<string> Titles = CurrentDS.GetTitles(false, "Budget vs History Report", "All Categories");
                 return Reporting.CompareHistoryReport(CurrentDS, Titles, dr, true, true, CurrentDS.ShowSpread);
             });
@@ -580,7 +580,7 @@ namespace BudgetInterface
             List<short> AccountIDs = new List<short>();
             foreach (BudDS.AccountRow ar in CurrentDS.Account)
             {
-                if (ar.RowState != System.Data.DataRowState.Deleted && ar.AccountGroup != 0)
+                if (ar.RowState != System.Data.DataRowState.Deleted && ar.AccountGroup != (short)EAccountGroup.Activity)
                 {
                     AccountIDs.Add(ar.AccountID);
                 }
@@ -715,13 +715,13 @@ namespace BudgetInterface
 
             AddReport(mnuTracking, "Spending Report", Reporting.ExSpendingReport, delegate
             {
-                DateRange dr = Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == 2);
+                DateRange dr = Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == (int)TableEnums.ESpreadTracking.Spread);
                 if (Utils.CheckHistoryDateRange(dr, "Spending Report", CurrentDS))
                     PrintSpendingReport(null, dr, "All Categories", "");
             });
             AddReport(mnuTracking, "Tracking Report", Reporting.ExTrackingReport, delegate
             {
-                if (Utils.CheckHistoryDateRange(Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == 2), "Tracking Report", CurrentDS))
+                if (Utils.CheckHistoryDateRange(Utils.GetHistoryDateRange(CurrentDS, CurrentDS.ShowSpread == (int)TableEnums.ESpreadTracking.Spread), "Tracking Report", CurrentDS))
                     PrintTrackingReport(null, null, "All Categories", "");
             });
             AddReport(mnuTracking, "Tracking Report - Pay Period", Reporting.ExTrackingReport, delegate { TrackingReportPayPeriod(0); });

@@ -1838,7 +1838,7 @@ namespace BudgetInterface
             {
                 foreach (BudDS.AccountRow ac in CurrentDS.Account)
                 {
-                    if (ac.RowState == System.Data.DataRowState.Deleted || ac.AccountType == EAccountType.Journal || ac.AccountGroup != 0)
+                    if (ac.RowState == System.Data.DataRowState.Deleted || ac.AccountType == EAccountType.Journal || ac.AccountGroup != (short)EAccountGroup.Activity)
                         continue;
                     if (ac.IsReconciledDateNull() && ac.IsLastKnownDateNull())
                         AddStep("Setup account balance for " + ac.Account + ".", true, "Edit Accounts");
@@ -1876,7 +1876,7 @@ namespace BudgetInterface
             {
                 foreach (BudDS.AccountRow ac in CurrentDS.Account)
                 {
-                    if (ac.RowState == System.Data.DataRowState.Deleted || ac.AccountGroup != -1)
+                    if (ac.RowState == System.Data.DataRowState.Deleted || ac.AccountGroup != (short)EAccountType.DebtsGroup)
                         continue;
                     // Repayments are budgeted in the debt's category, paid from another account; an
                     // item of nothing (as a new debt's own) budgets none.
