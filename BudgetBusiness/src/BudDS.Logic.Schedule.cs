@@ -1925,7 +1925,7 @@ namespace BudgetBusiness {
                 if (IsPeriodicityNull()) {
                     return TranDate;
                 }
-                return BudDS.GetDate(TranDate, -1, IsnPeriodsNull() ? (short)1 : (short)nPeriods, PeriodicitiesDataTable.Periodicity(Periodicity));
+                return BudDS.GetDate(TranDate, -1, IsnPeriodsNull() ? (short)1 : nPeriods, PeriodicitiesDataTable.Periodicity(Periodicity));
             }
 
             /// <summary>

@@ -212,8 +212,7 @@ namespace BudgetBusiness {
                     continue;
                 }
                 if (td.CategoryRow.CategoryType == ECategoryType.LongCarryOver && td.Amount != 0) {
-                    TranDetailRow tdLong = TranDetail.GetLongCarryOver(td.CategoryRow, DateTime.Today, DateTime.MinValue, td);
-                    tdLong.UpdateLongCarryOver(td.Amount);
+                    TranDetail.GetLongCarryOver(td.CategoryRow, DateTime.Today, DateTime.MinValue, td).UpdateLongCarryOver(td.Amount);
                 }
                 TransactionRow tr = td.TransactionRow;
                 td.Delete();
@@ -1568,8 +1567,7 @@ namespace BudgetBusiness {
                         if (ar.IsAccountGroupNull() || ar.AccountGroup == (short)EAccountGroup.Activity) {
                             continue;
                         }
-                        float b = ar.GetOpenBalance(d);
-                        Balance += b;
+                        Balance += ar.GetOpenBalance(d);
                         foreach (TranDetailRow td in ar.GetDebtPayments()) {
                             if (td.TranDate >= dr.StartDate && td.TranDate < d) {
                                 InterestPaid -= td.AmountInt;

@@ -176,7 +176,7 @@ namespace BudgetInterface
                 return EPaymentStatus.NotCarryOver;
             if ((td.CategoryRow.CategoryType == ECategoryType.ShortCarryOver) && (td.TransactionRow.EndDate <= DateTime.Today))
                 return EPaymentStatus.CarryoverExpired;
-            if (((float)td.Amount == 0) && (td.CategoryRow.CategoryType == ECategoryType.ShortCarryOver))
+            if ((td.Amount == 0) && (td.CategoryRow.CategoryType == ECategoryType.ShortCarryOver))
                 return EPaymentStatus.CarryOverZero;
             // Long carry-overs (source "L") are never shown as future; they are either paused or
             // accumulated.
