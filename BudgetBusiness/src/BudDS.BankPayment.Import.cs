@@ -22,7 +22,7 @@ namespace BudgetBusiness {
             /// <summary>
             /// Reads a bank statement into this table and returns the matched payments keyed by
             /// category ID. A file name ending in ".csv" goes to the CSV reader; any other file is
-            /// read as the line-tagged format, where the first character of each line is the field
+            /// read as QIF, where the first character of each line is the field
             /// code. ImportType is passed by reference because a "!" line sets it and the caller
             /// gets the value back.
             /// </summary>
@@ -48,7 +48,7 @@ namespace BudgetBusiness {
                 // Rows from any earlier import are cleared, so this table only ever holds one
                 // statement at a time.
                 this.Rows.Clear();
-                // A line-tagged record is built field by field into this row. It is only added to
+                // A QIF record is built field by field into this row. It is only added to
                 // the table when a "^" line closes it.
                 BankPaymentRow bp = (BankPaymentRow)this.NewRow();
                 try {
