@@ -19,6 +19,27 @@ namespace BudgetTests
             return (T)o.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
+        // The Customise dialog over a test budget that Fill sets up, shown as the main window
+        // shows it; Use drives it, then the file is deleted.
+        private static void InCustomise(Action<BudDS> Fill, FrmMain Main, Action<FrmBudgetSetting, BudDS> Use)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
+            BudDS ds = TestBudget.Open(file, (setup, ar) => Fill(setup));
+            try
+            {
+                FrmBudgetSetting frm = new FrmBudgetSetting();
+                frm.SetData(ds, Main);
+                frm.Show();
+                Application.DoEvents();
+                Use(frm, ds);
+                ds.Disconnect();
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         // In the Customise dialog with all the options (the one the main window opens; changing the
         // pay period there asks nothing of the main window), the user changes the pay period from
         // monthly to fortnightly: the budget's settings take it, the pay periods the views show
@@ -26,17 +47,8 @@ namespace BudgetTests
         [Fact]
         public void PayPeriodLengthChangesTheSettingsAndThePayPeriodsShown()
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
-            BudDS ds = TestBudget.Open(file, (setup, ar) =>
+            InCustomise(setup => setup.Settings[0].PeriodicityDate = DateTime.Today.AddDays(-10), null, (frm, ds) =>
             {
-                setup.Settings[0].PeriodicityDate = DateTime.Today.AddDays(-10);
-            });
-            try
-            {
-                FrmBudgetSetting frm = new FrmBudgetSetting();
-                frm.SetData(ds, (FrmMain)null);
-                frm.Show();
-                Application.DoEvents();
                 SelectIncome ctlselectIncome = Field<SelectIncome>(frm, "ctlselectIncome");
                 ListControl cboPeriodicity = Field<ListControl>(ctlselectIncome, "cboPeriodicity");
                 NumericUpDown numPayFuture = Field<NumericUpDown>(frm, "numPayFuture");
@@ -54,12 +66,7 @@ namespace BudgetTests
                 var dates = ds.CurrentSettings.PayPeriodDates(false);
                 Assert.Equal(8, dates.Count);
                 Assert.All(dates.Skip(1).Zip(dates, (b, a) => (b - a).Days), d => Assert.Equal(14, d));
-                ds.Disconnect();
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            });
         }
 
         // More pay periods ahead than the months box can show (monthly pay), then 6 months ahead:
@@ -67,26 +74,15 @@ namespace BudgetTests
         [Fact]
         public void MonthsAheadAreTakenAfterTooManyPayPeriods()
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
-            BudDS ds = TestBudget.Open(file, (setup, ar) => { });
-            try
+            InCustomise(setup => { }, new FrmMain(), (frm, ds) =>
             {
-                FrmBudgetSetting frm = new FrmBudgetSetting();
-                frm.SetData(ds, new FrmMain());
-                frm.Show();
-                Application.DoEvents();
                 Field<NumericUpDown>(frm, "numPayFuture").Value = 200;
                 Field<NumericUpDown>(frm, "numMonthsFuture").Value = 6;
 
                 Assert.Equal(6, ds.CurrentSettings.nMonthsAhead);
                 Assert.Equal(6, ds.CurrentSettings.nFuturePeriods);
                 frm.Dispose();
-                ds.Disconnect();
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            });
         }
     }
 }

@@ -56,6 +56,16 @@ namespace BudgetTests
             return ds.BankPayment.ReadBankStatement(file, account, ref importType);
         }
 
+        // The CSV column names that Customise holds for the reader (static, so set by each test).
+        private static void SetCsvColumnNames()
+        {
+            BudDS.BankPaymentDataTable.ColDate = "Date";
+            BudDS.BankPaymentDataTable.ColAmount = "Amount";
+            BudDS.BankPaymentDataTable.ColCategory = "Description";
+            BudDS.BankPaymentDataTable.ColExclude = "";
+            BudDS.BankPaymentDataTable.ColAccount = "Account";
+        }
+
         private void AddRule(string text, BudDS.CategoryRow cr)
         {
             BudDS.ImportMatchRow rule = ds.ImportMatch.NewImportMatchRow();
@@ -95,11 +105,7 @@ namespace BudgetTests
         [Fact]
         public void CsvStatementIsReadWithTheColumnNamesGiven()
         {
-            BudDS.BankPaymentDataTable.ColDate = "Date";
-            BudDS.BankPaymentDataTable.ColAmount = "Amount";
-            BudDS.BankPaymentDataTable.ColCategory = "Description";
-            BudDS.BankPaymentDataTable.ColExclude = "";
-            BudDS.BankPaymentDataTable.ColAccount = "Account";
+            SetCsvColumnNames();
             Read("statement.csv", "Date,Amount,Description\n2024-03-01,-45.50,POWER CO\n2024-03-04,-12.00,\"CAFE, MAIN ST\"\n");
 
             Assert.Equal(2, ds.BankPayment.Count);
@@ -117,11 +123,7 @@ namespace BudgetTests
 
             // With no headings, only the first numeric column is the amount; the balance is not. A
             // row wider than the first is read too.
-            BudDS.BankPaymentDataTable.ColDate = "Date";
-            BudDS.BankPaymentDataTable.ColAmount = "Amount";
-            BudDS.BankPaymentDataTable.ColCategory = "Description";
-            BudDS.BankPaymentDataTable.ColExclude = "";
-            BudDS.BankPaymentDataTable.ColAccount = "Account";
+            SetCsvColumnNames();
             Read("statement.csv", "01/03/2024,-45.50,1000.00,POWER CO\n04/03/2024,-12.00,988.00,CAFE,MAIN ST\n");
             Assert.Equal(-45.5f, Bank("POWER CO").Amount);
             Assert.Equal(-12f, Bank("CAFE").Amount);
