@@ -847,11 +847,11 @@ namespace BudgetInterface
             if (this.tvwCategoryTree.SelectedNode != null)
                 sameNode = (MenuNode.Tag == this.tvwCategoryTree.SelectedNode.Tag);
 
-            if (UpdateDisable != null)
-                UpdateDisable(this, EventArgs.Empty);
-
             if (nodetag == null || nodetag.GetType() == typeof(EPaymentType))
                 return;
+
+            if (UpdateDisable != null)
+                UpdateDisable(this, EventArgs.Empty);
 
             bool blnFound = false;
             bool blnDebtOrInvest;

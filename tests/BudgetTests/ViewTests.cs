@@ -134,6 +134,21 @@ namespace BudgetTests
             Assert.Equal("Living", petrol.Parent.Text);
         }
 
+        // Budget View, the outline's INCOME double-clicked (a payment type opens no dialog), then
+        // Living clicked: the view shows Living (before, the double-click left the view switched off).
+        [Fact]
+        public void PaymentTypeDoubleClickedLeavesTheBudgetViewFollowingTheOutline()
+        {
+            View(f, "Budget View");
+            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
+            Func<string, System.Drawing.Point> at = text => Nodes(tree.Nodes).Single(n => n.Text == text).Bounds.Location + new System.Drawing.Size(60, 4);
+            MouseClick(tree, at("INCOME"), false);
+            f.BudgetForm.ctlCategoryTree.GetType().GetMethod("tvwCategoryTree_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f.BudgetForm.ctlCategoryTree, new object[] { tree, EventArgs.Empty });
+            MouseClick(tree, at("Living"), false);
+            Assert.Equal("Living", ((Label)Field(f.BudgetForm, "lblCategory")).Text);
+        }
+
         // Tools > Edit Categories > Payees, "(None)" selected, Delete: it is kept, with a word.
         [Fact]
         public void NoPayeeIsKeptWhenDeletedInPayees()
