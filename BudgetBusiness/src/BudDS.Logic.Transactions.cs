@@ -1797,6 +1797,8 @@ namespace BudgetBusiness {
             public void SwitchHandlersActive(bool IsActive) {
                 this.HandlersActive = IsActive;
                 if (IsActive) {
+                    // Switching on twice attaches the handler once.
+                    this.ColumnChanged -= new DataColumnChangeEventHandler(this.Account_ColumnChanged);
                     this.ColumnChanged += new DataColumnChangeEventHandler(this.Account_ColumnChanged);
                 }
                 else {

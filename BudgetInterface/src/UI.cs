@@ -2385,7 +2385,7 @@ namespace BudgetInterface
             }
             catch
             {
-                // nothing
+                return false;
             }
             return true;
         }
@@ -2723,7 +2723,10 @@ namespace BudgetInterface
                     + "'?\nOr click No to keep the first reconciliation", "Clear Reconciliation",
                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.None, MessageBoxDefaultButton.Button2);
                 if (resp == DialogResult.Cancel)
+                {
+                    ds.Account.SwitchHandlersActive(true);
                     return false;
+                }
                 // Yes removes every reconciliation detail; No keeps the first reconciliation.
                 ac.RemoveReconcile(resp == DialogResult.Yes);
                 return true;
@@ -2733,10 +2736,14 @@ namespace BudgetInterface
                 if (MessageBox.Show("Do you want to remove reconciliation details for account '"
                     + ac.Account + "'?", "Clear Reconciliation", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.None, MessageBoxDefaultButton.Button2) != DialogResult.OK)
+                {
+                    ds.Account.SwitchHandlersActive(true);
                     return false;
+                }
                 ac.RemoveReconcile(true);
                 return true;
             }
+            ds.Account.SwitchHandlersActive(true);
             return false;
         }
 

@@ -301,6 +301,24 @@ namespace BudgetTests
             Assert.False(rule.HasMatch("POWER CO Acct 1234", ref partyID, ref categoryID, account));
         }
 
+        // The account's Clear, Cancel to its question: a recent balance given afterwards still
+        // moves the balance (before, the Cancel left the account's balance updates off).
+        [Fact]
+        public void RecentBalanceAfterACancelledClearMovesTheBalance()
+        {
+            BudDS ds = Open();
+            BudDS.AccountRow cheque = ds.Account.FindByAccountID(1);
+            AccountControl ctl = new AccountControl();
+            ctl.SetData(ds, cheque, false);
+            On("MessageBoxForm", msg => msg.DialogResult = DialogResult.Cancel);
+            Click(ctl, "btnClear_Click");
+            Check();
+            Assert.Equal(Today.AddDays(-30), cheque.ReconciledDate);
+            cheque.LastKnownDate = Today;
+            cheque.LastKnownBalance = 700;
+            Assert.Equal(700f, cheque.BalanceToDate);
+        }
+
         [Fact]
         public void EditingAPaymentsAmountChangesTheAccountBalance()
         {
