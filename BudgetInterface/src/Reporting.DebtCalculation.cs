@@ -538,13 +538,13 @@ namespace BudgetInterface
                 PrevDays = (fr.TranDate - Prevdate).Days;
             }
             // A gap of zero or one day gives no usable period. In that case the length of the
-            // category's regular payment period, counted back from today, is used instead.
+            // category's regular payment period, counted on from today, is used instead.
             if (PrevDays <= 1)
             {
                 EPeriodicity Periodicity = EPeriodicity.ForEach;
                 byte nPeriods = 0;
                 ct.GetPeriodicity(out nPeriods, out Periodicity);
-                PrevDays = (DateTime.Today - BudDS.GetDateOnorAfterDate(DateTime.Today, DateTime.Today, nPeriods, Periodicity)).Days;
+                PrevDays = (BudDS.GetDateOnorAfterDate(DateTime.Today.AddDays(1), DateTime.Today, nPeriods, Periodicity) - DateTime.Today).Days;
 
             }
             Int32 TotalDays = PrevDays;
