@@ -737,7 +737,8 @@ namespace BudgetBusiness {
             /// follows the heading's place in the table.
             /// </summary>
             public System.Drawing.Color GetHeadingColor(HeadingRow hr) {
-                if (hr == null) { return System.Drawing.Color.White; }
+                // A group deleted since the last save keeps its place in Rows until then.
+                if (hr == null || hr.RowState == DataRowState.Deleted) { return System.Drawing.Color.White; }
                 if (!hr.IsHeadingColorNull()) {
                     System.Drawing.Color c = System.Drawing.Color.FromName(hr.HeadingColor);
                     if (c.IsKnownColor) { return c; }

@@ -318,6 +318,8 @@ namespace BudgetInterface
             }
 
             hd.Delete();
+            // The outlines drop the group even when it held no categories to tell them.
+            bds.Heading.NotifyChange();
             // The Account table is notified only when debts are enabled and a debt or investment
             // category was removed.
             if (IsDebtOrInvest && Properties.Settings.Default.AllowDebts)

@@ -177,6 +177,7 @@ namespace BudgetInterface
                                             // EndDate and sdr come from the account's schedule.
                                             // sdr is passed by reference and drives the stop-date
                                             // status checks below.
+                                            sdr = null;
                                             EndDate = ar.EndDate(ref sdr);
                                             int AccountPmtCount = 0;
                                             byte AccountIndent = 2;

@@ -392,7 +392,7 @@ namespace BudgetInterface
                 if (ds.Settings[0].AverageBudget)
                 {
                     foreach (BudDS.CategoryRow cat in dr1.GetCategoryRows())
-                        if (cat.RowState != DataRowState.Added && values.ContainsKey(cat))
+                        if (cat.RowState != DataRowState.Deleted && values.ContainsKey(cat))
                             d += values[cat][EDataType.BudgetByPeriod];
                 }
                 else
@@ -529,7 +529,7 @@ namespace BudgetInterface
                     var hActual = 0F;
                     var hBudget = 0F;
                     foreach (BudDS.CategoryRow cat in hd.GetCategoryRows())
-                        if (cat.RowState != DataRowState.Added && values.ContainsKey(cat))
+                        if (cat.RowState != DataRowState.Deleted && values.ContainsKey(cat))
                         {
                             hActual += values[cat][EDataType.Payment];
                             hBudget += values[cat][EDataType.BudgetHistory];
@@ -629,7 +629,7 @@ namespace BudgetInterface
             {
                 double d = 0;
                 foreach (BudDS.CategoryRow cat in dr1.GetCategoryRows())
-                    if ((cat.RowState != DataRowState.Added) && values.ContainsKey(cat))
+                    if ((cat.RowState != DataRowState.Deleted) && values.ContainsKey(cat))
                         d += values[cat][DataType];
 
                 if (d > 0)
@@ -2554,7 +2554,7 @@ namespace BudgetInterface
                     foreach (var dr1 in dic[(short)0])
                     {
                         foreach (var cat in dr1.GetCategoryRows())
-                            if (cat.RowState != DataRowState.Added && values.ContainsKey(cat))
+                            if (cat.RowState != DataRowState.Deleted && values.ContainsKey(cat))
                                 missedTotal += values[cat][dt];
                     }
 

@@ -165,7 +165,7 @@ namespace BudgetTests
 
         // Runs a command that opens the print preview; while the preview is open, Look examines
         // it, then the preview is closed as its user would.
-        private static void WhilePreviewing(FrmMain main, Action command, Action<CoolPrintPreviewDialog> Look)
+        internal static void WhilePreviewing(FrmMain main, Action command, Action<CoolPrintPreviewDialog> Look)
         {
             ExceptionDispatchInfo error = null;
             Timer timer = new Timer();

@@ -31,7 +31,7 @@ namespace BudgetTests
         private static readonly DateTime Today = DateTime.Today;
         private static readonly string[] Used = { "OpenPreviousBudget", "ShowSituationAtstart", "NewFeatureShown", "AllowMultipleAccounts",
             "ShowCashFlowView", "ShowPayPeriodView", "ShowSceduled", "PlanningColumns", "LastBudgetFile", "NewBudgetTemplate",
-            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "Payees", "AllowDebts", "ShowBudgetGraph", "ReportPerBudgetPeriod", "RemindRegular", "CategoryOutlineBudget" };
+            "AllowScenarios", "ShowOptions", "ShowOptionsOnly", "Payees", "AllowDebts", "ShowBudgetGraph", "ReportPerBudgetPeriod", "RemindRegular", "CategoryOutlineBudget", "UseColorCoding" };
         private readonly Dictionary<string, object> saved = Used.ToDictionary(s => s, s => Settings[s]);
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wmb");
         private readonly FrmMain f;
@@ -78,6 +78,10 @@ namespace BudgetTests
                 Settings[kv.Key] = kv.Value;
             Settings.Save();
             File.Delete(file);
+            // Group colour swatches stay in the program's shared image strip, which a new start
+            // begins without.
+            while (UI.imageList.Images.Count > 25)
+                UI.imageList.Images.RemoveAt(25);
         }
 
         // Tools > Edit Categories, Add "Petrol" in the categories of the selected group, Close.
@@ -147,6 +151,52 @@ namespace BudgetTests
                 .Invoke(f.BudgetForm.ctlCategoryTree, new object[] { tree, EventArgs.Empty });
             MouseClick(tree, at("Living"), false);
             Assert.Equal("Living", ((Label)Field(f.BudgetForm, "lblCategory")).Text);
+        }
+
+        // A saved group with no categories, "Gifts", right-clicked in the outline, Delete: it leaves
+        // the outline at once (before, it stayed, and a second Delete of it threw).
+        [Fact]
+        public void EmptyGroupDeletedFromTheOutlineLeavesIt()
+        {
+            AddHeading(f.CurrentDS, "Gifts", "A", 3);
+            f.SaveBudget();
+            f.CurrentDS.Heading.NotifyChange();
+            View(f, "Budget View");
+            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
+            MouseClick(tree, Nodes(tree.Nodes).Single(n => n.Text == "Gifts").Bounds.Location + new System.Drawing.Size(60, 4), true);
+            Click(f.BudgetForm.ctlCategoryTree, "deleteToolStripMenuItem");
+            Assert.DoesNotContain(Nodes(tree.Nodes), n => n.Text == "Gifts");
+        }
+
+        // The budget averaged over the future, a new Income category of 500 a month, not yet saved,
+        // beside Salary's 2,500: the budget pie's Income slice counts it (before, it was left out).
+        [Fact]
+        public void UnsavedIncomeCategoryCountsInTheBudgetPie()
+        {
+            BudDS ds = f.CurrentDS;
+            ds.Settings[0].AverageBudget = true;
+            Func<double> income = () =>
+            {
+                UI.GetBudgetTotals(ds, ds.Settings[0].BudgetDate, out List<double> slices, out List<string> groups, out _, out _, out _, out _);
+                return slices[groups.IndexOf("Income")];
+            };
+            double salary = income();
+            AddItem(ds, AddCategory(ds, "Bonus", Category(f, "Salary").HeadingRow, "R"), 500, "M", Today.AddDays(10));
+            Assert.Equal(salary * 3000 / 2500, income(), 2);
+        }
+
+        // Colours for the groups on, the outline's Income group right-clicked, Delete, OK: the
+        // outline is drawn again without it (before, the deleted group's colour threw).
+        [Fact]
+        public void GroupDeletedFromTheOutlineWithColoursOn()
+        {
+            Settings["UseColorCoding"] = true;
+            View(f, "Budget View");
+            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
+            MouseClick(tree, Nodes(tree.Nodes).Single(n => n.Text == "Income").Bounds.Location + new System.Drawing.Size(60, 4), true);
+            On("MessageBoxForm", msg => msg.DialogResult = DialogResult.OK);
+            Click(f.BudgetForm.ctlCategoryTree, "deleteToolStripMenuItem");
+            Assert.DoesNotContain(Nodes(tree.Nodes), n => n.Text == "Income");
         }
 
         // Tools > Edit Categories > Payees, "(None)" selected, Delete: it is kept, with a word.
@@ -601,24 +651,50 @@ namespace BudgetTests
             Assert.DoesNotContain("Budget the repayments of Car loan.", steps());
         }
 
+        // Debts > Add a Debt of -8,000 with a monthly budget item of Amount at Rate% from five days
+        // ahead, stopping on Stop when one is given.
+        private void AddLoan(string Name, float Amount, float Rate, DateTime? Stop = null)
+        {
+            AddDebtOrAsset("Debts", Name, "-8000", sd =>
+            {
+                sd.Amount = Amount;
+                sd.InterestRate = Rate;
+                sd.ScheduleRow.Periodicity = "M";
+                sd.ScheduleRow.NextDate = Today.AddDays(5);
+                if (Stop != null)
+                    sd.ScheduleRow.LastDate = Stop.Value;
+            });
+        }
+
         // Debts > Add a Debt "Car loan" of -8,000 with a budget item of 350 a month at 6.5%: its
         // Future Balances graph rises by the repayment less the month's interest.
         [Fact]
         public void DebtGraphRisesWithItsRepayments()
         {
-            AddDebtOrAsset("Debts", "Car loan", "-8000", sd =>
-            {
-                sd.Amount = -350;
-                sd.InterestRate = 6.5f;
-                sd.ScheduleRow.Periodicity = "M";
-                sd.ScheduleRow.NextDate = Today.AddDays(5);
-            });
+            AddLoan("Car loan", -350, 6.5f);
             ZedGraph.GraphPane pane = ((ZedGraph.ZedGraphControl)Field(f.BudgetForm, "CurrentGraph")).GraphPane;
             Assert.Equal("Future Balances: Car loan", pane.Title.Text);
             ZedGraph.IPointList debt = pane.CurveList.Single(c => c.Label.Text == "Debts").Points;
             List<double> balances = Enumerable.Range(0, debt.Count).Select(i => debt[i].Y).Distinct().ToList();
             Assert.Equal(-8000, balances[0], 2);
             Assert.Equal(-8000 + 350 - 8000 * 0.065 / 12, balances[1], 1);
+        }
+
+        // Debts "Boat loan" (200 a month, stopping in three months) and "Car loan" (350 a month, no
+        // stop date) in one Calculation Report: only Boat loan's status gives a stop date (before,
+        // Car loan's took Boat loan's budget item).
+        [Fact]
+        public void CalculationReportOfTwoDebtsGivesEachItsOwnStopDate()
+        {
+            AddLoan("Boat loan", -200, 5f, Today.AddDays(95));
+            AddLoan("Car loan", -350, 6.5f);
+            List<short> ids = new List<short> { Category(f, "Boat loan").OtherAccountID, Category(f, "Car loan").OtherAccountID };
+            List<string> status = null;
+            ReportTests.WhilePreviewing(f, () => f.CalculationReport(f.CurrentDS, ids, "Debts", null, true, true, false),
+                cpp => status = ((System.Data.DataTable)((DataGridView)Field(cpp, "grdReport")).DataSource).Rows.Cast<System.Data.DataRow>()
+                    .Select(r => r[0].ToString()).Where(t => t.Contains("Status:")).ToList());
+            Assert.Matches(@"Stop date \d", status[0]);
+            Assert.DoesNotMatch(@"Stop date \d", status[1]);
         }
 
         // Budget View, Rent's item edited, Add Seasons: January weighted 2 of 13 with the year's
