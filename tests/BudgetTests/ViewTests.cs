@@ -138,18 +138,24 @@ namespace BudgetTests
             Assert.Equal("Living", petrol.Parent.Text);
         }
 
+        // Budget View, its outline's node of that text clicked, or right-clicked for its menu.
+        private TreeView ClickInOutline(string Text, bool Right)
+        {
+            View(f, "Budget View");
+            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
+            MouseClick(tree, Nodes(tree.Nodes).Single(n => n.Text == Text).Bounds.Location + new System.Drawing.Size(60, 4), Right);
+            return tree;
+        }
+
         // Budget View, the outline's INCOME double-clicked (a payment type opens no dialog), then
         // Living clicked: the view shows Living (before, the double-click left the view switched off).
         [Fact]
         public void PaymentTypeDoubleClickedLeavesTheBudgetViewFollowingTheOutline()
         {
-            View(f, "Budget View");
-            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
-            Func<string, System.Drawing.Point> at = text => Nodes(tree.Nodes).Single(n => n.Text == text).Bounds.Location + new System.Drawing.Size(60, 4);
-            MouseClick(tree, at("INCOME"), false);
+            TreeView tree = ClickInOutline("INCOME", false);
             f.BudgetForm.ctlCategoryTree.GetType().GetMethod("tvwCategoryTree_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(f.BudgetForm.ctlCategoryTree, new object[] { tree, EventArgs.Empty });
-            MouseClick(tree, at("Living"), false);
+            ClickInOutline("Living", false);
             Assert.Equal("Living", ((Label)Field(f.BudgetForm, "lblCategory")).Text);
         }
 
@@ -161,9 +167,7 @@ namespace BudgetTests
             AddHeading(f.CurrentDS, "Gifts", "A", 3);
             f.SaveBudget();
             f.CurrentDS.Heading.NotifyChange();
-            View(f, "Budget View");
-            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
-            MouseClick(tree, Nodes(tree.Nodes).Single(n => n.Text == "Gifts").Bounds.Location + new System.Drawing.Size(60, 4), true);
+            TreeView tree = ClickInOutline("Gifts", true);
             Click(f.BudgetForm.ctlCategoryTree, "deleteToolStripMenuItem");
             Assert.DoesNotContain(Nodes(tree.Nodes), n => n.Text == "Gifts");
         }
@@ -191,9 +195,7 @@ namespace BudgetTests
         public void GroupDeletedFromTheOutlineWithColoursOn()
         {
             Settings["UseColorCoding"] = true;
-            View(f, "Budget View");
-            TreeView tree = (TreeView)Field(f.BudgetForm.ctlCategoryTree, "tvwCategoryTree");
-            MouseClick(tree, Nodes(tree.Nodes).Single(n => n.Text == "Income").Bounds.Location + new System.Drawing.Size(60, 4), true);
+            TreeView tree = ClickInOutline("Income", true);
             On("MessageBoxForm", msg => msg.DialogResult = DialogResult.OK);
             Click(f.BudgetForm.ctlCategoryTree, "deleteToolStripMenuItem");
             Assert.DoesNotContain(Nodes(tree.Nodes), n => n.Text == "Income");
